@@ -1,5 +1,4 @@
 using System;
-using LANVATIABiostarReports;
 using System.Data;
 
 namespace LANVATIA

@@ -38,6 +38,16 @@ namespace LANVATIA
         private CGroupAllocationList groupAllocations;
 
         /// <summary>
+        /// The fixed custom fields, valued as their LanvatiaCustomFieldID seeded in
+        /// tblLanvatiaCustomField
+        /// </summary>
+        public enum LanvatiaEmployeeCustomFieldType
+        {
+            IDNumber = 1, Title = 2, Firstname = 3, Lastname = 4, KnownAs = 5, JobGrade = 6, JobTitle = 7, TelNumber = 8,
+            CellNumber = 9, FaxNUmber = 10, Email = 11, BirthDate = 12, ClockSystemCode = 13, FirstnameAndSurname = 14, VIPCompanyId = 15, VIPEmployeeID = 16
+        }
+
+        /// <summary>
         /// Enumeration that identifies all fields in the LANVATIA employee object
         /// </summary>
         public enum Fields

@@ -1,5 +1,4 @@
 using System;
-using ENCD = LANVATIA.Encoding;
 using System.Text;
 using System.Data;
 

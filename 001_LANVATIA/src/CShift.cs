@@ -7,7 +7,6 @@ using System.Data;
 using Lanvatia;
 using System.Collections.Generic;
 using Lanvatia.Licence;
-using Lanvatia.Lanvatia_Debug;
 using LANVATIA;
 
 #endregion
@@ -22,6 +21,14 @@ namespace LANVATIA
     {
         #region Declarations
         // Enumerations:
+        /// <summary>
+        /// How lunch is split over rates. The values are the SplitLunch_OptionID keys seeded in
+        /// tblSplitLunch_Option.
+        /// </summary>
+        public enum SPLITLUNCHOPTIONS
+        {
+            StandardDistribution = 1, RelationshipToClockingTimes = 2, DistributeAccordingToPercentages = 3
+        }
         public enum Fields
         {
             None = 0, ShiftID = 1, Name = 2, Description = 3, Time_ShiftStart = 4, Time_ShiftEnd = 5, From_ShiftRoundingID = 6, From_ShiftRoundingMinutes = 7, To_ShiftRoundingID = 8

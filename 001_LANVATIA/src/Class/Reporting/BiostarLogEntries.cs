@@ -7,7 +7,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.Security.Cryptography;
 using System.ComponentModel;
 using LANVATIA.Class;
-using Lanvatia.Globals;
 using LANVATIA;
 using LANVATIA.Class.Global;
 using LANVATIA.Class.Reporting;

@@ -4,7 +4,6 @@ using System.Linq;
 using LANVATIA.Class;
 using LANVATIA.Class.DataBaseUpdate;
 using LANVATIA.Class.Global;
-using LANVATIA.Class.Times;
 
 namespace LANVATIA.General.Updates
 {

@@ -1,0 +1,311 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using LANVATIA;
+
+namespace LANVATIA
+{
+	/// <summary>
+	/// This is a collection class. It contains a List of objects.
+	/// </summary>
+	public class CLanvatiaEmployeeList : List<CLanvatiaEmployee>
+	{
+		#region " Private Properties "
+		/// <summary>
+		/// Rows of tblLanvatiaEmployee loaded through CAccess. m_dicIndex maps each LanvatiaEmployeeID to
+		/// its position in this list.
+		/// </summary>
+		private CAccess m_objAccess;
+		private List<string> m_strFilters;
+		private CLanvatiaEmployee.Fields m_eOrderBy;
+		private bool m_blnOrderDesc;
+		private Dictionary<int, int> m_dicIndex;
+
+		#endregion //Private Properties
+
+		#region " Accessor Methods "
+		public bool OrderByDescending
+		{
+			get { return m_blnOrderDesc; }
+			// This only rebuilds the SQL text. Rows already loaded keep their order until Reload
+			// runs.
+			set { m_blnOrderDesc = value; SetSelectSQL(); }
+		}
+
+		public CLanvatiaEmployee.Fields OrderBy
+		{
+			get { return m_eOrderBy; }
+			set { m_eOrderBy = value; SetSelectSQL(); }
+		}
+
+		public System.Data.DataTable GetDataTable
+		{
+			// Returns the table from the access object's most recent select, not a copy of this
+			// list.
+			get { return m_objAccess.GetDataTable(); }
+		}
+
+		#endregion //Accessor Methods
+
+		#region " Constructor "
+		/// <summary>
+		/// The default constructor. It will load all data
+		/// </summary>
+		public CLanvatiaEmployeeList()
+		{
+			m_objAccess = new CAccess();
+			m_strFilters = new List<string>();
+			m_dicIndex = new Dictionary<int, int>();
+			SetSelectSQL();
+			Reload();
+		}
+		
+		/// <summary>
+		/// A Construtor that allows you to load the records
+		/// </summary>
+		public CLanvatiaEmployeeList(bool blnReload)
+		{
+			m_objAccess = new CAccess();
+			m_strFilters = new List<string>();
+			m_dicIndex = new Dictionary<int, int>();
+			SetSelectSQL();
+
+			if (blnReload)
+			{
+				Reload();
+			}
+		}
+
+		/// <summary>
+		/// A Construtor that you can SelectSQL to be set
+		/// </summary>
+		public CLanvatiaEmployeeList(string strSelectSQL)
+		{
+			m_objAccess = new CAccess();
+			m_strFilters = new List<string>();
+			m_dicIndex = new Dictionary<int, int>();
+
+			// the select statement should not have a where clause at the end of the string
+			m_objAccess.SelectSQL = strSelectSQL;
+			
+			// A custom statement lasts only until a sort setter or AddFilter calls SetSelectSQL,
+			// which replaces it with the generated one.
+			Reload();
+		}
+
+		#endregion //Constructors
+
+		#region " Create SelectSQL with WHERE and ORDER BY"
+		/// <summary>
+		/// This builds the select statement based off the filters and sorting
+		/// </summary>
+		private void SetSelectSQL()
+		{
+			if (m_strFilters.Count > 0)
+			{
+				string[] sFilters = new string[m_strFilters.Count];
+				m_strFilters.CopyTo(sFilters);
+				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployee] " +
+					"WHERE " + string.Join(" AND ", sFilters);
+			}
+			else
+			{
+				m_objAccess.SelectSQL = "SELECT * FROM [tblLanvatiaEmployee]";
+			}
+			// The enum's default member means "no sort", so ordering by that field cannot be
+			// requested. The enum member name is used as the column name.
+			if(m_eOrderBy != default(CLanvatiaEmployee.Fields))
+			{
+				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
+			}
+			if(m_blnOrderDesc)
+			{
+				m_objAccess.SelectSQL += " DESC";
+			}
+		}
+
+		#endregion //SetSelectSQL
+
+		#region " AddFilter "
+		/// <summary>
+		/// This will add a filter. Filters are evaluated with AND statements
+		/// </summary>
+		public void AddFilter(CLanvatiaEmployee.Fields objField, FieldComparer objCompareMethod)
+		{
+			AddFilter(objField, objCompareMethod, "");
+			SetSelectSQL();
+		}
+
+		/// <summary>
+		/// This will add a filter. Filters are evaluated with AND statements
+		/// </summary>
+		public void AddFilter(CLanvatiaEmployee.Fields objField, FieldComparer objCompareMethod, object objValue)
+		{
+			string strTempValue;
+			// Types are compared exactly. Only int goes in unquoted; long, decimal and the like
+			// are quoted as strings. A null value throws at GetType.
+			if(objValue.GetType() == typeof(int))
+			{
+				strTempValue = objValue.ToString();
+			}
+			else if(objValue.GetType() ==  typeof(System.DateTime))
+			{
+				strTempValue = string.Format("'{0}'", m_objAccess.GetValidDateTimeString((DateTime)objValue));
+			}
+			else if(objValue.GetType() ==  typeof(bool))
+			{
+				strTempValue = string.Format("{0}", CAccess.GetBooleanString((bool)objValue));
+			}
+			else
+			{
+				// Doubling single quotes keeps the value inside one SQL literal. The % and _
+				// characters still act as LIKE wildcards.
+				string strEscapedValue = Convert.ToString(objValue).Replace("'", "''");
+				switch(objCompareMethod)
+				{
+					case FieldComparer.StartsWith:
+						strTempValue = string.Format("'{0}%'", strEscapedValue);
+						break;
+					case FieldComparer.EndsWith:
+						strTempValue = string.Format("'%{0}'", strEscapedValue);
+						break;
+					case FieldComparer.Contains:
+						strTempValue = string.Format("'%{0}%'", strEscapedValue);
+						break;
+					default:
+						strTempValue = string.Format("'{0}'", strEscapedValue);
+						break;
+				}
+			}
+
+			// Each call adds one more condition joined with AND, and nothing removes a condition.
+			// A comparer that is not listed adds no condition.
+			switch(objCompareMethod)
+			{
+				case FieldComparer.Equal:
+					m_strFilters.Add(objField + " = " + strTempValue);
+					break;
+				case FieldComparer.NotEqual:
+					m_strFilters.Add(objField + " != " + strTempValue);
+					break;
+				case FieldComparer.Greater:
+					m_strFilters.Add(objField + " > " + strTempValue);
+					break;
+				case FieldComparer.GreaterOrEqual:
+					m_strFilters.Add(objField + " >= " + strTempValue);
+					break;
+				case FieldComparer.Smaller:
+					m_strFilters.Add(objField + " < " + strTempValue);
+					break;
+				case FieldComparer.SmallerOrEqual:
+					m_strFilters.Add(objField + " <= " + strTempValue);
+					break;
+				case FieldComparer.IsNull:
+					m_strFilters.Add(objField + " IS NULL");
+					break;
+				case FieldComparer.IsNotNull:
+					m_strFilters.Add(objField + " IS NOT NULL");
+					break;
+				case FieldComparer.StartsWith:
+					m_strFilters.Add(objField + " LIKE " + strTempValue);
+					break;
+				case FieldComparer.EndsWith:
+					m_strFilters.Add(objField + " LIKE " + strTempValue);
+					break;
+				case FieldComparer.Contains:
+					m_strFilters.Add(objField + " LIKE " + strTempValue);
+					break;
+			}
+			SetSelectSQL();
+		}
+		#endregion
+
+		#region " Load and Reload "
+		/// <summary>
+		/// This will reload the list 
+		/// </summary>
+		public void Reload()
+		{
+			// Execute the SQL statement to get the DataTable
+			m_objAccess.ExecuteSelect();
+			
+			// Clear out any old values
+			this.Clear();
+			m_dicIndex.Clear();
+			
+			// now loop through each result set and creat the rows...
+			if(m_objAccess.RowCount > 0)
+			{
+				// The list was just cleared, so i matches each item's list position. A repeated ID
+				// makes Dictionary.Add throw and leaves the list partly filled.
+				for(int i=0; i<m_objAccess.RowCount; i++)
+				{
+					CLanvatiaEmployee objLanvatiaEmployee = new CLanvatiaEmployee();
+					objLanvatiaEmployee.Load(m_objAccess.GetDataTable(), i);
+					this.Add(objLanvatiaEmployee);
+					m_dicIndex.Add(objLanvatiaEmployee.LanvatiaEmployeeID, i);
+				}
+			}
+		}
+
+		public void Reload(DataTable dt)
+		{
+			this.Clear();
+			m_dicIndex.Clear();
+			for (int i = 0; i < dt.Rows.Count; i++)
+			{
+				CLanvatiaEmployee objLanvatiaEmployee = new CLanvatiaEmployee();
+				objLanvatiaEmployee.Load(dt, i);
+				this.Add(objLanvatiaEmployee);
+				m_dicIndex.Add(objLanvatiaEmployee.LanvatiaEmployeeID, i);
+			}
+		}
+
+		/// <summary>
+		/// Find a value in the collection
+		/// </summary>
+		public CLanvatiaEmployee Lookup(int iID)
+		{
+			// An unknown ID returns a new empty object, never null.
+			if (m_dicIndex.ContainsKey(iID))
+			{
+				return this[m_dicIndex[iID]];
+			}
+			else
+			{
+				return new CLanvatiaEmployee();
+			}
+		}
+		#endregion //Load Many
+
+		#region " Remove and Delete "
+		public void Delete(int intLanvatiaEmployeeID)
+		{
+			Remove(intLanvatiaEmployeeID);
+		}
+
+		public void Remove(int intLanvatiaEmployeeID)
+		{
+			// Looping over a copy allows removal inside the loop. Every entry with the matching ID
+			// is removed and deleted.
+			foreach (CLanvatiaEmployee objLanvatiaEmployee in this.ToArray())
+			{
+				if (objLanvatiaEmployee.LanvatiaEmployeeID == intLanvatiaEmployeeID)
+				{
+					Remove(objLanvatiaEmployee);
+				}
+			}
+		}
+
+		public new void Remove(CLanvatiaEmployee objLanvatiaEmployee)
+		{
+			// The record's Delete runs only when the object was actually in this list.
+			if (base.Remove(objLanvatiaEmployee))
+			{
+				objLanvatiaEmployee.Delete();
+			}
+		}
+		#endregion //Remove and Delete
+
+	}
+}
