@@ -44,9 +44,9 @@ namespace LANVATIA
                     // These handlers keep m_intShiftID in step with the linked shift. Selecting or
                     // saving the shift copies its ID back, and deleting it resets the ID to 0.
                     // Each rebuild subscribes the new object.
-                    m_objShift.DataBaseSelected += new CEntityBase.DataBaseEventHandler(m_objShift_DataBaseCommit);
-                    m_objShift.DataBaseDeleted += new CEntityBase.DataBaseEventHandler(m_objShift_Delete);
-                    m_objShift.DataBaseSaved += new CEntityBase.DataBaseEventHandler(m_objShift_DataBaseCommit);
+                    m_objShift.DataBaseSelected += new DataBaseEventHandler(m_objShift_DataBaseCommit);
+                    m_objShift.DataBaseDeleted += new DataBaseEventHandler(m_objShift_Delete);
+                    m_objShift.DataBaseSaved += new DataBaseEventHandler(m_objShift_DataBaseCommit);
                 }
                 return m_objShift; 
             }
@@ -74,9 +74,9 @@ namespace LANVATIA
                         m_objGroup = new CGroup();
                     }
 
-                    m_objGroup.DataBaseSelected += new CEntityBase.DataBaseEventHandler(m_objGroup_DataBaseCommit);
-                    m_objGroup.DataBaseDeleted += new CEntityBase.DataBaseEventHandler(m_objGroup_Delete);
-                    m_objGroup.DataBaseSaved += new CEntityBase.DataBaseEventHandler(m_objGroup_DataBaseCommit);
+                    m_objGroup.DataBaseSelected += new DataBaseEventHandler(m_objGroup_DataBaseCommit);
+                    m_objGroup.DataBaseDeleted += new DataBaseEventHandler(m_objGroup_Delete);
+                    m_objGroup.DataBaseSaved += new DataBaseEventHandler(m_objGroup_DataBaseCommit);
                 }
                 return m_objGroup; 
             }

@@ -497,7 +497,7 @@ where "+sIDField+" "+sWhere+@"");
         /// </summary>
         public static void ExecuteUpdateQuery (string sSQL)
         {
-            if (string.IsNullOrEmpty(global::LANVATIA.Class.Global.CSetting.GetValue(sSQL)))
+            if (string.IsNullOrEmpty(global::LANVATIA.CSetting.GetValue(sSQL)))
             {
                 try
                 {
@@ -510,7 +510,7 @@ where "+sIDField+" "+sWhere+@"");
                     {
                         throw new Exception("Update error " + er.Message);
                     }
-                    global::LANVATIA.Class.Global.CSetting.SetValue(sSQL, "1");
+                    global::LANVATIA.CSetting.SetValue(sSQL, "1");
                 }
                 catch
                 {
@@ -528,7 +528,7 @@ where "+sIDField+" "+sWhere+@"");
                 if (!global::LANVATIA.Class.Global.g_GlobalData.HasBeenUpdated("Update_" + sVersion+ "_"+sID))
                 {
                     Queries.Add(sQuery);
-                    global::LANVATIA.Class.Global.CSetting.SetValue("Update_" + sVersion + "_" + sID, "1");
+                    global::LANVATIA.CSetting.SetValue("Update_" + sVersion + "_" + sID, "1");
                 }
             }
             catch (Exception)

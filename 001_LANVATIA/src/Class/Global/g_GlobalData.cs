@@ -10,6 +10,7 @@ using System.Windows.Forms;
 using LANVATIA.Class.CustomEntities;
 using LANVATIA.LANVATIA_LicenseServer;
 using LANVATIA.Sync;
+using Lanvatia.Licence;
 using System.Drawing;
 
 namespace LANVATIA.Class.Global

@@ -1200,10 +1200,6 @@ alter table tblLanvatiaEmployee
 alter table tblLanvatiaCustomField
 	add		IsFixed			BIT				NULL
 ");
-            g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "ClockSystemCode", @"
-alter table tblLanvatiaEmployee
-	add		ClockSystemCode		nvarchar(50)	NULL
-");
             g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "VIPCompanyID", @"
 alter table tblLanvatiaEmployee
 	add VIPCompanyID		nvarchar(10)			NULL
