@@ -1,5 +1,4 @@
 using System.Linq;
-using lanvatia;
 using System.Data;
 using System.Data.Odbc;
 using LANVATIA;

@@ -1,6 +1,7 @@
 namespace LANVATIA.Sync
 {
     using LANVATIA.Class.Global;
+    using Lanvatia.Licence;
     using System;
     using System.ComponentModel;
     using System.Data.Odbc;
@@ -35,7 +36,7 @@ namespace LANVATIA.Sync
         private Label label3;
         private GroupBox groupBox2;
         private GroupBox groupBox1;
-        private CEncrypt enc = new CEncrypt("CHANGEME");
+        private CEncrypt enc = new CEncrypt("VIP_KEY_PLACEHOLDER");
 
         public event Action Cancel;
 
@@ -311,6 +312,6 @@ namespace LANVATIA.Sync
             }
         }
 
-        private LANVATIA.Class.Global.CVIPPayrolCompany Company { get; set; }
+        private CVIPPayrolCompany Company { get; set; }
     }
 }

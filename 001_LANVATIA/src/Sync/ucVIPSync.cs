@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using LANVATIA.Class;
 using LANVATIA.Class.CustomEntities;
-using LanvatiaPRL.FormObjects;
+using Global = LANVATIA.Class.Global;
 using System.ComponentModel;
 using System.Threading;
 using LANVATIA.General;
