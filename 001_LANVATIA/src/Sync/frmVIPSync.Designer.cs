@@ -73,8 +73,8 @@ namespace LANVATIA.Sync
             // 
             // frmVIPSync
             // 
-            this.ClientSize = new System.Drawing.Size(384, 238);
             this.ControlBox = false;
+            this.ClientSize = new System.Drawing.Size(384, 238);
             this.Controls.Add(this.lblProgress);
             this.Controls.Add(this.pbProgress);
             this.Controls.Add(this.lbErrors);
