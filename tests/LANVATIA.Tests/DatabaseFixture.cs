@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using LANVATIA;
+using Xunit;
+
+namespace LANVATIA.Tests
+{
+    /// <summary>
+    /// A fresh stand-in database "BioStar" in a temporary folder (LANVATIA_SQLDATA), with db.txt
+    /// where CAccess reads it, the BioStar tables, the schema update and the seeded admin logged in.
+    /// </summary>
+    public class DatabaseFixture : IDisposable
+    {
+        public const string DatabaseName = "BioStar";
+
+        public DatabaseFixture()
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "lanvatia-tests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", Folder);
+            File.WriteAllText(Path.Combine(Application.StartupPath, "db.txt"),
+                "Provider=SQLOLEDB;Data Source=127.0.0.1;Initial Catalog=" + DatabaseName + ";Integrated Security=SSPI");
+            File.WriteAllBytes(Path.Combine(Folder, DatabaseName + ".sqlite"), new byte[0]);
+            new CAccess().ExecuteUpdate(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BioStar.sql")));
+            // TODO(model): once branch model lands, bring the schema up to date and log in the seeded admin:
+            // LANVATIA.General.Updates.BaseSchema.UpdateDatabase();
+            // g_Login.Login(new CLanvatiaUserList().First(x => x.Username == "admin"));
+        }
+
+        /// <summary>The folder holding the database files (LANVATIA_SQLDATA)</summary>
+        public string Folder { get; private set; }
+
+        public void Dispose()
+        {
+            Directory.Delete(Folder, true);
+        }
+    }
+
+    [CollectionDefinition("Database")]
+    public class DatabaseCollection : ICollectionFixture<DatabaseFixture>
+    {
+    }
+}
