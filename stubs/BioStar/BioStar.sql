@@ -1,6 +1,8 @@
 -- Stand-in for the BioStar fingerprint server's database (Microsoft SQL Server): its TB_* tables
 -- with only the columns LANVATIA reads and writes. Times are seconds since 1970-01-01.
--- LANVATIA's schema update adds isSyncToLANVATIA to TB_USER, TB_EVENT_LOG and TB_EVENT_LOG_MODIFY.
+-- LANVATIA's schema update adds isSyncToLANVATIA to TB_USER, TB_EVENT_LOG and TB_EVENT_LOG_MODIFY;
+-- its TB_TA_RESULT.isSyncToLANVATIA is never added by the update (its table list leaves TB_TA_RESULT
+-- out), so it is here, as on the sites where the program runs.
 CREATE TABLE [TB_USER] (
 	[nUserIdn] [int] NOT NULL PRIMARY KEY,
 	[sUserID] [nvarchar](32) NOT NULL,
@@ -52,5 +54,6 @@ CREATE TABLE [TB_TA_RESULT] (
 	[nShiftIdn] [int] NOT NULL,
 	[nStartTime] [int] NULL,
 	[nTAResult] [int] NULL,
+	[isSyncToLANVATIA] [bit] NULL,
 	PRIMARY KEY ([nDateTime], [nUserIdn], [nShiftIdn])
 )

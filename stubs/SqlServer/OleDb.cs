@@ -51,7 +51,8 @@ namespace System.Data.OleDb
             string strFile = DataFile(m_strDatabase);
             if (!File.Exists(strFile))
                 throw new InvalidOperationException(CannotOpen(m_strDatabase));
-            Sqlite = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = strFile }.ToString());
+            // Without waiting for the disk after each write: a stand-in needs no durability
+            Sqlite = new SqliteConnection(new SqliteConnectionStringBuilder { DataSource = strFile, SyncMode = SynchronizationModes.Off }.ToString());
             Sqlite.Open();
         }
 

@@ -1,10 +1,9 @@
 // Stand-in for Microsoft SQL Server's T-SQL dialect: turns the T-SQL that LANVATIA sends into
 // SQLite statements. SQL Server's catalogs (sysobjects, syscolumns, systypes, sys.*) are temporary
-// views over SQLite's own schema, which keeps the declared column types (ALTER COLUMN rewrites the
-// stored CREATE text), plus the table __constraints in each file, which records named PRIMARY KEY
-// constraints (made as unique indexes) and FOREIGN KEY constraints (recorded, not enforced).
-// Unlike SQL Server, adding a column that already exists does nothing (vs1231 adds
-// tblLanvatiaEmployee.ClockSystemCode twice).
+// tables made for each query from SQLite's own schema, which keeps the declared column types
+// (ALTER COLUMN rewrites the stored CREATE text), and from the table __constraints in each file,
+// which records named PRIMARY KEY constraints (made as unique indexes) and FOREIGN KEY
+// constraints (recorded, not enforced).
 using System.Collections.Generic;
 using System.Globalization;
 using System.Text;
@@ -166,10 +165,7 @@ namespace System.Data.OleDb
                 Exec("PRAGMA schema_version = " + (lngVersion + 1));
             }
             else if ((m = Regex.Match(s, @"^ADD\s+(\S+)\s+(.*)$", I)).Success)
-            {
-                if (!HasColumn(strTable, Bare(m.Groups[1].Value)))
-                    Exec("ALTER TABLE " + Quote(strTable) + " ADD COLUMN " + Restore(m.Groups[1].Value) + " " + Ddl(m.Groups[2].Value));
-            }
+                Exec("ALTER TABLE " + Quote(strTable) + " ADD COLUMN " + Restore(m.Groups[1].Value) + " " + Ddl(m.Groups[2].Value));
             else
                 throw new InvalidOperationException("ALTER TABLE not understood: " + Restore(s));
         }
@@ -356,8 +352,12 @@ namespace System.Data.OleDb
         private void MakeCatalog()
         {
             EnsureRegistry();
-            foreach (string strView in Catalog)
-                Exec("CREATE TEMP VIEW IF NOT EXISTS " + strView);
+            // Snapshots rather than views, so that SQLite can index the joins
+            foreach (string strTable in Catalog)
+            {
+                Exec("DROP TABLE IF EXISTS temp." + strTable.Substring(0, strTable.IndexOf(' ')));
+                Exec("CREATE TEMP TABLE " + strTable);
+            }
             Exec("CREATE TEMP TABLE IF NOT EXISTS sys_db (name TEXT)");
             Exec("INSERT INTO sys_db SELECT ? WHERE NOT EXISTS (SELECT 1 FROM sys_db)", m_strDatabase);
         }
