@@ -1,7 +1,10 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using LANVATIA;
+using LANVATIA.Class.CustomEntities;
+using LANVATIA.General.Updates;
 using Xunit;
 
 namespace LANVATIA.Tests
@@ -23,9 +26,8 @@ namespace LANVATIA.Tests
                 "Provider=SQLOLEDB;Data Source=127.0.0.1;Initial Catalog=" + DatabaseName + ";Integrated Security=SSPI");
             File.WriteAllBytes(Path.Combine(Folder, DatabaseName + ".sqlite"), new byte[0]);
             new CAccess().ExecuteUpdate(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BioStar.sql")));
-            // TODO(model): once branch model lands, bring the schema up to date and log in the seeded admin:
-            // LANVATIA.General.Updates.BaseSchema.UpdateDatabase();
-            // g_Login.Login(new CLanvatiaUserList().First(x => x.Username == "admin"));
+            BaseSchema.UpdateDatabase();
+            g_Login.Login(new CLanvatiaUserList().First(x => x.Username == "admin"));
         }
 
         /// <summary>The folder holding the database files (LANVATIA_SQLDATA)</summary>

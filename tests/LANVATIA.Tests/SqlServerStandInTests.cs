@@ -2,9 +2,11 @@ extern alias listener;
 using System;
 using System.Data;
 using System.Data.SqlClient;
+using System.Drawing;
 using System.IO;
 using System.Net.Sockets;
 using LANVATIA;
+using LANVATIA.Class.Global;
 using Xunit;
 
 namespace LANVATIA.Tests
@@ -45,6 +47,17 @@ Order By CAST(sUserID as Int), LoggedTime");
             Assert.Equal(1, objAccess.RowCount);
             Assert.Equal("2024/03/05 07:08:09", objAccess.GetCellValue(0, "LoggedTime"));
             Assert.Equal(4100, objAccess.GetDataTable().Rows[0]["UserID"]);
+        }
+
+        [Fact]
+        public void SavedImageComesBackAsTheSameBytes()
+        {
+            Bitmap objImage = new Bitmap(3, 2);
+            objImage.SetPixel(1, 1, Color.Red);
+            g_GlobalData.SaveImage("StandInLogo", objImage);
+
+            // SQL Server compares text without regard to case
+            Assert.Equal((byte[])new ImageConverter().ConvertTo(objImage, typeof(byte[])), g_GlobalData.GetLogoByteArray("standinlogo.JPG"));
         }
 
         [Fact]
