@@ -12,6 +12,9 @@ namespace LANVATIA.Tests
     /// <summary>
     /// A fresh stand-in database "BioStar" in a temporary folder (LANVATIA_SQLDATA), with db.txt
     /// where CAccess reads it, the BioStar tables, the schema update and the seeded admin logged in.
+    /// Under dotnet test on Mono, Application.StartupPath is the SDK's TestHostNetFramework folder,
+    /// shared by every test run on the machine: db.txt must stay the same text for all of them (each
+    /// run finds its own files through LANVATIA_SQLDATA).
     /// </summary>
     public class DatabaseFixture : IDisposable
     {
