@@ -37,7 +37,6 @@ namespace LANVATIA.Tests
                 Environment.SetEnvironmentVariable("ODBCINI", Path.Combine(m_strDir, "odbc.ini"));
                 Vip(File.ReadAllText(Path.Combine(strStubs, "VIP.sql")));
             }
-            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Vip("DELETE FROM EMPLOYEE");
             foreach (CVIPPayrolCompany company in new CVIPPayrolCompanyList())
             {
