@@ -49,8 +49,8 @@ namespace LANVATIA.General
             // 
             // frmBusy
             // 
-            this.ClientSize = new System.Drawing.Size(284, 72);
             this.ControlBox = false;
+            this.ClientSize = new System.Drawing.Size(284, 72);
             this.Controls.Add(this.pbBusy);
             this.Controls.Add(this.lblProgress);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;

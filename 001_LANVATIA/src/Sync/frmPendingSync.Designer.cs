@@ -58,8 +58,8 @@ namespace LANVATIA.Sync
             // 
             // frmPendingSync
             // 
-            this.ClientSize = new System.Drawing.Size(284, 95);
             this.ControlBox = false;
+            this.ClientSize = new System.Drawing.Size(284, 95);
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.btnYes);
             this.Controls.Add(this.btnNo);
