@@ -532,8 +532,8 @@ namespace LANVATIA
 
 
 
-            UpdateAccess(mnuYearSummary, Class.CustomEntities.g_Login.Permissions.YearSummaryStats);
-            UpdateAccess(mnuStatsDepartments, Class.CustomEntities.g_Login.Permissions.DepartmentsStats);
+            UpdateAccess(mnuYearSummary, Class.CustomEntities.g_Login.Permissions.StatsMonthlySummary);
+            UpdateAccess(mnuStatsDepartments, Class.CustomEntities.g_Login.Permissions.StatsDepartmentalSummary);
 
             UpdateAccess(mnuSyncVIPPayroll, Class.CustomEntities.g_Login.Permissions.VIPPayrollSync);
             UpdateAccess(mnuSyncBiostarTimeEntries, Class.CustomEntities.g_Login.Permissions.ImportExportTimeEntries);

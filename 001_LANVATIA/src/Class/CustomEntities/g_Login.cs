@@ -94,8 +94,8 @@ namespace LANVATIA.Class.CustomEntities
                 case Permissions.Menu_Stats:
                     {
                         return
-                            HasPermmission(Permissions.YearSummaryStats) ||
-                            HasPermmission(Permissions.DepartmentsStats);
+                            HasPermmission(Permissions.StatsMonthlySummary) ||
+                            HasPermmission(Permissions.StatsDepartmentalSummary);
                     }
                 case Permissions.ChangeClientKey:
                     {
