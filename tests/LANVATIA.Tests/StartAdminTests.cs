@@ -1,0 +1,217 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Lanvatia.Licence;
+using LANVATIA.Class.CustomEntities;
+using Xunit;
+
+namespace LANVATIA.Tests
+{
+    /// <summary>The start and administration jobs: login, home buttons, users, settings, licence.</summary>
+    [Collection("Database")]
+    public class StartAdminTests
+    {
+        [Fact]
+        public void LoginAcceptsTheAdminAndRefusesAWrongPassword()
+        {
+            CLanvatiaUser admin = new CLanvatiaUser(1);
+            admin.Password = CEncrypt.ComputeHash("admin pass");
+            admin.Save();
+            g_Login.Logout();
+
+            Assert.False(Login("admin", "wrong"));
+            Assert.False(g_Login.IsLoggedIn);
+            Assert.True(Login("admin", "admin pass"));
+            Assert.Equal("admin", g_Login.CurrentUser.Username);
+        }
+
+        [Fact]
+        public void ChangedPasswordLogsInAndTheOldOneDoesNot()
+        {
+            CLanvatiaUser clerk = NewUser("clerk1", "old pass");
+            AsUser(clerk, delegate
+            {
+                General.ChangeUserPassword ctrl = new General.ChangeUserPassword();
+                Get<TextBox>(ctrl, "txtOldPassword").Text = "old pass";
+                Get<TextBox>(ctrl, "txtNewPassword").Text = "new pass";
+                Get<TextBox>(ctrl, "txtConfirmPassword").Text = "new pass";
+                Click(ctrl, "btnSave");
+
+                Assert.False(Login("clerk1", "old pass"));
+                Assert.True(Login("clerk1", "new pass"));
+            });
+        }
+
+        [Fact]
+        public void HomeButtonsHideWhatTheUserMayNotOpen()
+        {
+            CLanvatiaUser clerk = NewUser("clerk2", "pass");
+            new CLanvatiaUserPageAccess(clerk.LanvatiaUserID, 11).Save(); // Leave
+            AsUser(new CLanvatiaUser(clerk.LanvatiaUserID), delegate
+            {
+                edit_forms.MainButtons ctrl = new edit_forms.MainButtons();
+                ctrl.UpdateAccessControl();
+
+                Assert.True(Get<Button>(ctrl, "btnLeave").Visible);
+                Assert.False(Get<Button>(ctrl, "btnShifts").Visible);
+            });
+        }
+
+        [Fact]
+        public void StatsAreOpenToTheAdminWhoHoldsTheSeededStatsPages()
+        {
+            Assert.True(g_Login.HasAccess(g_Login.Permissions.Menu_Stats));
+            Assert.True(g_Login.HasAccess(g_Login.Permissions.StatsMonthlySummary));
+        }
+
+        [Fact]
+        public void UserAccessIsSavedAndReadBackByTheLogin()
+        {
+            edit_forms.edit_useraccesscontrol ctrl = new edit_forms.edit_useraccesscontrol();
+            Get<TextBox>(ctrl, "txtUsername").Text = "clerk3";
+            Get<TextBox>(ctrl, "txtPassword").Text = "pass";
+            CheckedListBox clbPages = Get<CheckedListBox>(ctrl, "clbPages");
+            clbPages.SetItemChecked(clbPages.Items.Cast<CPageAccess>().ToList().FindIndex(x => x.Name == "Leave Types"), true);
+            Click(ctrl, "btnSave");
+
+            CLanvatiaUserList users = new CLanvatiaUserList(false);
+            users.AddFilter(CLanvatiaUser.Fields.Username, FieldComparer.Equal, "clerk3");
+            users.Reload();
+            AsUser(users[0], delegate
+            {
+                Assert.True(g_Login.HasAccess(g_Login.Permissions.LeaveTypes));
+                Assert.False(g_Login.HasAccess(g_Login.Permissions.Leave));
+            });
+        }
+
+        [Fact]
+        public void CustomFieldIsAddedWithItsBioStarField()
+        {
+            General.CustomFields.ucCustomFields ctrl = new General.CustomFields.ucCustomFields();
+            Get<TextBox>(ctrl, "txtName").Text = "Shoe Size";
+            ComboBox cbBioStarField = Get<ComboBox>(ctrl, "cbBioStarField");
+            cbBioStarField.SelectedItem = cbBioStarField.Items.Cast<CBioStarField>().First(x => x.Description == "CustomField1");
+            Click(ctrl, "btnAdd");
+
+            ListViewItem item = Get<ListView>(ctrl, "lvFields").Items.Cast<ListViewItem>().Single(x => x.Text == "Shoe Size");
+            Assert.Equal("CustomField1", item.SubItems[1].Text);
+        }
+
+        [Fact]
+        public void ProxySettingsAreSavedWithThePasswordEncrypted()
+        {
+            General.frmProxySettings frm = new General.frmProxySettings();
+            Get<TextBox>(frm, "txtAddress").Text = "proxy.local";
+            Get<TextBox>(frm, "txtPort").Text = "8080";
+            Get<TextBox>(frm, "txtUserName").Text = "bob";
+            Get<TextBox>(frm, "txtPassword").Text = "proxy pass";
+            Click(frm, "btnSave");
+
+            Assert.Equal("8080", CSetting.GetValue("Proxy_Port"));
+            Assert.NotEqual("proxy pass", CSetting.GetValue("Proxy_Password"));
+            Assert.Equal("proxy pass", new CEncrypt("PROXY_KEY_PLACEHOLDER").DecreyptText(CSetting.GetValue("Proxy_Password")));
+        }
+
+        [Fact]
+        public void LicenceCheckRefusesWithTheStandIn()
+        {
+            Type tValidate = typeof(g_Login).Assembly.GetType("LANVATIA.Class.Licence.CValidateLicence");
+            object objValidate = Activator.CreateInstance(tValidate, true);
+            int intKeyDialogs = 0;
+            bool blnResult = true;
+
+            List<string> lstMessages = AnswerDialogs(delegate
+            {
+                blnResult = (bool)tValidate.GetMethod("RunValidateLicence").Invoke(objValidate, null);
+            }, delegate(Form frm)
+            {
+                Update_Registration.frmEnterClientKey frmKey = frm as Update_Registration.frmEnterClientKey;
+                if (frmKey == null) return;
+                frmKey.ClientKey = "CLIENT01";
+                Get<TextBox>(frmKey, "txtPassword").Text = "secret";
+                frmKey.DialogResult = ++intKeyDialogs == 1 ? DialogResult.OK : DialogResult.Cancel;
+            });
+
+            Assert.False(blnResult);
+            Assert.Equal(2, intKeyDialogs);
+            Assert.Contains(lstMessages, x => x.Contains("keyfile could not be downloaded"));
+            Assert.Equal("", CSetting.GetValue("ClientKey"));
+        }
+
+        #region Helpers
+
+        private static bool Login(string strUsername, string strPassword)
+        {
+            General.frmLogin frm = new General.frmLogin();
+            Get<TextBox>(frm, "txtUsername").Text = strUsername;
+            Get<TextBox>(frm, "txtPassword").Text = strPassword;
+            Click(frm, "btnLogin");
+            return frm.SUCCESS;
+        }
+
+        private static CLanvatiaUser NewUser(string strUsername, string strPassword)
+        {
+            CLanvatiaUser user = new CLanvatiaUser();
+            user.Username = strUsername;
+            user.Password = CEncrypt.ComputeHash(strPassword);
+            user.Save();
+            return user;
+        }
+
+        /// <summary>Runs act with user logged in, then logs the fixture's admin in again</summary>
+        private static void AsUser(CLanvatiaUser user, Action act)
+        {
+            g_Login.Login(user);
+            try { act(); }
+            finally { g_Login.Login(new CLanvatiaUser(1)); }
+        }
+
+        private static T Get<T>(Control root, string strName) where T : Control
+        {
+            return (T)root.Controls.Find(strName, true)[0];
+        }
+
+        /// <summary>Clicks a button as the user would, whether or not its form is shown</summary>
+        private static void Click(Control root, string strName)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Get<Button>(root, strName), new object[] { EventArgs.Empty });
+        }
+
+        /// <summary>
+        /// Runs act while a UI timer answers the modal forms it opens: message boxes are closed and
+        /// their texts returned; every other form is handed to answer once each time it is shown.
+        /// </summary>
+        private static List<string> AnswerDialogs(Action act, Action<Form> answer)
+        {
+            List<string> lstMessages = new List<string>();
+            HashSet<Form> answered = new HashSet<Form>();
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                answered.RemoveWhere(x => !x.Visible);
+                foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    FieldInfo fiText = frm.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    if (fiText != null)
+                    {
+                        lstMessages.Add((string)fiText.GetValue(frm));
+                        frm.Close();
+                    }
+                    else if (frm.Modal && answered.Add(frm))
+                    {
+                        answer(frm);
+                    }
+                }
+            };
+            tmr.Start();
+            try { act(); }
+            finally { tmr.Dispose(); }
+            return lstMessages;
+        }
+
+        #endregion
+    }
+}
