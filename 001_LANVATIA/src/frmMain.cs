@@ -13,9 +13,7 @@ using System.Diagnostics;
 using LANVATIA.Reports;
 using LANVATIA.edit_forms;
 using LANVATIA.Class.Global;
-using LANVATIA.Sync.VIPSync;
 
-using LANVATIA.Reports.Cls;
 using LANVATIA.Sync_BioStarLogEntries;
 
 namespace LANVATIA
