@@ -1134,10 +1134,10 @@ namespace LANVATIA
         {
             if (MessageBox.Show("Please note that you must have your client key and password ready to be able to change to a different client key. \r\n\r\nLANVATIA will be closed and reopened.\r\n                \r\nArea you sure you want to continue?", "Confirm Client Key Change", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                LANVATIA.Class.CSetting.SetValue("ClientKey", "");
-                LANVATIA.Class.CSetting.SetValue("ClientCode", "");
-                LANVATIA.Class.CSetting.SetValue("Entry_Beta", "");
-                LANVATIA.Class.CSetting.SetValue("MAC", "");
+                LANVATIA.CSetting.SetValue("ClientKey", "");
+                LANVATIA.CSetting.SetValue("ClientCode", "");
+                LANVATIA.CSetting.SetValue("Entry_Beta", "");
+                LANVATIA.CSetting.SetValue("MAC", "");
                 Application.Restart();
             }
         }
