@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Lanvatia.Licence;
 using LANVATIA.Class.CustomEntities;
@@ -115,6 +117,29 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void SetupDatabaseConnectsToAnExistingDatabaseOnly()
+        {
+            string strDbTxt = Path.Combine(Application.StartupPath, "db.txt");
+            string strOldDbTxt = File.ReadAllText(strDbTxt);
+            string strCatalog = Regex.Match(strOldDbTxt, "Initial Catalog=([^;]+)").Groups[1].Value;
+            try
+            {
+                List<string> lstMessages;
+                Assert.True(SetupDatabase(strCatalog, "OK_Button", out lstMessages));
+                Assert.Contains("Successfully connected to the database.", lstMessages);
+                Assert.Contains("Initial Catalog=" + strCatalog, File.ReadAllText(strDbTxt));
+                Assert.Equal(strCatalog, CSetting.GetValue("DB_Database", 1));
+
+                Assert.False(SetupDatabase("NoSuchDatabase", "btnTest", out lstMessages));
+                Assert.Contains(lstMessages, x => x.Contains("Cannot open database"));
+            }
+            finally
+            {
+                File.WriteAllText(strDbTxt, strOldDbTxt);
+            }
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithTheStandIn()
         {
             Type tValidate = typeof(g_Login).Assembly.GetType("LANVATIA.Class.Licence.CValidateLicence");
@@ -149,6 +174,22 @@ namespace LANVATIA.Tests
             Get<TextBox>(frm, "txtPassword").Text = strPassword;
             Click(frm, "btnLogin");
             return frm.SUCCESS;
+        }
+
+        /// <summary>Fills frmSetupDatabase for the stand-in's listener and presses a button on it</summary>
+        private static bool SetupDatabase(string strCatalog, string strButton, out List<string> lstMessages)
+        {
+            General.frmSetupDatabase frm = new General.frmSetupDatabase();
+            Get<TextBox>(frm, "txtDevServer").Text = "127.0.0.1";
+            Get<TextBox>(frm, "txtDevDataBase").Text = strCatalog;
+            Get<CheckBox>(frm, "chkWinAuth").Checked = false;
+            Get<TextBox>(frm, "txtDevUsername").Text = "sa";
+            Get<TextBox>(frm, "txtDevPassword").Text = "sa";
+            if (strButton == "btnTest")
+                frm.TestingCompleted += delegate { frm.Close(); };
+            frm.Shown += delegate { Click(frm, strButton); };
+            lstMessages = AnswerDialogs(delegate { frm.ShowDialog(); }, delegate(Form f) { });
+            return frm.Success;
         }
 
         private static CLanvatiaUser NewUser(string strUsername, string strPassword)
