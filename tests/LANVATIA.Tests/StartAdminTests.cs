@@ -15,6 +15,10 @@ namespace LANVATIA.Tests
     [Collection("Database")]
     public class StartAdminTests
     {
+        public StartAdminTests(DatabaseFixture fixture)
+        {
+        }
+
         [Fact]
         public void LoginAcceptsTheAdminAndRefusesAWrongPassword()
         {
