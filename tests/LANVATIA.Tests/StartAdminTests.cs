@@ -1,3 +1,4 @@
+extern alias listener;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -126,6 +127,14 @@ namespace LANVATIA.Tests
             string strDbTxt = Path.Combine(Application.StartupPath, "db.txt");
             string strOldDbTxt = File.ReadAllText(strDbTxt);
             string strCatalog = Regex.Match(strOldDbTxt, "Initial Catalog=([^;]+)").Groups[1].Value;
+            try
+            {
+                listener::SqlServerListener.Program.Start();
+            }
+            catch (System.Net.Sockets.SocketException)
+            {
+                // 1433 is taken, most likely by another stand-in listener
+            }
             try
             {
                 List<string> lstMessages;
