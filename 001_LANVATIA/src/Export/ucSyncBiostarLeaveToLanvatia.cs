@@ -272,8 +272,6 @@ namespace LANVATIA.Export
         #region - Methods -
         private void SyncData()
         {
-            CLeave objLeave = new CLeave();
-
             for (int i = 0; i < dgvLeaveSync.Rows.Count; i++)
             {
                 DataGridViewRow row = dgvLeaveSync.Rows[i];
@@ -282,6 +280,7 @@ namespace LANVATIA.Export
                 {
                     if ((bool)row.Cells["SyncToLANVATIA"].Value == true)
                     {
+                        CLeave objLeave = new CLeave();
                         // The next number comes from the highest LeaveLineNr already in tblLeave,
                         // so each Save must be stored before the next call. Otherwise two rows get
                         // the same number.
