@@ -4,7 +4,6 @@ using System.Linq;
 using LANVATIA.Class;
 using LANVATIA.Class.DataBaseUpdate;
 using LANVATIA.Class.Global;
-using LANVATIA.Class.Times;
 
 namespace LANVATIA.General.Updates
 {
@@ -1200,10 +1199,6 @@ alter table tblLanvatiaEmployee
             g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaCustomField", "IsFixed", @"
 alter table tblLanvatiaCustomField
 	add		IsFixed			BIT				NULL
-");
-            g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "ClockSystemCode", @"
-alter table tblLanvatiaEmployee
-	add		ClockSystemCode		nvarchar(50)	NULL
 ");
             g_DataBaseUpdate.AddColumnsQuery("tblLanvatiaEmployee", "VIPCompanyID", @"
 alter table tblLanvatiaEmployee
