@@ -636,11 +636,12 @@ namespace LANVATIA.Export
 	                        "\tTB_TA_RESULT.nShiftIdn,\r\n" +
 	                        "\tTB_TA_RESULT.nTAResult,\r\n" +
 	                        "\tTB_TA_RESULT.isSyncToLANVATIA,\r\n" +
-	                        "\tTB_USER.sUserID, \r\n" +
+	                        "\ttblLanvatiaEmployee.LanvatiaEmployeeID As sUserID, \r\n" +
 	                        "\tTB_USER.sUserName\r\n" +
                             "FROM TB_TA_RESULT\r\n" +
                             "INNER JOIN TB_USER\r\n" + 
                             "ON TB_TA_RESULT.nUserIdn = TB_USER.nUserIdn\r\n" +
+                            "INNER JOIN tblLanvatiaEmployee ON tblLanvatiaEmployee.ClockSystemID = CONVERT(VARCHAR, TB_USER.nUserIdn)\r\n" +
                             "WHERE (TB_TA_RESULT.isSyncToLANVATIA = 0 or TB_TA_RESULT.isSyncToLANVATIA is NULL) AND TB_TA_RESULT.nTAResult BETWEEN 6 AND 10\r\n" +
                             "and TB_TA_RESULT.nStartTime > 0 \r\n" + 
                             "ORDER BY TB_USER.sUserID,LoggedTime";
