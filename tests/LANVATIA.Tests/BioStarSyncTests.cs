@@ -1,0 +1,264 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANVATIA.Export;
+using LANVATIA.Sync_BioStarLogEntries;
+using Xunit;
+
+namespace LANVATIA.Tests
+{
+    /// <summary>
+    /// BioStar sync, its field setup, the leave import, the time-entry CSV export and import, time
+    /// entry editing and employee management, on the fixture's database. BioStar rows use IDs from
+    /// 6000 up so that they do not meet other tests' rows.
+    /// </summary>
+    [Collection("Database")]
+    public class BioStarSyncTests
+    {
+        public BioStarSyncTests(DatabaseFixture fixture)
+        {
+        }
+
+        [Fact]
+        public void SyncBringsDepartmentUsersAndClockingsOnceOnly()
+        {
+            Run("INSERT INTO TB_USER_DEPT (nDepartmentIdn, nParentIdn, sName, sDepartment) VALUES (6001, 0, 'Workshop', 'Workshop')");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6001, '6001', 'Ann', 6001, " + Epoch(2024, 1, 1) + ", " + Epoch(2030, 12, 31) + ")");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6002, '6002', 'Ben', 6001, " + Epoch(2024, 1, 1) + ", " + Epoch(2030, 12, 31) + ")");
+            Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6001, " + Epoch(2024, 3, 4, 8) + ", 1, 6001, 0)");
+            Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6002, " + Epoch(2024, 3, 4, 17) + ", 1, 6001, 1)");
+            Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6003, " + Epoch(2024, 3, 4, 8) + ", 1, 6002, 0)");
+            // A mapping exists, so the sync does not ask for its setup.
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Firstname, 1).Save();
+
+            SyncBiostarTime();
+            SyncBiostarTime();
+
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartmentList().Single(x => x.ClockSystemID == "6001");
+            CLanvatiaEmployee[] arrEmployees = new CLanvatiaEmployeeList().Where(x => x.ClockSystemID == "6001" || x.ClockSystemID == "6002").ToArray();
+            Assert.Equal(new[] { "Ann", "Ben" }, arrEmployees.Select(x => x.Firstname).OrderBy(x => x));
+            Assert.All(arrEmployees, x => Assert.Equal(objDepartment.LanvatiaDepartmentID, x.LanvatiaDepartmentLanvatiaEmployees.Single().LanvatiaDepartmentID));
+            Assert.Equal(3, new CLogEntryList().Count(x => x.ClockSystemID >= 6001 && x.ClockSystemID <= 6003));
+            Assert.Equal(new DateTime(2024, 3, 4, 17, 0, 0), new CLogEntryList().Single(x => x.ClockSystemID == 6002).LoggedTime);
+        }
+
+        [Fact]
+        public void SyncSetupSavesTheChosenMappingAndCloses()
+        {
+            ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();
+            bool blnClosed = false;
+            ctrl.Closed += delegate { blnClosed = true; };
+            DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
+            DataGridViewRow row = dgvFields.Rows.Cast<DataGridViewRow>().Single(x => (int)x.Tag == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email);
+            row.Cells[1].Value = 4;
+
+            Get<Button>(ctrl, "btnSave").PerformClick();
+
+            Assert.True(blnClosed);
+            Assert.Contains(new CLanvatiaCustomFieldBioStarFieldList(), x => x.LanvatiaCustomFieldID == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email && x.BioStarField.Description == "sEmail");
+        }
+
+        [Fact]
+        public void LeaveImportOfTwoRowsGivesTwoLeaveRecords()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("6101");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '6101', 'Cat', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 6) + ", 6101, 1, 1, 8)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 9) + ", 6101, 1, 1, 9)");
+
+            ucSyncBiostarLeaveToLanvatia ctrl = null;
+            Answering("", delegate
+            {
+                ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                Get<Button>(ctrl, "btnImport").PerformClick();
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                frm.Close();
+            });
+
+            Assert.Equal(new[] { new DateTime(2024, 5, 6), new DateTime(2024, 5, 9) }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.Date).OrderBy(x => x));
+        }
+
+        [Fact]
+        public void TimeEntryChangedBeforeCsvExportIsImportedAsANewEntry()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("6201");
+            CLogEntry objLogEntry = new CLogEntry();
+            objLogEntry.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLogEntry.LoggedTime = new DateTime(2024, 6, 3, 8, 0, 0);
+            objLogEntry.LogEntryEventID = 1;
+            objLogEntry.Save();
+            string strFile = Path.Combine(Path.GetTempPath(), "lanvatia-" + Guid.NewGuid() + ".csv");
+
+            ucSyncExportTimeEntries ctrl = new ucSyncExportTimeEntries();
+            Form frm = Show(ctrl);
+            Get<DateTimePicker>(ctrl, "dtpFrom").Value = new DateTime(2024, 6, 3);
+            Get<DateTimePicker>(ctrl, "dtpTO").Value = new DateTime(2024, 6, 3);
+            Answering(strFile, delegate
+            {
+                Get<Button>(ctrl, "btnGetTimeEntries").PerformClick();
+                Get<DataGridView>(ctrl, "dgvTimeEntries").Rows[0].Cells["LoggedTime"].Value = new DateTime(2024, 6, 3, 8, 5, 0);
+                Get<Button>(ctrl, "btnExportFile").PerformClick();
+            });
+            Answering(strFile, delegate
+            {
+                Get<Button>(ctrl, "btnImportTimeEntries").PerformClick();
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible && !Application.OpenForms.Cast<Form>().Any(x => x is General.frmBusy));
+            });
+            frm.Close();
+
+            CLogEntry objImported = new CLogEntryList().Single(x => x.ChildLogEntryID == objLogEntry.LogEntryID);
+            Assert.Equal(new DateTime(2024, 6, 3, 8, 5, 0), objImported.LoggedTime);
+        }
+
+        [Fact]
+        public void EditedTimeEntryIsSaved()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("6301");
+            CLogEntry objLogEntry = new CLogEntry();
+            objLogEntry.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLogEntry.LoggedTime = new DateTime(2024, 7, 1, 8, 0, 0);
+            objLogEntry.LogEntryEventID = 1;
+            objLogEntry.Save();
+
+            ucEditTimeEntries ctrl = new ucEditTimeEntries();
+            Form frm = Show(ctrl);
+            Get<ComboBox>(ctrl, "cbEmployee").SelectedValue = objEmployee.LanvatiaEmployeeID;
+            Get<DateTimePicker>(ctrl, "dtpFrom").Value = new DateTime(2024, 7, 1);
+            Get<DateTimePicker>(ctrl, "dtpTO").Value = new DateTime(2024, 7, 1);
+            Get<Button>(ctrl, "btnGetTimeEntries").PerformClick();
+            DataGridView dgvTimeEntries = Get<DataGridView>(ctrl, "dgvTimeEntries");
+            dgvTimeEntries.Rows[0].Cells[0].Value = new DateTime(2024, 7, 1, 7, 45, 0);
+            dgvTimeEntries.Rows[0].Cells[3].Value = true;
+            Get<Button>(ctrl, "btnSave").PerformClick();
+            frm.Close();
+
+            CLogEntry objSaved = new CLogEntry(objLogEntry.LogEntryID);
+            Assert.Equal(new DateTime(2024, 7, 1, 7, 45, 0), objSaved.LoggedTime);
+            Assert.True(objSaved.IsDisabled);
+        }
+
+        [Fact]
+        public void EmployeeEditedInEmployeeManagementKeepsItsCustomFieldValues()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("6401");
+            CLanvatiaEmployeeCustomField objCustomField = new CLanvatiaEmployeeCustomField(objEmployee.LanvatiaEmployeeID, (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.VIPCompanyId);
+            objCustomField.Value = "C01";
+            objCustomField.Save();
+
+            edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+            Form frm = Show(ctrl);
+            ListBox lstEmployees = Get<ListBox>(ctrl, "lstEmployees");
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+            DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
+            dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Lastname").Cells[1].Value = "Smith";
+            Get<Button>(ctrl, "btnSave").PerformClick();
+            frm.Close();
+
+            Assert.Equal("Smith", new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID).Lastname);
+            Assert.Equal("C01", new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID).PayRollComapnyID);
+        }
+
+        #region Helpers
+
+        /// <summary>frmMain.SyncBiostarTime: the sync on a background worker that reports its progress.</summary>
+        private static void SyncBiostarTime()
+        {
+            ucSync_BioStarTimeProgress ucProgress = new ucSync_BioStarTimeProgress();
+            Sync_BiostarTimeEntries BiostarSync = new Sync_BiostarTimeEntries();
+            BackgroundWorker bwBiostarTimeSync = new BackgroundWorker();
+            bwBiostarTimeSync.WorkerReportsProgress = true;
+            bool blnDone = false;
+            bwBiostarTimeSync.RunWorkerCompleted += (s, e) => { blnDone = true; };
+            bwBiostarTimeSync.DoWork += (s, e) => { BiostarSync.SyncBiostar(bwBiostarTimeSync); };
+            bwBiostarTimeSync.ProgressChanged += (s, e) => { ucProgress.ProgressText = e.ProgressPercentage.ToString(); };
+            bwBiostarTimeSync.RunWorkerAsync();
+            Pump(() => blnDone);
+        }
+
+        private static CLanvatiaEmployee NewEmployee(string strClockSystemID)
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee();
+            objEmployee.ClockSystemID = strClockSystemID;
+            objEmployee.Firstname = "Employee " + strClockSystemID;
+            objEmployee.Save();
+            return objEmployee;
+        }
+
+        private static void Run(string strSQL)
+        {
+            new CAccess().ExecuteInsert(strSQL);
+        }
+
+        private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0)
+        {
+            return (long)(new DateTime(intYear, intMonth, intDay, intHour, 0, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
+        }
+
+        private static T Get<T>(Control ctrl, string strName) where T : Control
+        {
+            return (T)ctrl.Controls.Find(strName, true).Single();
+        }
+
+        /// <summary>Shows the screen on a form, as frmMain shows it in its content panel.</summary>
+        private static Form Show(Control ctrl)
+        {
+            Form frm = new Form();
+            ctrl.Dock = DockStyle.Fill;
+            frm.Controls.Add(ctrl);
+            frm.Show();
+            return frm;
+        }
+
+        private static void Pump(Func<bool> blnDone)
+        {
+            DateTime dtEnd = DateTime.Now.AddMinutes(2);
+            while (!blnDone())
+            {
+                Assert.True(DateTime.Now < dtEnd, "timed out");
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// Acts as the user at the modal dialogs opened while act runs: closes message boxes and
+        /// answers file dialogs with strFile.
+        /// </summary>
+        private static void Answering(string strFile, Action act)
+        {
+            Timer tmr = new Timer();
+            tmr.Interval = 100;
+            tmr.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (frm.GetType().Name == "MessageBoxForm")
+                    {
+                        frm.Close();
+                    }
+                    else if (frm.GetType().Name == "DialogForm")
+                    {
+                        object objDialog = frm.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
+                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objDialog)).Text = strFile;
+                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objDialog)).PerformClick();
+                    }
+                }
+            };
+            tmr.Start();
+            try
+            {
+                act();
+            }
+            finally
+            {
+                tmr.Stop();
+            }
+        }
+
+        #endregion
+    }
+}
