@@ -272,8 +272,6 @@ namespace LANVATIA.Export
         #region - Methods -
         private void SyncData()
         {
-            CLeave objLeave = new CLeave();
-
             for (int i = 0; i < dgvLeaveSync.Rows.Count; i++)
             {
                 DataGridViewRow row = dgvLeaveSync.Rows[i];
@@ -282,6 +280,7 @@ namespace LANVATIA.Export
                 {
                     if ((bool)row.Cells["SyncToLANVATIA"].Value == true)
                     {
+                        CLeave objLeave = new CLeave();
                         // The next number comes from the highest LeaveLineNr already in tblLeave,
                         // so each Save must be stored before the next call. Otherwise two rows get
                         // the same number.
@@ -637,11 +636,12 @@ namespace LANVATIA.Export
 	                        "\tTB_TA_RESULT.nShiftIdn,\r\n" +
 	                        "\tTB_TA_RESULT.nTAResult,\r\n" +
 	                        "\tTB_TA_RESULT.isSyncToLANVATIA,\r\n" +
-	                        "\tTB_USER.sUserID, \r\n" +
+	                        "\ttblLanvatiaEmployee.LanvatiaEmployeeID As sUserID, \r\n" +
 	                        "\tTB_USER.sUserName\r\n" +
                             "FROM TB_TA_RESULT\r\n" +
                             "INNER JOIN TB_USER\r\n" + 
                             "ON TB_TA_RESULT.nUserIdn = TB_USER.nUserIdn\r\n" +
+                            "INNER JOIN tblLanvatiaEmployee ON tblLanvatiaEmployee.ClockSystemID = CONVERT(VARCHAR, TB_USER.nUserIdn)\r\n" +
                             "WHERE (TB_TA_RESULT.isSyncToLANVATIA = 0 or TB_TA_RESULT.isSyncToLANVATIA is NULL) AND TB_TA_RESULT.nTAResult BETWEEN 6 AND 10\r\n" +
                             "and TB_TA_RESULT.nStartTime > 0 \r\n" + 
                             "ORDER BY TB_USER.sUserID,LoggedTime";
