@@ -5,9 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using LANVATIA.Reports;
 using LANVATIA.Class;
-using System.ServiceModel;
-using NAKOWSReportAccess;
 using LANVATIA.Class.Reporting;
+using Global = LANVATIA.Class.Global;
 
 namespace LANVATIA.Reports
 {

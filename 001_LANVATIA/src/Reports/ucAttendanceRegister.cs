@@ -126,9 +126,7 @@ order by loggedtime
             // Only nTAResult values 8, 9 and 10 are fetched; isOnLeave maps exactly these to leave
             // types. nDateTime is seconds since 1970-01-01, so 86400 becomes 1970-01-02 00:00.
             objLeave.ExecuteSelect(sqlLeave);
-            List<LANVATIA.Class.Reporting.LogEntry> logEntries = ucReportData.LogEntries;
 
-            LANVATIA.Class.Reporting.AttendanceRegister attendanceRegister = new Class.Reporting.AttendanceRegister();
             DateTime dtUse = ucReportData.DateStart;
             DateTime dtFrom = ucReportData.DateStart;
             DateTime dtTo = ucReportData.DateEnd;

@@ -5,11 +5,8 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using LANVATIA.Class.CustomEntities;
-using LANVATIA.Class.Data;
 using LANVATIA.Class.Global;
 using LANVATIA.Class.Reporting;
-using System.Windows.Forms.Integration;
-using LANVATIA.Controls;
 
 namespace LANVATIA.Reports
 {

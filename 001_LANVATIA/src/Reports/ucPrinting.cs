@@ -813,7 +813,7 @@ namespace LANVATIA.Reports
 
             var filterDeparmentAccess = g_GlobalData.DepartmentsAccessClass;
 
-            g_GlobalData.PopulateCombobox_DepartmentList(cbDepartment);
+            g_GlobalData.PopulateCombobox_DepartmentList(cbDepartment, false, true);
             PopulateEmployees();
 
             DateTime dateFrom, dateTo;
@@ -863,9 +863,9 @@ namespace LANVATIA.Reports
         private void PopulateEmployees()
         {
             if (this.rbOrderByCode.Checked)
-                g_GlobalData.PopulateCombobox_EmployeeList(cbEmployee, null, g_GlobalData.EmployeesOrderBy.ClockSystemCode);
+                g_GlobalData.PopulateCombobox_EmployeeList(cbEmployee, null, g_GlobalData.EmployeesOrderBy.ClockSystemCode, "", "");
             else
-                g_GlobalData.PopulateCombobox_EmployeeList(cbEmployee, null, g_GlobalData.EmployeesOrderBy.FirstnameAndSurname);
+                g_GlobalData.PopulateCombobox_EmployeeList(cbEmployee, null, g_GlobalData.EmployeesOrderBy.FirstnameAndSurname, "", "");
 
             // SelectedItem only takes if the list already holds an item equal to this new
             // instance. A non-empty stored id must be numeric, or int.Parse throws.
