@@ -34,7 +34,7 @@ namespace LANVATIA.Reports
 
 		CAccess objLeave = new CAccess();
 		private string m_sOvertimePrefix = "O/Time ";
-		private LANVATIA.ucReportData ucReportData = LANVATIA.Class.Global.ActiveScreens.ucReportData;
+		private LANVATIA.Reports.ucReportData ucReportData = LANVATIA.Class.Global.ActiveScreens.ucReportData;
 		private DataGridViewCellStyle styleTotal = new DataGridViewCellStyle();
 
 

@@ -9,6 +9,7 @@ using LANVATIA.Class;
 using LANVATIA.Class.CustomEntities;
 using LANVATIA.Class.Reporting;
 using LANVATIA.Export;
+using Global = LANVATIA.Class.Global;
 
 namespace LANVATIA.Reports
 {
