@@ -7,7 +7,6 @@ using System.Linq;
 using System.Windows.Forms;
 using ReportLibrary;
 using System.Data.SqlClient;
-using Lanvatia.Licence.Core;
 using LANVATIA.General;
 
 namespace LANVATIA.Export {

@@ -6,8 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO;
 using System.Linq;
-using LANVATIA.Class.Report.Leisure;
-using LANVATIA.Class.Leisure;
 
 namespace LANVATIA.Export
 {
@@ -711,10 +709,10 @@ namespace LANVATIA.Export
             ca.ExecuteDelete("Delete from tblExportBatchLanvatiaDepartment where ExportBatchID = " + CurrentExportBatch.ExportBatchID );
             for (int i = 0; i < cblDepartments.CheckedItems.Count; i++)
             {
-                CExportBatchLanvatiaDepartment e = new CExportBatchLanvatiaDepartment();
-                e.LanvatiaDepartmentID = (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID;
-                e.ExportBatchID = CurrentExportBatch.ExportBatchID;
-                e.Save();
+                CExportBatchLanvatiaDepartment ebld = new CExportBatchLanvatiaDepartment();
+                ebld.LanvatiaDepartmentID = (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID;
+                ebld.ExportBatchID = CurrentExportBatch.ExportBatchID;
+                ebld.Save();
             }
             // Index 2 is the Batch Columns page, because the Departments page was added second and
             // sits at index 1.
