@@ -1,0 +1,270 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using LANVATIA.Class.CustomEntities;
+using LANVATIA.Class.Global;
+using LANVATIA.Reports;
+using LANVATIA.Stats.ucGraphs;
+using Xunit;
+
+namespace LANVATIA.Tests
+{
+    /// <summary>
+    /// The report and statistics screens, driven through their own controls, on a department with
+    /// one shift (08:00-17:00, 30 minutes fixed lunch, overtime at 1.5) and two employees: R1
+    /// clocks Monday 08:00-17:00 and Tuesday 08:00-18:00, R2 never clocks.
+    /// </summary>
+    [Collection("Database")]
+    public class ReportsTests
+    {
+        private static readonly DateTime Monday = new DateTime(2024, 3, 4);
+        private static CLanvatiaDepartment s_objDepartment;
+
+        public ReportsTests(DatabaseFixture fixture)
+        {
+            if (s_objDepartment == null)
+                Seed();
+        }
+
+        [Fact]
+        public void AttendanceRegisterGivesEachDayHoursLessLunchOrAbsent()
+        {
+            DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday.AddDays(1));
+
+            Assert.Equal(new object[] { "R1", "Present Employee", "Reports", "8:30", "9:30" }, dt.Select("[User ID] = 'R1'")[0].ItemArray);
+            Assert.Equal(new object[] { "Absent", "Absent" }, dt.Select("[User ID] = 'R2'")[0].ItemArray.Skip(3));
+        }
+
+        [Fact]
+        public void DailyRegisterListsWhoIsPresentAtTheChosenTime()
+        {
+            ucDailyAttendanceRegister objScreen = new ucDailyAttendanceRegister();
+            Get<ucPrinting>(objScreen, "printReport").StartHour = "09";
+            DataTable dt = Preview(objScreen, "ReportDataTable", Monday.AddDays(1), Monday.AddDays(1));
+
+            Assert.Equal("YES", dt.Select("Employee = 'R1. Present Employee'")[0]["Present"]);
+            Assert.Equal("NO", dt.Select("Employee = 'R2. Absent Employee'")[0]["Present"]);
+        }
+
+        [Fact]
+        public void EmployeeReportAndSummaryTotalTheSameShiftAndOvertimeHours()
+        {
+            ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
+            Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), "cbShowGrandTotals").Checked = true;
+            DataRow drReport = Preview(objReport, "ReportDataTable", Monday, Monday.AddDays(1)).Select("Code = 'R1' and Name = 'Grand Total:'")[0];
+            DataRow drSummary = Preview(new TransactionExport(), "ReportDataTable", Monday, Monday.AddDays(1)).Select("Code = 'R1'")[0];
+
+            Assert.Equal("17:30", drReport["Reports day"]);
+            Assert.Equal("00:30", drReport["O/Time 1.50"]);
+            Assert.Equal("17:30", drSummary["Reports day"]);
+            Assert.Equal("00:30", drSummary["O/Time 1.5"]);
+            Assert.Equal("18:00", drSummary["Total"]);
+        }
+
+        [Fact]
+        public void BasicEmployeeReportTotalsWhatTheBasicSummaryGivesPerDay()
+        {
+            ucBasicEmployeeReport objReport = new ucBasicEmployeeReport();
+            Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), "cbShowGrandTotals").Checked = true;
+            DataTable dtReport = Preview(objReport, "ReportDataTable", Monday, Monday.AddDays(1));
+            DataTable dtSummary = Preview(new ucBasicEmployeeSummary(), "ReportDataTable", Monday, Monday.AddDays(1));
+
+            Assert.Equal("18:00", dtReport.Select("Code = 'Total'")[0]["Total Time"]);
+            Assert.Equal(new[] { "8:30", "9:30" }, dtSummary.Select("Code = 'Total'").Select(x => x["Total Time"]));
+        }
+
+        [Fact]
+        public void CsvExportHasAHeaderAndOneLinePerReportRow()
+        {
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            DataTable dt = Preview(objScreen, "ReportDatatable", Monday, Monday.AddDays(1));
+            string strFile = Path.Combine(Path.GetTempPath(), "ReportsTests.csv");
+            File.Delete(strFile);
+
+            using (AnswerDialogs(strFile))
+                typeof(ucAttendanceRegister).GetMethod("btnExport_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(objScreen, new object[] { null, EventArgs.Empty });
+
+            string[] lines = File.ReadAllLines(strFile);
+            Assert.Equal(string.Join(",", dt.Columns.Cast<DataColumn>().Select(x => x.ColumnName)), lines[0]);
+            Assert.Equal(dt.Rows.Count + 1, lines.Length);
+        }
+
+        [Fact]
+        public void PrintSendsTheReportToThePrinter()
+        {
+            string strPdf = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "PDF");
+            int intBefore = Directory.Exists(strPdf) ? Directory.GetFiles(strPdf).Length : 0;
+
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            using (AnswerDialogs(null))
+                Preview(objScreen, "ReportDatatable", Monday, Monday.AddDays(1), "btnPrint");
+
+            Pump(() => Directory.Exists(strPdf) && Directory.GetFiles(strPdf).Length > intBefore);
+        }
+
+        [Fact]
+        public void TnAReportSumsTheTimePerEventCode()
+        {
+            ucTnAReport objScreen = new ucTnAReport();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = Monday;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = Monday.AddDays(2);
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuildReport").PerformClick();
+
+            DataRow[] rows = objScreen.ReportDataTable.Select("Code = 'R1'");
+            Assert.Equal(new[] { "Clock In 21:00", "Open3 2:00" }, rows.Select(x => x["Event"] + " " + x["Hours"]));
+        }
+
+        [Fact]
+        public void CustomizedReportFieldAppearsAboveTheEmployee()
+        {
+            ucCustomizeReportFields objFields = new ucCustomizeReportFields();
+            DataGridView dgv = Get<DataGridView>(objFields, "dgvFields");
+            dgv.Rows[4].Cells[1].Value = "ID Number";
+            dgv.Rows[4].Cells[2].Value = "IDNumber";
+            bool blnClosed = false;
+            objFields.Closed += () => blnClosed = true;
+            using (Form frm = Host(objFields))
+                Get<Button>(objFields, "btnSave").PerformClick();
+            Assert.True(blnClosed);
+
+            ucBasicEmployeeReport objReport = new ucBasicEmployeeReport();
+            Preview(objReport, "ReportDataTable", Monday, Monday.AddDays(1));
+            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == "R1").LanvatiaEmployeeID;
+            Assert.Equal("7001015000080", Get<Dictionary<int, Dictionary<string, string>>>(objReport, "dictUserDataKeyValues")[intEmployeeID]["ID Number"]);
+        }
+
+        [Fact]
+        public void DepartmentStatisticsMatchTheRegister()
+        {
+            ucGraphDepartments objScreen = new ucGraphDepartments();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = Monday;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = Monday.AddDays(1);
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuild").PerformClick();
+
+            DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
+            Assert.Equal("18:00", dt.Select("Department = 'Reports'")[0]["Hours"]);
+        }
+
+        /// <summary>
+        /// Sets the screen's print tab to the department and dates, clicks Preview (or the given
+        /// button) and waits until the preview has been laid out; returns the screen's report table
+        /// </summary>
+        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport")
+        {
+            ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+            Get<DateTimePicker>(objPrinting, "dtpStart").Value = dtFrom;
+            Get<DateTimePicker>(objPrinting, "dtpEnd").Value = dtTo;
+            Get<RadioButton>(objPrinting, "rbDepartment").Checked = true;
+            ComboBox cb = Get<ComboBox>(objPrinting, "cbDepartment");
+            cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == s_objDepartment.LanvatiaDepartmentID);
+
+            using (Form frm = Host(objScreen))
+            {
+                Get<Button>(objPrinting, strButton).PerformClick();
+                Pump(() => !objPrinting.ShowBusy);
+            }
+            return (DataTable)objScreen.GetType().GetProperty(strTable).GetValue(objScreen, null);
+        }
+
+        private static Form Host(Control objScreen)
+        {
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Form frm = new Form { Width = 1024, Height = 768 };
+            objScreen.Dock = DockStyle.Fill;
+            frm.Controls.Add(objScreen);
+            frm.Show();
+            Application.DoEvents();
+            return frm;
+        }
+
+        private static void Pump(Func<bool> blnDone)
+        {
+            DateTime dtGiveUp = DateTime.Now.AddSeconds(60);
+            while (!blnDone())
+            {
+                Assert.True(DateTime.Now < dtGiveUp, "timed out");
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+        }
+
+        /// <summary>Answers every modal dialog with OK, giving a file dialog the file name</summary>
+        private static System.Windows.Forms.Timer AnswerDialogs(string strFile)
+        {
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 200 };
+            tmr.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.Modal).ToList())
+                {
+                    foreach (ComboBox cb in All(frm).OfType<ComboBox>().Where(x => x.GetType() == typeof(ComboBox) && x.DropDownStyle != ComboBoxStyle.DropDownList))
+                        cb.Text = strFile;
+                    frm.AcceptButton.PerformClick();
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
+        private static IEnumerable<Control> All(Control ctl)
+        {
+            return ctl.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
+        }
+
+        private static T Get<T>(object obj, string strField)
+        {
+            return (T)obj.GetType().GetField(strField, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(obj);
+        }
+
+        private static void Seed()
+        {
+            s_objDepartment = new CLanvatiaDepartment { Name = "Reports", DisplayName = "Reports" };
+            s_objDepartment.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+
+            CShift objShift = new CShift
+            {
+                Name = "Reports day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0),
+                Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0), Time_LunchEnd = new DateTime(1900, 1, 1, 12, 30, 0),
+                Include_IfMinutesBeforeStart = 30, isFixedLunch = true, FixedLunch_Minutes = 30, IncludeFixedLunchIfLessThanMinutes = 240,
+                SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1)
+            };
+            objShift.Save();
+            CGroup objGroup = new CGroup
+            {
+                Name = "Reports weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
+                WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true
+            };
+            objGroup.Save();
+            new CShiftGroup { ShiftID = objShift.ShiftID, GroupID = objGroup.GroupID, isEnabled = true }.Save();
+            CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            objAllocation.Save();
+            new CGroupGroupAllocation { GroupAllocationID = objAllocation.GroupAllocationID, GroupID = objGroup.GroupID, isActive = true }.Save();
+
+            int intPresent = AddEmployee("R1", "Present Employee", "7001015000080");
+            AddEmployee("R2", "Absent Employee", "");
+            // Monday and Tuesday clock in (event 1) and out (event 2); Wednesday changes to job
+            // code 3 (Open3) at 10:00 before clocking out.
+            foreach (var clocking in new[] { Tuple.Create(0, 8, 1), Tuple.Create(0, 17, 2), Tuple.Create(1, 8, 1), Tuple.Create(1, 18, 2), Tuple.Create(2, 8, 1), Tuple.Create(2, 10, 3), Tuple.Create(2, 12, 2) })
+                new CLogEntry { LanvatiaEmployeeID = intPresent, LoggedTime = Monday.AddDays(clocking.Item1).AddHours(clocking.Item2), LogEntryEventID = clocking.Item3, ReaderName = "Door" }.Save();
+
+            g_GlobalData.LoadAllLists();
+        }
+
+        private static int AddEmployee(string strCode, string strName, string strIDNumber)
+        {
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = strCode, ClockSystemID = strCode.Substring(1), FirstnameAndSurname = strName, IDNumber = strIDNumber };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            return objEmployee.LanvatiaEmployeeID;
+        }
+    }
+}
