@@ -243,10 +243,10 @@ namespace LANVATIA.Tests
                 WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true
             };
             objGroup.Save();
-            new CShiftGroup { ShiftID = objShift.ShiftID, GroupID = objGroup.GroupID, isEnabled = true }.Save();
+            new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
             CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
             objAllocation.Save();
-            new CGroupGroupAllocation { GroupAllocationID = objAllocation.GroupAllocationID, GroupID = objGroup.GroupID, isActive = true }.Save();
+            new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
 
             int intPresent = AddEmployee("R1", "Present Employee", "7001015000080");
             AddEmployee("R2", "Absent Employee", "");
