@@ -977,9 +977,7 @@ namespace ReportLibrary
                 ErrMsg += exc.Message + " - ";
             }
             finally {
-                // The page's Graphics is disposed and PrintingCompleted is raised after every
-                // page, not only after the last one.
-                e.Graphics.Dispose();
+                // PrintingCompleted is raised after every page, not only after the last one.
                 if (PrintingCompleted != null)
                     PrintingCompleted();
             }

@@ -43,9 +43,7 @@ namespace LANVATIA.Tests
         [Fact]
         public void DailyRegisterListsWhoIsPresentAtTheChosenTime()
         {
-            ucDailyAttendanceRegister objScreen = new ucDailyAttendanceRegister();
-            Get<ucPrinting>(objScreen, "printReport").StartHour = "09";
-            DataTable dt = Preview(objScreen, "ReportDataTable", Monday.AddDays(1), Monday.AddDays(1));
+            DataTable dt = Preview(new ucDailyAttendanceRegister(), "ReportDataTable", Monday.AddDays(1), Monday.AddDays(1), strHour: "09");
 
             Assert.Equal("YES", dt.Select("Employee = 'R1. Present Employee'")[0]["Present"]);
             Assert.Equal("NO", dt.Select("Employee = 'R2. Absent Employee'")[0]["Present"]);
@@ -55,7 +53,8 @@ namespace LANVATIA.Tests
         public void EmployeeReportAndSummaryTotalTheSameShiftAndOvertimeHours()
         {
             ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
-            Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), "cbShowGrandTotals").Checked = true;
+            foreach (string strOption in new[] { "cbShowGrandTotals", "cbShowShfitColumns", "cbShowOvertimeColumns" })
+                Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), strOption).Checked = true;
             DataRow drReport = Preview(objReport, "ReportDataTable", Monday, Monday.AddDays(1)).Select("Code = 'R1' and Name = 'Grand Total:'")[0];
             DataRow drSummary = Preview(new TransactionExport(), "ReportDataTable", Monday, Monday.AddDays(1)).Select("Code = 'R1'")[0];
 
@@ -153,15 +152,21 @@ namespace LANVATIA.Tests
         }
 
         /// <summary>
-        /// Sets the screen's print tab to the department and dates, clicks Preview (or the given
+        /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
         /// </summary>
-        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport")
+        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport", string strHour = "00")
         {
             ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+            objPrinting.StartHour = strHour;
+            objPrinting.StartMinute = "00";
+            objPrinting.EndHour = "23";
+            objPrinting.EndMinute = "59";
             Get<DateTimePicker>(objPrinting, "dtpStart").Value = dtFrom;
             Get<DateTimePicker>(objPrinting, "dtpEnd").Value = dtTo;
             Get<RadioButton>(objPrinting, "rbDepartment").Checked = true;
+            foreach (string strColumn in new[] { "cbxUserId", "cbxName", "cbxDepartment" })
+                Get<CheckBox>(objPrinting, strColumn).Checked = true;
             ComboBox cb = Get<ComboBox>(objPrinting, "cbDepartment");
             cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == s_objDepartment.LanvatiaDepartmentID);
 
@@ -176,12 +181,22 @@ namespace LANVATIA.Tests
         private static Form Host(Control objScreen)
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
-            Form frm = new Form { Width = 1024, Height = 768 };
+            Form frm = new HostForm { Width = 1024, Height = 768 };
             objScreen.Dock = DockStyle.Fill;
             frm.Controls.Add(objScreen);
             frm.Show();
             Application.DoEvents();
             return frm;
+        }
+
+        /// <summary>Lets go of the screen before closing, as frmMain does: the shared ucReportData lives on</summary>
+        private class HostForm : Form
+        {
+            protected override void Dispose(bool disposing)
+            {
+                Controls.Clear();
+                base.Dispose(disposing);
+            }
         }
 
         private static void Pump(Func<bool> blnDone)

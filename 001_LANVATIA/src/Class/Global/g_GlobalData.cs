@@ -1202,8 +1202,8 @@ inner join tblLanvatiaDepartmentLanvatiaEmployee on tblLanvatiaEmployee.Lanvatia
 inner join tblLanvatiaEmployeeEmployementHistory on tblLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaEmployeeEmployementHistory.LanvatiaEmployeeID
 where 
     (
-        Date_FromEmployed <= '" + dtFrom.ToShortDateString() + @"' and
-        (Date_ToEmployed = '1900/1/1' or Date_ToEmployed >= '" + dtTo.ToShortDateString() + @"')
+        Date_FromEmployed <= '" + CorrectDateTime(dtFrom) + @"' and
+        (Date_ToEmployed = '1900/1/1' or Date_ToEmployed >= '" + CorrectDateTime(dtTo) + @"')
     )
 and
 (
