@@ -6,6 +6,8 @@ using System.Linq;
 using System.Windows.Forms;
 using LANVATIA.Class;
 using LANVATIA.Class.CustomEntities;
+using Global = LANVATIA.Class.Global;
+using CustomEntities = LANVATIA.Class.CustomEntities;
 
 #endregion
 
@@ -349,6 +351,10 @@ namespace LANVATIA.edit_forms
                     ga.TakeHoursFromOvertime = rbTakeFrom.Checked;
                     ga.TakeFromLargest = rbLargestFirst.Checked;
                     ga.TakeFromSmallest = rbSmallestFirst.Checked;
+                    ga.SubtractShortTimeFromNormalHours = cbSubtractMissingFromNormal.Checked;
+                    ga.AddNormalTimeToOvertime = cbMoveNormalTimeToOvertime.Checked;
+                    ga.MultiplyOvertimeByMultiplierFirst = cbMultiplyOvertimeFirst.Checked;
+                    ga.NoOvertime = cbNoOvertime.Checked;
                     // The rates and group links below take ga.GroupAllocationID, so they are
                     // written only after ga is saved.
                     ga.Save();

@@ -6,6 +6,7 @@ using System.IO;
 using LANVATIA.Properties;
 using LANVATIA.Class;
 using LANVATIA.edit_forms;
+using Global = LANVATIA.Class.Global;
 
 namespace LANVATIA.edit_forms
 {
