@@ -72,7 +72,11 @@ namespace LANVATIA.Tests
         {
             CLanvatiaDepartment dep = new CLanvatiaDepartment { Name = name, DisplayName = name };
             dep.Save();
-            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = dep.LanvatiaDepartmentID }.Save();
+            // The user is given every department, as User Access Control would.
+            g_Login.CurrentUser.ClearObjects();
+            CLanvatiaUserLanvatiaDepartmentList access = g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments;
+            foreach (CLanvatiaDepartment d in new CLanvatiaDepartmentList().Where(d => !access.Any(x => x.LanvatiaDepartmentID == d.LanvatiaDepartmentID)))
+                new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = d.LanvatiaDepartmentID }.Save();
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_Login.CurrentUser.ClearObjects();
             return dep;
@@ -232,12 +236,14 @@ namespace LANVATIA.Tests
         public void LeaveRecordIsCapturedForAnEmployee()
         {
             CLanvatiaEmployee emp = Employee("Bob Ndlovu", Department("Transport"));
-            new CLeaveType { Name = "Annual" }.Save();
-            new CReasonCode { Code = "PER", Description = "Personal" }.Save();
+            CLeaveType type = new CLeaveType { Name = "Annual" };
+            type.Save();
+            CReasonCode reason = new CReasonCode { Code = "PER" };
+            reason.Save();
             leave_list screen = Show(new leave_list());
             C<ComboBox>(screen, "cbEmployee").SelectedItem = emp;
-            C<ComboBox>(screen, "cbLeaveType").Text = "Annual";
-            C<ComboBox>(screen, "cbReasonCode").Text = "PER";
+            C<ComboBox>(screen, "cbLeaveType").SelectedValue = type.LeaveTypeID;
+            C<ComboBox>(screen, "cbReasonCode").SelectedValue = reason.ReasonCodeID;
             C<DateTimePicker>(screen, "dtpFrom").Value = new DateTime(2024, 4, 2);
             C<DateTimePicker>(screen, "dtpTo").Value = new DateTime(2024, 4, 3);
             C<TextBox>(screen, "txtDaysTaken").Text = "2";
