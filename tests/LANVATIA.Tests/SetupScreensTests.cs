@@ -53,7 +53,9 @@ namespace LANVATIA.Tests
                 if (f != null && i < steps.Length)
                 {
                     seen.Add(f);
-                    steps[i++](f);
+                    // Posted, so this tick returns and the timer fires again for a dialog the step opens.
+                    Action<Form> step = steps[i++];
+                    f.BeginInvoke((Action)(() => step(f)));
                 }
             };
             timer.Start();
@@ -102,7 +104,7 @@ namespace LANVATIA.Tests
                     C<ComboBox>(f, "cbShiftStart_Hour").SelectedItem = "06";
                     C<ComboBox>(f, "cbShiftStart_Minute").SelectedItem = "30";
                     C<ComboBox>(f, "cbShiftEnd_Hour").SelectedItem = "15";
-                    C<ComboBox>(f, "cbShiftStart_Round").SelectedValue = 2;
+                    C<ComboBox>(f, "cbShiftEnd_Round").SelectedValue = 1;
                     C<TextBox>(f, "txtShiftStart_RoundTo").Text = "15";
                     f.ValidateChildren();
                     Click(f, "btnSave");
@@ -112,7 +114,7 @@ namespace LANVATIA.Tests
             CShift shift = new CShiftList().Single(x => x.Name == "Early");
             Assert.Equal(new TimeSpan(6, 30, 0), shift.Time_ShiftStart.TimeOfDay);
             Assert.Equal(new TimeSpan(15, 0, 0), shift.Time_ShiftEnd.TimeOfDay);
-            Assert.Equal(2, shift.From_ShiftRoundingID);
+            Assert.Equal(1, shift.To_ShiftRoundingID);
             Assert.Equal(15, shift.From_ShiftRoundingMinutes);
             Assert.True(shift.IsStandardShift);
             Assert.Contains(C<ListView>(screen, "lvShifts").Items.Cast<ListViewItem>(), x => x.Text == "Early");
@@ -281,12 +283,13 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
-        public void EditShiftKeepsTheChosenSplitLunchOption()
+        public void EditShiftShowsTheActiveHourAndKeepsTheChosenSplitLunchOption()
         {
-            CShift shift = new CShift { Name = "Split", Date_ActiveFrom = DateTime.Today, Date_ActiveTo = new DateTime(1900, 1, 1), IsStandardShift = true, SplitLunch_OptionID = (int)CShift.SPLITLUNCHOPTIONS.DistributeAccordingToPercentages };
+            CShift shift = new CShift { Name = "Split", Date_ActiveFrom = DateTime.Today, Date_ActiveTo = new DateTime(1900, 1, 1), IsStandardShift = true, ActiveFrom_Hour = 6, SplitLunch_OptionID = (int)CShift.SPLITLUNCHOPTIONS.DistributeAccordingToPercentages };
             shift.Save();
             edit_shift form = new edit_shift(new CShift(shift.ShiftID));
             Assert.True(C<RadioButton>(form, "rbSplitLunch_DistributeAccordingToPercentages").Checked);
+            Assert.Equal("06", C<ComboBox>(form, "cbActiveFromHour").SelectedItem);
             C<RadioButton>(form, "rbSplitLunch_InRelationshipToClockingTimes").Checked = true;
             Modal(() => { form.Show(); Click(form, "btnSave"); }, f => f.Close());
 

@@ -156,10 +156,10 @@ namespace LANVATIA.edit_forms
             cbActiveToHour.DataSource = this.m_Shift.HoursList;
             cbActiveToMinute.DataSource = this.m_Shift.MinutesList;
 
-            cbActiveFromHour.DataBindings.Add("SelectedItem", this.m_Shift, "ActiveFrom_Hour");
-            cbActiveFromMinute.DataBindings.Add("SelectedItem", this.m_Shift, "ActiveFrom_Minute");
-            cbActiveToHour.DataBindings.Add("SelectedItem", this.m_Shift, "ActiveTo_Hour");
-            cbActiveToMinute.DataBindings.Add("SelectedItem", this.m_Shift, "ActiveTo_Minute");
+            cbActiveFromHour.DataBindings.Add("SelectedIndex", this.m_Shift, "ActiveFrom_Hour");
+            cbActiveFromMinute.DataBindings.Add("SelectedIndex", this.m_Shift, "ActiveFrom_Minute");
+            cbActiveToHour.DataBindings.Add("SelectedIndex", this.m_Shift, "ActiveTo_Hour");
+            cbActiveToMinute.DataBindings.Add("SelectedIndex", this.m_Shift, "ActiveTo_Minute");
 
             cbShiftStart_Hour.DataBindings.Add("SelectedItem", this.m_Shift, "ShiftStart_Hour");
             cbShiftEnd_Hour.DataBindings.Add("SelectedItem", this.m_Shift, "ShiftEnd_Hour");

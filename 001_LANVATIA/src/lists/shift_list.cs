@@ -48,8 +48,10 @@ namespace LANVATIA.lists
         private void btnAdd_Click(object sender, EventArgs e)
         {
             CShift shift = new CShift();
-            // A new shift keeps the default times of the editor, starts today and has no end date.
+            // A new shift keeps the default times of the editor, is a standard shift, starts today
+            // and has no end date.
             shift.isAdd = true;
+            shift.IsStandardShift = true;
             shift.Date_ActiveFrom = DateTime.Today;
             shift.Date_ActiveTo = new DateTime(1900, 1, 1);
             EditShift(shift);
