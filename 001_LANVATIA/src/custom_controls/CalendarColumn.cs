@@ -38,9 +38,11 @@ namespace LANVATIA.custom_controls
         public override void InitializeEditingControl(int rowIndex, object initialFormattedValue, DataGridViewCellStyle dataGridViewCellStyle)
         {
             base.InitializeEditingControl(rowIndex, initialFormattedValue, dataGridViewCellStyle);
+            // Mono edits text-box cells with its own text box, which takes the date as text.
             CalendarEditingControl ctl = DataGridView.EditingControl as CalendarEditingControl;
             // A cell without a date shows today in the picker.
-            ctl.Value = this.Value is DateTime ? (DateTime)this.Value : DateTime.Now;
+            if (ctl != null)
+                ctl.Value = this.Value is DateTime ? (DateTime)this.Value : DateTime.Now;
         }
     }
 
