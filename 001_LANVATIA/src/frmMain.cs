@@ -103,14 +103,17 @@ namespace LANVATIA
 
             ValidateAccount();
             // An empty ClientKey setting ends the application. The licence check above runs first.
+            // Application.Exit does not leave this handler, so it returns too.
             if (CSetting.GetValue("ClientKey") == "")
             {
                 Application.Exit();
+                return;
             }
 
             if (SUCCESS == false)
             {
                 Application.Exit();
+                return;
             }
 
             // Login has to come before LoadChangeLog, which reads the current user and shows
