@@ -198,10 +198,16 @@ namespace LANVATIA.Tests
             Get<CheckBox>(frm, "chkWinAuth").Checked = false;
             Get<TextBox>(frm, "txtDevUsername").Text = "sa";
             Get<TextBox>(frm, "txtDevPassword").Text = "sa";
-            if (strButton == "btnTest")
-                frm.TestingCompleted += delegate { frm.Close(); };
+            // The test button leaves the form open: close it once the test is over and its message
+            // box is answered (a Close from inside the message box's loop is lost under Mono).
+            bool blnTested = false;
+            frm.TestingCompleted += delegate { blnTested = true; };
+            Timer tmrClose = new Timer { Interval = 100 };
+            tmrClose.Tick += delegate { if (blnTested && Application.OpenForms.Count == 1) frm.Close(); };
+            tmrClose.Start();
             frm.Shown += delegate { Click(frm, strButton); };
             lstMessages = AnswerDialogs(delegate { frm.ShowDialog(); }, delegate(Form f) { });
+            tmrClose.Dispose();
             return frm.Success;
         }
 
