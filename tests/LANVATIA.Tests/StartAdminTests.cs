@@ -178,6 +178,16 @@ namespace LANVATIA.Tests
             Assert.Equal("", CSetting.GetValue("ClientKey"));
         }
 
+        [Fact]
+        public void MainFormOnAReachableDatabaseIsOnline()
+        {
+            LANVATIA.Class.Global.g_GlobalData.IsOnline = false;
+            using (new frmMain())
+            {
+                Assert.True(LANVATIA.Class.Global.g_GlobalData.IsOnline);
+            }
+        }
+
         #region Helpers
 
         private static bool Login(string strUsername, string strPassword)
