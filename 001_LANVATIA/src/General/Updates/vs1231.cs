@@ -1343,7 +1343,6 @@ ALTER TABLE tblLogEntry DROP CONSTRAINT [FK_tblLogEntry_ParentLogEntryID]
             g_DataBaseUpdate.AddDropColumnQuery("tblLogEntry", "nUserIdn");
             g_DataBaseUpdate.AddDropColumnQuery("tblLogEntry", "nLogEventIdn");
             g_DataBaseUpdate.AddDropColumnQuery("tblLogEntry", "ParentLogEntryID");
-            g_DataBaseUpdate.AddDropColumnQuery("tblLogEntry", "nUserIdn");
             g_DataBaseUpdate.AddDropColumnQuery("tblLogEntry", "nEventLogIdn");
             // tblLeave now links to an employee through LanvatiaEmployeeID, added in
             // AddAddColumnQueries and covered by FK_tblLeave_LanvatiaEmployeeID.
