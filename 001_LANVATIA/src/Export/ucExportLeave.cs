@@ -209,7 +209,7 @@ namespace LANVATIA.Export
 
             foreach (DataRow dr in dt.Rows)
             {
-                CLanvatiaEmployee emp = new CLanvatiaEmployee(Convert.ToInt16(dr[2].ToString()));
+                CLanvatiaEmployee emp = LeaveGlobal[dt.Rows.IndexOf(dr)].LanvatiaEmployee;
                 string EmpPayrollID = emp.PayRollID;
 
                 var test = new CLeaveTypeList();

@@ -644,7 +644,7 @@ order by ClockSystemCode
                     double dCurMinutes = (double.Parse(sTotal) - (double)iCurTime) * 100;
                     int dRoundVal = Convert.ToInt32(Convert.ToDouble(erv.Description) * 100);
 
-                    returnValue = RoundTime(bIsRoundingUp, dRoundVal, 100, iCurTime, Convert.ToInt16(dCurMinutes));
+                    returnValue = RoundTime(bIsRoundingUp, dRoundVal, 100, iCurTime, Convert.ToInt16(dCurMinutes)).Replace(":", ".");
                 }
                 else if (edt.ExportDataTypeID == ExportDataType_HHMM)
                 {

@@ -1,0 +1,307 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using LANVATIA.Class.Global;
+using LANVATIA.Export;
+using Xunit;
+
+namespace LANVATIA.Tests
+{
+    /// <summary>Payroll export: export setup, export batches, the export file, the leave export.</summary>
+    [Collection("Database")]
+    public class ExportTests
+    {
+        private static readonly DateTime Day1 = new DateTime(2024, 3, 4);
+
+        public ExportTests(DatabaseFixture fixture)
+        {
+        }
+
+        /// <summary>
+        /// A department whose shift "Day" (07:00-15:00, rates 1 and 1.5) runs every day, and an
+        /// employee in it with payroll company 7 and payroll code E042 who clocked 07:00-16:10 and
+        /// 07:00-14:50: 8 h + 7 h 50 normal time and 1 h 10 overtime.
+        /// </summary>
+        private static CLanvatiaDepartment SeedEmployeeWithClockings(out CLanvatiaEmployee employee, out CShift shift)
+        {
+            CLanvatiaDepartment department = new CLanvatiaDepartment();
+            department.Name = "Export " + Guid.NewGuid().ToString("N").Substring(0, 6);
+            department.Save();
+            CGroupAllocation allocation = new CGroupAllocation();
+            allocation.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            allocation.Save();
+            CGroup group = new CGroup();
+            group.Name = "Every day";
+            group.Day_Monday = group.Day_Tuesday = group.Day_Wednesday = group.Day_Thursday = group.Day_Friday = group.Day_Saturday = group.Day_Sunday = true;
+            group.Save();
+            CGroupGroupAllocation groupAllocation = new CGroupGroupAllocation();
+            groupAllocation.GroupAllocationID = allocation.GroupAllocationID;
+            groupAllocation.GroupID = group.GroupID;
+            groupAllocation.isActive = true;
+            groupAllocation.Save();
+            shift = new CShift();
+            shift.Name = "Day";
+            shift.Description = "Day shift";
+            shift.Time_ShiftStart = new DateTime(1900, 1, 1, 7, 0, 0);
+            shift.Time_ShiftEnd = new DateTime(1900, 1, 1, 15, 0, 0);
+            shift.SalaryMultiplier = 1;
+            shift.SalaryMultiplier_Overtime = 1.5m;
+            shift.Date_ActiveFrom = new DateTime(2024, 1, 1);
+            shift.Date_ActiveTo = new DateTime(1900, 1, 1);
+            shift.From_ShiftRoundingID = shift.To_ShiftRoundingID = shift.From_LunchRoundingID = shift.To_LunchRoundingID = 1;
+            shift.Save();
+            CShiftGroup shiftGroup = new CShiftGroup();
+            shiftGroup.ShiftID = shift.ShiftID;
+            shiftGroup.GroupID = group.GroupID;
+            shiftGroup.isEnabled = true;
+            shiftGroup.Save();
+
+            employee = new CLanvatiaEmployee();
+            employee.Firstname = "Ann";
+            employee.Lastname = "Smith";
+            employee.ClockSystemCode = "42";
+            employee.Save();
+            CLanvatiaDepartmentLanvatiaEmployee link = new CLanvatiaDepartmentLanvatiaEmployee();
+            link.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            link.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            link.Date_From = new DateTime(2024, 1, 1);
+            link.Date_To = new DateTime(1900, 1, 1);
+            link.Save();
+            CLanvatiaEmployeeEmployementHistory history = new CLanvatiaEmployeeEmployementHistory();
+            history.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            history.Date_FromEmployed = new DateTime(2024, 1, 1);
+            history.Date_ToEmployed = new DateTime(1900, 1, 1);
+            history.Save();
+            SaveCustomField(employee, 15, "7");
+            SaveCustomField(employee, 16, "E042");
+
+            Clock(employee, Day1.AddHours(7), 1);
+            Clock(employee, Day1.AddHours(16).AddMinutes(10), 2);
+            Clock(employee, Day1.AddDays(1).AddHours(7), 1);
+            Clock(employee, Day1.AddDays(1).AddHours(14).AddMinutes(50), 2);
+            g_GlobalData.LoadAllLists();
+            return department;
+        }
+
+        private static void SaveCustomField(CLanvatiaEmployee employee, int intFieldID, string strValue)
+        {
+            CLanvatiaEmployeeCustomField field = new CLanvatiaEmployeeCustomField();
+            field.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            field.LanvatiaCustomFieldID = intFieldID;
+            field.Value = strValue;
+            field.Save();
+        }
+
+        private static void Clock(CLanvatiaEmployee employee, DateTime dtTime, int intEventID)
+        {
+            CLogEntry entry = new CLogEntry();
+            entry.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            entry.LoggedTime = dtTime;
+            entry.LogEntryEventID = intEventID;
+            entry.Save();
+        }
+
+        private static CExportBatchColumn AddColumn(CExportBatch batch, string strHeading, int intIndex, int intShiftTypeID, CShift shift = null, bool blnNormal = true, int intDataTypeID = 0, int intRoundingID = 3, int intRoundingValueID = 0)
+        {
+            CExportBatchColumn column = new CExportBatchColumn();
+            column.ExportBatchID = batch.ExportBatchID;
+            column.ColumnName = column.ColumnHeading = strHeading;
+            column.ColumnIndex = intIndex;
+            column.ExportDataTypeID = intDataTypeID;
+            column.ExportRoundingID = intRoundingID;
+            column.ExportRoundingValueID = intRoundingValueID;
+            column.Save();
+            CExportBatchColumnShift columnShift = new CExportBatchColumnShift();
+            columnShift.ExportBatchColumnID = column.ExportBatchColumnID;
+            columnShift.ExportBatchColumnShiftTypeID = intShiftTypeID;
+            columnShift.ShiftID = shift == null ? 0 : shift.ShiftID;
+            columnShift.UseNormalRate = blnNormal;
+            columnShift.Save();
+            return column;
+        }
+
+        private static T Find<T>(Control control, string strName) where T : Control
+        {
+            return (T)control.Controls.Find(strName, true).Single();
+        }
+
+        private static void Invoke(object target, string strMethod, params object[] args)
+        {
+            target.GetType().GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+        }
+
+        /// <summary>
+        /// Answers the next Save As dialog with strPath (Mono's file dialog is a form with a
+        /// file-name box and a Save button) and closes any busy form left open.
+        /// </summary>
+        private static void AnswerSaveDialog(string strPath)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                {
+                    if (form.Text != "Save As") continue;
+                    timer.Stop();
+                    form.Controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = strPath;
+                    form.Controls.OfType<Button>().First(x => x.Text == "Save").PerformClick();
+                }
+            };
+            timer.Start();
+        }
+
+        [Fact]
+        public void ExportSetupSavesTheBioStarFieldThatHoldsTheEmployeeId()
+        {
+            ucExportSetup setup = new ucExportSetup();
+            bool blnSaved = false;
+            setup.Saved += () => blnSaved = true;
+            Find<ComboBox>(setup, "cbEmployeeIdField").SelectedItem = "CustomField3";
+            Find<Button>(setup, "btnSave").PerformClick();
+
+            Assert.True(blnSaved);
+            Assert.Equal("3", CSetting.GetValue("BioStarField_SelectedEmployeeId"));
+            Assert.Equal("CustomField3", Find<ComboBox>(new ucExportSetup(), "cbEmployeeIdField").SelectedItem);
+        }
+
+        [Fact]
+        public void BatchSavedThroughTheScreenReloadsWithItsDepartmentsAndShiftSelections()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            Form form = new Form();
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<Button>(screen, "btnNewExportBatch").PerformClick();
+            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
+            txtBatchNo.Text = "B7";
+            txtBatchNo.DataBindings[0].WriteValue();
+            Find<Button>(screen, "btnSave").PerformClick();
+            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
+            Find<Button>(screen, "btnSaveDepartments").PerformClick();
+            Find<Button>(screen, "btnNewBatchColumn").PerformClick();
+            TextBox txtColumnName = Find<TextBox>(screen, "txtColumnName");
+            txtColumnName.Text = "Overtime";
+            txtColumnName.DataBindings[0].WriteValue();
+            ComboBox cbShift = Find<ComboBox>(Find<Panel>(screen, "panShiftSelection").Controls[0], "cbShift");
+            cbShift.SelectedItem = cbShift.Items.Cast<ExportBatchColumnShiftItem>().Single(x => x.Shift != null && x.Shift.ShiftID == shift.ShiftID && !x.IsNormalRate);
+            Find<Button>(screen, "btnSaveBatchColumn").PerformClick();
+            form.Close();
+
+            form = new Form();
+            screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            ListBox lbExportBatches = Find<ListBox>(screen, "lbExportBatches");
+            lbExportBatches.SelectedItem = lbExportBatches.Items.Cast<CExportBatch>().Last(x => x.BatchNo == "B7");
+            cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            Assert.Equal(new[] { department.LanvatiaDepartmentID }, cblDepartments.CheckedItems.Cast<CLanvatiaDepartment>().Select(x => x.LanvatiaDepartmentID));
+            ListBox lbExportBatchColumn = Find<ListBox>(screen, "lbExportBatchColumn");
+            Assert.Equal(new[] { "Company", "Employee", "Overtime" }, lbExportBatchColumn.Items.Cast<CExportBatchColumn>().Select(x => x.ColumnName));
+            lbExportBatchColumn.SelectedIndex = 2;
+            ucShiftSelection row = (ucShiftSelection)Find<Panel>(screen, "panShiftSelection").Controls[0];
+            Assert.Equal(shift.ShiftID, row.SelectedExportBatchColumn.Shift.ShiftID);
+            Assert.False(row.IsNormalRate);
+            form.Close();
+        }
+
+        [Fact]
+        public void ExportFileHoldsTheEmployeeCodeAndHoursInTheBatchFormat()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            CExportBatch batch = new CExportBatch();
+            batch.BatchNo = "B1";
+            batch.BatchName = "Hours";
+            batch.MultiplyNumbersBy = 1;
+            batch.IsDelimeted = true;
+            batch.DelimeterValue = ",";
+            batch.ExportBatchTypeID = 1;
+            batch.Save();
+            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
+            batchDepartment.ExportBatchID = batch.ExportBatchID;
+            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            batchDepartment.Save();
+            AddColumn(batch, "Company", 0, 2);
+            AddColumn(batch, "Employee", 1, 3);
+            // HH.DD rounded down to 0.25 and HH:MM rounded up to 15 minutes.
+            AddColumn(batch, "Normal", 2, 1, shift, true, 1, 2, 4);
+            AddColumn(batch, "Overtime", 3, 1, shift, false, 2, 1, 11);
+            string strCsv = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            string strTxt = Path.ChangeExtension(strCsv, ".txt");
+
+            Export(batch, strCsv);
+            batch.IsDelimeted = false;
+            batch.Save();
+            Export(batch, strTxt);
+
+            Assert.Equal("Company,Employee,Normal,Overtime,\r\n7,E042,15.75,1:15,\r\n", File.ReadAllText(strCsv));
+            Assert.Equal("D07B1E042    00001575+00000115+" + string.Concat(Enumerable.Repeat("00000000+", 4)) + new string(' ', 13) + "Z\r\n", File.ReadAllText(strTxt));
+        }
+
+        private static void Export(CExportBatch batch, string strPath)
+        {
+            Form form = new Form();
+            ucExport screen = new ucExport();
+            form.Controls.Add(screen);
+            form.Show();
+            ComboBox cbBatches = Find<ComboBox>(screen, "cbBatches");
+            cbBatches.SelectedItem = cbBatches.Items.Cast<CExportBatch>().Single(x => x.ExportBatchID == batch.ExportBatchID);
+            Find<DateTimePicker>(screen, "dtpStart").Value = Day1;
+            Find<DateTimePicker>(screen, "dtpEnd").Value = Day1.AddDays(2);
+            AnswerSaveDialog(strPath);
+            Find<Button>(screen, "btnExportFile").PerformClick();
+            form.Close();
+        }
+
+        [Fact]
+        public void LeaveExportWritesTheLeaveRecordInItsFixedLayout()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            SeedEmployeeWithClockings(out employee, out shift);
+            CExportBatch batch = new CExportBatch();
+            batch.CompanyNo = "7";
+            batch.Save();
+            CLeaveType leaveType = new CLeaveType(1);
+            leaveType.LeaveType = "L";
+            leaveType.Earning = 5;
+            leaveType.MethodNr = "2";
+            leaveType.Save();
+            CLeave leave = new CLeave();
+            leave.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            leave.LeaveTypeID = 1;
+            leave.LeaveLineNr = "1";
+            leave.LeaveTakenFrom = Day1;
+            leave.LeaveTakenTo = Day1.AddDays(2);
+            leave.DaysTaken = 3;
+            leave.NoteRecieved = true;
+            leave.LeaveRefNr = "R1";
+            leave.DoctorName = "Dr X";
+            leave.DoctorPracticeNr = "P9";
+            leave.Comments = "Flu";
+            leave.Save();
+            string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+
+            Form form = new Form();
+            ucExportLeave screen = new ucExportLeave();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<DateTimePicker>(screen, "dtpStart").Value = Day1;
+            Find<DateTimePicker>(screen, "dtpEnd").Value = Day1.AddDays(2);
+            Find<Button>(screen, "btnBuild").PerformClick();
+            AnswerSaveDialog(strPath);
+            Find<Button>(screen, "btnExportFile").PerformClick();
+            form.Close();
+
+            // The company number is the first batch's, whichever test made it.
+            Assert.Equal("D" + new CExportBatchList()[0].CompanyNo + "@1E042    L052 ANN2024030420240306000000003+Y" + "R1".PadRight(15) + "Dr X".PadRight(20) + "P9".PadRight(15) + "Flu".PadRight(49) + "Z" + Environment.NewLine, File.ReadAllText(strPath));
+        }
+    }
+}
