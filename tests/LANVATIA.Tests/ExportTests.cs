@@ -36,9 +36,7 @@ namespace LANVATIA.Tests
             group.Name = "Every day";
             group.Day_Monday = group.Day_Tuesday = group.Day_Wednesday = group.Day_Thursday = group.Day_Friday = group.Day_Saturday = group.Day_Sunday = true;
             group.Save();
-            CGroupGroupAllocation groupAllocation = new CGroupGroupAllocation();
-            groupAllocation.GroupAllocationID = allocation.GroupAllocationID;
-            groupAllocation.GroupID = group.GroupID;
+            CGroupGroupAllocation groupAllocation = new CGroupGroupAllocation(allocation.GroupAllocationID, group.GroupID);
             groupAllocation.isActive = true;
             groupAllocation.Save();
             shift = new CShift();
@@ -52,9 +50,7 @@ namespace LANVATIA.Tests
             shift.Date_ActiveTo = new DateTime(1900, 1, 1);
             shift.From_ShiftRoundingID = shift.To_ShiftRoundingID = shift.From_LunchRoundingID = shift.To_LunchRoundingID = 1;
             shift.Save();
-            CShiftGroup shiftGroup = new CShiftGroup();
-            shiftGroup.ShiftID = shift.ShiftID;
-            shiftGroup.GroupID = group.GroupID;
+            CShiftGroup shiftGroup = new CShiftGroup(shift.ShiftID, group.GroupID);
             shiftGroup.isEnabled = true;
             shiftGroup.Save();
 
@@ -87,9 +83,7 @@ namespace LANVATIA.Tests
 
         private static void SaveCustomField(CLanvatiaEmployee employee, int intFieldID, string strValue)
         {
-            CLanvatiaEmployeeCustomField field = new CLanvatiaEmployeeCustomField();
-            field.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
-            field.LanvatiaCustomFieldID = intFieldID;
+            CLanvatiaEmployeeCustomField field = new CLanvatiaEmployeeCustomField(employee.LanvatiaEmployeeID, intFieldID);
             field.Value = strValue;
             field.Save();
         }
