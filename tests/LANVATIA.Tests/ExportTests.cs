@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
+using LANVATIA.Class.CustomEntities;
 using LANVATIA.Class.Global;
 using LANVATIA.Export;
 using Xunit;
@@ -29,12 +30,18 @@ namespace LANVATIA.Tests
             CLanvatiaDepartment department = new CLanvatiaDepartment();
             department.Name = "Export " + Guid.NewGuid().ToString("N").Substring(0, 6);
             department.Save();
+            CLanvatiaUserLanvatiaDepartment access = new CLanvatiaUserLanvatiaDepartment();
+            access.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
+            access.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            access.Save();
+            g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments.Add(access);
             CGroupAllocation allocation = new CGroupAllocation();
             allocation.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
             allocation.Save();
             CGroup group = new CGroup();
             group.Name = "Every day";
             group.Day_Monday = group.Day_Tuesday = group.Day_Wednesday = group.Day_Thursday = group.Day_Friday = group.Day_Saturday = group.Day_Sunday = true;
+            group.WorkDay_Monday = group.WorkDay_Tuesday = group.WorkDay_Wednesday = group.WorkDay_Thursday = group.WorkDay_Friday = true;
             group.Save();
             CGroupGroupAllocation groupAllocation = new CGroupGroupAllocation(allocation.GroupAllocationID, group.GroupID);
             groupAllocation.isActive = true;
@@ -77,6 +84,8 @@ namespace LANVATIA.Tests
             Clock(employee, Day1.AddHours(16).AddMinutes(10), 2);
             Clock(employee, Day1.AddDays(1).AddHours(7), 1);
             Clock(employee, Day1.AddDays(1).AddHours(14).AddMinutes(50), 2);
+            // The department cache is built once per start; a new start sees the new department.
+            g_GlobalData.LanvatiaDepartmentList = null;
             g_GlobalData.LoadAllLists();
             return department;
         }
@@ -241,6 +250,8 @@ namespace LANVATIA.Tests
 
         private static void Export(CExportBatch batch, string strPath)
         {
+            // The worker's completion comes back through the message loop, as under Application.Run.
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             Form form = new Form();
             ucExport screen = new ucExport();
             form.Controls.Add(screen);
@@ -268,7 +279,11 @@ namespace LANVATIA.Tests
             leaveType.Earning = 5;
             leaveType.MethodNr = "2";
             leaveType.Save();
+            CReasonCode reason = new CReasonCode();
+            reason.Code = "FLU";
+            reason.Save();
             CLeave leave = new CLeave();
+            leave.ReasonCodeID = reason.ReasonCodeID;
             leave.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
             leave.LeaveTypeID = 1;
             leave.LeaveLineNr = "1";
