@@ -13,9 +13,7 @@ using System.Diagnostics;
 using LANVATIA.Reports;
 using LANVATIA.edit_forms;
 using LANVATIA.Class.Global;
-using LANVATIA.Sync.VIPSync;
 
-using LANVATIA.Reports.Cls;
 using LANVATIA.Sync_BioStarLogEntries;
 
 namespace LANVATIA
@@ -532,8 +530,8 @@ namespace LANVATIA
 
 
 
-            UpdateAccess(mnuYearSummary, Class.CustomEntities.g_Login.Permissions.YearSummaryStats);
-            UpdateAccess(mnuStatsDepartments, Class.CustomEntities.g_Login.Permissions.DepartmentsStats);
+            UpdateAccess(mnuYearSummary, Class.CustomEntities.g_Login.Permissions.StatsMonthlySummary);
+            UpdateAccess(mnuStatsDepartments, Class.CustomEntities.g_Login.Permissions.StatsDepartmentalSummary);
 
             UpdateAccess(mnuSyncVIPPayroll, Class.CustomEntities.g_Login.Permissions.VIPPayrollSync);
             UpdateAccess(mnuSyncBiostarTimeEntries, Class.CustomEntities.g_Login.Permissions.ImportExportTimeEntries);
@@ -1136,10 +1134,10 @@ namespace LANVATIA
         {
             if (MessageBox.Show("Please note that you must have your client key and password ready to be able to change to a different client key. \r\n\r\nLANVATIA will be closed and reopened.\r\n                \r\nArea you sure you want to continue?", "Confirm Client Key Change", MessageBoxButtons.YesNo) == DialogResult.Yes)
             {
-                LANVATIA.Class.CSetting.SetValue("ClientKey", "");
-                LANVATIA.Class.CSetting.SetValue("ClientCode", "");
-                LANVATIA.Class.CSetting.SetValue("Entry_Beta", "");
-                LANVATIA.Class.CSetting.SetValue("MAC", "");
+                LANVATIA.CSetting.SetValue("ClientKey", "");
+                LANVATIA.CSetting.SetValue("ClientCode", "");
+                LANVATIA.CSetting.SetValue("Entry_Beta", "");
+                LANVATIA.CSetting.SetValue("MAC", "");
                 Application.Restart();
             }
         }
