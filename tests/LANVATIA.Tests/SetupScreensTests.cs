@@ -279,7 +279,11 @@ namespace LANVATIA.Tests
             C<TextBox>(screen, "txtDescription").Text = "Lunch Out";
             Click(screen, "btnSave");
 
-            Assert.Equal("Lunch Out", new CTnAEventCodeList().Single(x => x.Number == 2).Description);
+            CTnAEventCode code = new CTnAEventCodeList().Single(x => x.Number == 2);
+            Assert.Equal("Lunch Out", code.Description);
+            // Restores the seeded name, which the TnA report test reads
+            code.Description = "Open3";
+            code.Save();
         }
 
         [Fact]
