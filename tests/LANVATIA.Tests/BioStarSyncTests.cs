@@ -61,11 +61,12 @@ namespace LANVATIA.Tests
             Assert.Contains(new CLanvatiaCustomFieldBioStarFieldList(), x => x.LanvatiaCustomFieldID == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email && x.BioStarField.Description == "sEmail");
         }
 
-        [Fact(Skip = "Hangs under Mono: the leave screen's busy dialog is not closed after its load (issue #6 open)")]
+        [Fact]
         public void LeaveImportOfTwoRowsGivesTwoLeaveRecords()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6101");
-            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '6101', 'Cat', 0, 0, 0)");
+            // The screen takes TB_USER.sUserID as the LANVATIA employee ID.
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '" + objEmployee.LanvatiaEmployeeID + "', 'Cat', 0, 0, 0)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 6) + ", 6101, 1, 1, 8)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 9) + ", 6101, 1, 1, 9)");
 
@@ -76,6 +77,9 @@ namespace LANVATIA.Tests
                 Form frm = Show(ctrl);
                 Get<Button>(ctrl, "btnImport").PerformClick();
                 Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                // The reloaded grid holds only the new row, under the same columns.
+                DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+                Assert.Equal(new[] { 1, 15 }, new[] { dgvLeaveSync.RowCount, dgvLeaveSync.ColumnCount });
                 frm.Close();
             });
 

@@ -85,7 +85,6 @@ namespace LANVATIA.Export
             // 
             // dgvLeaveSync
             // 
-            this.dgvLeaveSync.AllowUserToAddRows = false;
             this.dgvLeaveSync.AllowUserToDeleteRows = false;
             this.dgvLeaveSync.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.AllCells;
             this.dgvLeaveSync.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;

@@ -408,14 +408,18 @@ namespace LANVATIA.Export
             //Clear datatable
             if (dtBuild != null)
             {
-                // Only grid rows are cleared here. The columns are added by LoadColumns.
+                // The columns go too, because LoadColumns adds them again.
                 dgvLeaveSync.Rows.Clear();
+                dgvLeaveSync.Columns.Clear();
                 dtBuild.Clear();
             }
         
             dtBuild = GetLeaveToSync();
 
+            // Mono sizes the columns while one is added, before the new row holds its cell.
+            dgvLeaveSync.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
             LoadColumns();
+            dgvLeaveSync.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             LoadGridViewRows();
         }
 
@@ -636,12 +640,11 @@ namespace LANVATIA.Export
 	                        "\tTB_TA_RESULT.nShiftIdn,\r\n" +
 	                        "\tTB_TA_RESULT.nTAResult,\r\n" +
 	                        "\tTB_TA_RESULT.isSyncToLANVATIA,\r\n" +
-	                        "\ttblLanvatiaEmployee.LanvatiaEmployeeID As sUserID, \r\n" +
+	                        "\tTB_USER.sUserID, \r\n" +
 	                        "\tTB_USER.sUserName\r\n" +
                             "FROM TB_TA_RESULT\r\n" +
                             "INNER JOIN TB_USER\r\n" + 
                             "ON TB_TA_RESULT.nUserIdn = TB_USER.nUserIdn\r\n" +
-                            "INNER JOIN tblLanvatiaEmployee ON tblLanvatiaEmployee.ClockSystemID = CONVERT(VARCHAR, TB_USER.nUserIdn)\r\n" +
                             "WHERE (TB_TA_RESULT.isSyncToLANVATIA = 0 or TB_TA_RESULT.isSyncToLANVATIA is NULL) AND TB_TA_RESULT.nTAResult BETWEEN 6 AND 10\r\n" +
                             "and TB_TA_RESULT.nStartTime > 0 \r\n" + 
                             "ORDER BY TB_USER.sUserID,LoggedTime";
