@@ -298,17 +298,18 @@ namespace System.Data.OleDb
             return parts;
         }
 
-        /// <summary>Puts literals back ('yyyy/M/d[ H:m[:s]]' dates as ISO) and [names] as "names"</summary>
+        /// <summary>Puts literals back ('yyyy/M/d' and 'M/d/yyyy' [ H:m[:s]] dates as ISO) and [names] as "names"</summary>
         private string Restore(string s)
         {
             s = Regex.Replace(s, @"\x01(\d+)\x01", m =>
             {
                 string v = m_lits[int.Parse(m.Groups[1].Value)];
-                Match d = Regex.Match(v, @"^(\d{4})/(\d{1,2})/(\d{1,2})(?: (\d{1,2}):(\d{1,2})(?::(\d{1,2}))?)?$");
+                // SQL Server's us_english DATEFORMAT reads 'M/d/yyyy' as month, day, year.
+                Match d = Regex.Match(v, @"^(?:(\d{4})/(\d{1,2})/(\d{1,2})|(\d{1,2})/(\d{1,2})/(\d{4}))(?: (\d{1,2}):(\d{1,2})(?::(\d{1,2}))?)?$");
                 if (d.Success)
                 {
                     Func<int, int> n = g => d.Groups[g].Success ? int.Parse(d.Groups[g].Value) : 0;
-                    v = new DateTime(n(1), n(2), n(3), n(4), n(5), n(6)).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
+                    v = (d.Groups[1].Success ? new DateTime(n(1), n(2), n(3)) : new DateTime(n(6), n(4), n(5))).Add(new TimeSpan(n(7), n(8), n(9))).ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture);
                 }
                 return "'" + v.Replace("'", "''") + "'";
             });

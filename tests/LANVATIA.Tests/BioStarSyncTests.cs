@@ -86,7 +86,7 @@ namespace LANVATIA.Tests
             Assert.Equal(new[] { new DateTime(2024, 5, 6), new DateTime(2024, 5, 9) }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.Date).OrderBy(x => x));
         }
 
-        [Fact(Skip = "Fails under Mono: setting the loaded grid's time cell throws in the DataTable binding (issue #6 open)")]
+        [Fact]
         public void TimeEntryChangedBeforeCsvExportIsImportedAsANewEntry()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6201");
