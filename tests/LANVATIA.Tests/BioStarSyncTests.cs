@@ -31,6 +31,8 @@ namespace LANVATIA.Tests
             Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6001, " + Epoch(2024, 3, 4, 8) + ", 1, 6001, 0)");
             Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6002, " + Epoch(2024, 3, 4, 17) + ", 1, 6001, 1)");
             Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6003, " + Epoch(2024, 3, 4, 8) + ", 1, 6002, 0)");
+            // A correction of a clocking not yet synced is taken instead of it.
+            Run("INSERT INTO TB_EVENT_LOG_MODIFY (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent, nFlag) VALUES (6003, " + Epoch(2024, 3, 4, 9) + ", 1, 6002, 0, 1)");
             // A mapping exists, so the sync does not ask for its setup.
             new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Firstname, 1).Save();
 
@@ -43,6 +45,7 @@ namespace LANVATIA.Tests
             Assert.All(arrEmployees, x => Assert.Equal(objDepartment.LanvatiaDepartmentID, x.LanvatiaDepartmentLanvatiaEmployees.Single().LanvatiaDepartmentID));
             Assert.Equal(3, new CLogEntryList().Count(x => x.ClockSystemID >= 6001 && x.ClockSystemID <= 6003));
             Assert.Equal(new DateTime(2024, 3, 4, 17, 0, 0), new CLogEntryList().Single(x => x.ClockSystemID == 6002).LoggedTime);
+            Assert.Equal(new DateTime(2024, 3, 4, 9, 0, 0), new CLogEntryList().Single(x => x.ClockSystemID == 6003).LoggedTime);
         }
 
         [Fact]
