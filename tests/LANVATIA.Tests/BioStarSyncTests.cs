@@ -49,6 +49,24 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void CorrectionOfASyncedClockingReplacesItsTimeEventAndReader()
+        {
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6501, '16501', 'Eve', 0, " + Epoch(2024, 1, 1) + ", " + Epoch(2030, 12, 31) + ")");
+            Run("INSERT INTO TB_READER (nReaderIdn, sName) VALUES (6501, 'Front door')");
+            Run("INSERT INTO TB_READER (nReaderIdn, sName) VALUES (6502, 'Back door')");
+            Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6501, " + Epoch(2024, 3, 5, 17, 5) + ", 6501, 16501, 1)");
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Firstname, 1).Save();
+            SyncBiostarTime();
+            // Corrected in BioStar after it was synced: another time, event and reader.
+            Run("INSERT INTO TB_EVENT_LOG_MODIFY (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent, nFlag) VALUES (6501, " + Epoch(2024, 3, 5, 18, 30) + ", 6502, 16501, 0, 1)");
+
+            SyncBiostarTime();
+
+            CLogEntry objLogEntry = new CLogEntryList().Single(x => x.ClockSystemID == 6501);
+            Assert.Equal(new object[] { new DateTime(2024, 3, 5, 18, 30, 0), 1, 6502, "Back door" }, new object[] { objLogEntry.LoggedTime, objLogEntry.LogEntryEventID, objLogEntry.nReaderIdn, objLogEntry.ReaderName });
+        }
+
+        [Fact]
         public void SyncSetupSavesTheChosenMappingAndCloses()
         {
             ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();
@@ -200,9 +218,9 @@ namespace LANVATIA.Tests
             new CAccess().ExecuteInsert(strSQL);
         }
 
-        private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0)
+        private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0, int intMinute = 0)
         {
-            return (long)(new DateTime(intYear, intMonth, intDay, intHour, 0, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
+            return (long)(new DateTime(intYear, intMonth, intDay, intHour, intMinute, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
         }
 
         private static T Get<T>(Control ctrl, string strName) where T : Control

@@ -122,15 +122,25 @@ namespace LANVATIA.Sync_BioStarLogEntries
 
                 bwMain.ReportProgress(-4);
 
-                //add all missing entries(based on uniqueid) into the CLogEntryList
+                //add all missing entries(based on uniqueid) into the CLogEntryList, update the corrected ones
                 Int32 totalCount = 0;
                 foreach (CLogEntry me in LogEntries)
                 {
                     totalCount += 1;
 
-                    if (LogEntryList.FirstOrDefault(x => x.ClockSystemID == me.ClockSystemID) == null)
+                    CLogEntry objExisting = LogEntryList.FirstOrDefault(x => x.ClockSystemID == me.ClockSystemID);
+                    if (objExisting == null)
                     {
                         me.Save();
+                    }
+                    else
+                    {
+                        // A BioStar correction comes back under the original's nEventLogIdn.
+                        objExisting.LoggedTime = me.LoggedTime;
+                        objExisting.LogEntryEventID = me.LogEntryEventID;
+                        objExisting.nReaderIdn = me.nReaderIdn;
+                        objExisting.ReaderName = me.ReaderName;
+                        objExisting.Save();
                     }
                     bwMain.ReportProgress(totalCount);
                 }
@@ -143,8 +153,7 @@ namespace LANVATIA.Sync_BioStarLogEntries
                 CAccess objUniqueLogs = new CAccess();
 
                 int counter = 0;
-                // Every loaded entry is flagged, including those skipped above because they
-                // already existed, so they are not returned by the next query.
+                // Every loaded entry is flagged, so it is not returned by the next query.
                 foreach (CLogEntry me in LogEntries)
                 {
                     totalCount += 1;
