@@ -67,6 +67,23 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void SyncOfMappedStandardFieldsWritesNoCustomFieldRows()
+        {
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, sEmail, nStartDate, nEndDate) VALUES (6601, '16601', 'Dan', 0, 'dan@example.com', " + Epoch(2024, 1, 1) + ", " + Epoch(2030, 12, 31) + ")");
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Firstname, 1).Save();
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email, 4).Save();
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
+
+            // The second sync meets the properties the first one filled.
+            SyncBiostarTime();
+            SyncBiostarTime();
+
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployeeList().Single(x => x.ClockSystemID == "6601");
+            Assert.Equal(new[] { "Dan", "dan@example.com", "16601" }, new[] { objEmployee.Firstname, objEmployee.Email, objEmployee.ClockSystemCode });
+            Assert.Empty(new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployee, objEmployee.LanvatiaEmployeeID));
+        }
+
+        [Fact]
         public void SyncSetupSavesTheChosenMappingAndCloses()
         {
             ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();

@@ -439,7 +439,7 @@ namespace LANVATIA.Sync_BioStarLogEntries
                     {
                         me.VIPEmployeeID = fieldvalue;
                     }
-                    else
+                    else if (!Enum.IsDefined(typeof(LANVATIA.CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType), field.LanvatiaCustomFieldID))
                     {
                         // Fields without a dedicated property are stored per employee and field,
                         // and are also only filled when empty.
