@@ -84,6 +84,20 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void SyncRunAsksForItsSetupOnce()
+        {
+            // A new site: no field mapping yet, so the sync asks for its setup.
+            Run("DELETE FROM tblLanvatiaCustomFieldBioStarField");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6701, '16701', 'Fay', 0, " + Epoch(2024, 1, 1) + ", " + Epoch(2030, 12, 31) + ")");
+            Run("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (6701, " + Epoch(2024, 3, 6, 8) + ", 1, 16701, 0)");
+
+            int intQuestions = Answering("", SyncBiostarTime);
+
+            Assert.Equal(1, intQuestions);
+            Assert.Equal(new DateTime(2024, 3, 6, 8, 0, 0), new CLogEntryList().Single(x => x.ClockSystemID == 6701).LoggedTime);
+        }
+
+        [Fact]
         public void SyncSetupSavesTheChosenMappingAndCloses()
         {
             ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();
@@ -268,10 +282,11 @@ namespace LANVATIA.Tests
 
         /// <summary>
         /// Acts as the user at the modal dialogs opened while act runs: closes message boxes and
-        /// answers file dialogs with strFile.
+        /// answers file dialogs with strFile. Returns the number of message boxes closed.
         /// </summary>
-        private static void Answering(string strFile, Action act)
+        private static int Answering(string strFile, Action act)
         {
+            System.Collections.Generic.HashSet<Form> lstMessageBoxes = new System.Collections.Generic.HashSet<Form>();
             Timer tmr = new Timer();
             tmr.Interval = 100;
             tmr.Tick += delegate
@@ -280,6 +295,7 @@ namespace LANVATIA.Tests
                 {
                     if (frm.GetType().Name == "MessageBoxForm")
                     {
+                        lstMessageBoxes.Add(frm);
                         frm.Close();
                     }
                     else if (frm.GetType().Name == "DialogForm")
@@ -299,6 +315,7 @@ namespace LANVATIA.Tests
             {
                 tmr.Stop();
             }
+            return lstMessageBoxes.Count;
         }
 
         #endregion

@@ -35,11 +35,13 @@ namespace LANVATIA.Sync_BioStarLogEntries
                     // Departments are synced before users because users are linked to departments
                     // by ClockSystemID.
                     SyncDepartments(bwMain);
+                    SyncedDepartments = true;
                 }
 
                 if (SyncedEmployees == false)
                 {
                     SyncUsers(bwMain);
+                    SyncedEmployees = true;
                 }
 
                 Thread.Sleep(1000);
