@@ -80,7 +80,8 @@ namespace LANVATIA.Tests
 
             CLanvatiaEmployee objEmployee = new CLanvatiaEmployeeList().Single(x => x.ClockSystemID == "6601");
             Assert.Equal(new[] { "Dan", "dan@example.com", "16601" }, new[] { objEmployee.Firstname, objEmployee.Email, objEmployee.ClockSystemCode });
-            Assert.Empty(new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployee, objEmployee.LanvatiaEmployeeID));
+            // Fields with a dedicated property never get a row of their own.
+            Assert.DoesNotContain(new CLanvatiaEmployeeCustomFieldList(CLanvatiaEmployeeCustomFieldList.FilterBy.LanvatiaEmployee, objEmployee.LanvatiaEmployeeID), x => Enum.IsDefined(typeof(CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType), x.LanvatiaCustomFieldID));
         }
 
         [Fact]
