@@ -507,11 +507,9 @@ namespace LANVATIA.Class.Reporting
                     // excess counted before this log. Example: shift 480, lunch 30, earlier total
                     // 500 (excess 20), new total 560 gives 560 - 510 - 20 = 30.
                     double overtimeML = registryObj.TotalMinutes - (shiftTotalMins + registryObj.TotalLunch) - totalTimeWorkedAlreadyWithoutLunch;
-                    // A shortfall caused by lunch is moved into TotalLunch (subtracting the
-                    // negative value raises it), and overtime becomes zero.
+                    // A shortfall caused by lunch means no overtime; the lunch stays as taken.
                     if (overtimeML < 0 && registryObj.TotalLunch > 0)
                     {
-                        registryObj.TotalLunch -= overtimeML;
                         overtimeML = 0;
                     }
 
