@@ -267,12 +267,11 @@ order by ClockSystemCode
             double remainder = Value % 1;
             remainder = (remainder * 100);
             // Keeps the fraction to four decimal places of an hour, dropping floating point noise
-            // from the modulo before the minutes are rounded up.
+            // from the modulo before the minutes are rounded to the nearest minute.
             remainder = Math.Round(remainder, 2);
             double minute = remainder / 100;
-            remainder = Math.Ceiling((double)60 * minute);
-            // Only 60 can reach here, since the ceiling of at most 60 × 0.9999 is 60. It carries
-            // into the hour.
+            remainder = Math.Round((double)60 * minute);
+            // Only 60 can reach here, since 60 × 0.9999 rounds to 60. It carries into the hour.
             if (remainder >= 60)
             {
                 hour = hour + 1;
