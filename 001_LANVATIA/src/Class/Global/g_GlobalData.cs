@@ -1419,13 +1419,15 @@ Order By ClockSystemCode
 
         /// <summary>
         /// Scales the allocation's required hours by the working days in the range. Interval 1
-        /// multiplies per working day, 2 divides by 7 first, 3 divides by 30.4166 first, and 4 is a
-        /// fixed total. Examples: 40 with interval 2 over 10 working days gives about 57.14. 160
-        /// with interval 3 over 20 days gives about 105.21. Other IDs, or no working days, give 0.
+        /// multiplies per working day, 2 divides by the working days of a week first, 3 by those
+        /// of an average month (30.4166 days), and 4 is a fixed total. Examples on a Monday to
+        /// Friday group: 40 with interval 2 over 10 working days gives 80. 160 with interval 3
+        /// over 20 days gives about 147.29. Other IDs, or no working days, give 0.
         /// </summary>
         public static double HoursRequired(CLanvatiaDepartment deptUser, DateTime dtStart, DateTime dtTo)
         {
             int iWorkingDays = Convert.ToInt32(g_GlobalData.WorkingDays(deptUser, dtStart, dtTo));
+            int iWeekWorkingDays = Convert.ToInt32(g_GlobalData.WorkingDays(deptUser, dtStart, dtStart.AddDays(6)));
 
             if (iWorkingDays > 0)
             {
@@ -1435,11 +1437,11 @@ Order By ClockSystemCode
                 }
                 else if (deptUser.GroupAllocation.HoursRequiredIntervalID == 2)
                 {
-                    return Convert.ToDouble((deptUser.GroupAllocation.HoursRequired / new decimal(7)) * iWorkingDays);
+                    return Convert.ToDouble((deptUser.GroupAllocation.HoursRequired / new decimal(iWeekWorkingDays)) * iWorkingDays);
                 }
                 else if (deptUser.GroupAllocation.HoursRequiredIntervalID == 3)
                 {
-                    return Convert.ToDouble((deptUser.GroupAllocation.HoursRequired)) / 30.4166 * iWorkingDays;
+                    return Convert.ToDouble((deptUser.GroupAllocation.HoursRequired)) / (30.4166 * iWeekWorkingDays / 7) * iWorkingDays;
                 }
                 else if (deptUser.GroupAllocation.HoursRequiredIntervalID == 4)
                 {
