@@ -221,12 +221,15 @@ namespace LANVATIA.Reports
             CSetting.SetValue("DateFrom", g_Login.CurrentUser.LanvatiaUserID, Convert.ToString(DateStart));
 
             CLanvatiaDepartment selectedDepartment = cbDepartment.SelectedItem as CLanvatiaDepartment;
-            // LanvatiaDepartmentID only changes when a department object is selected. Otherwise it
-            // keeps its previous value, initially 0.
+            // "All" (any item that is not a department) gives ID 0, every department.
             if (cbDepartment.SelectedItem is CLanvatiaDepartment)
             {
                 CSetting.SetValue("LanvatiaDepartmentID", g_Login.CurrentUser.LanvatiaUserID, selectedDepartment.LanvatiaDepartmentID.ToString());
                 LanvatiaDepartmentID = selectedDepartment.LanvatiaDepartmentID;
+            }
+            else
+            {
+                LanvatiaDepartmentID = 0;
             }
 
             // A build requested while the worker is busy is dropped, but the date and department
@@ -329,7 +332,8 @@ namespace LANVATIA.Reports
 
         /// <summary>
         /// Copies the print tab's choices into this control so LoadData uses them instead of the
-        /// Report tab's. No department gives ID 0.
+        /// Report tab's; BuildReport takes the department from the Report tab's box. No department
+        /// gives "All", ID 0.
         /// </summary>
         private void SetReportDataToPrinting()
         {
@@ -339,11 +343,11 @@ namespace LANVATIA.Reports
 
             if (printReport.SelectedDepartment != null)
             {
-                this.LanvatiaDepartmentID = printReport.SelectedDepartment.LanvatiaDepartmentID;
+                this.cbDepartment.SelectedItem = printReport.SelectedDepartment;
             }
             else
             {
-                this.LanvatiaDepartmentID = 0;
+                this.cbDepartment.SelectedItem = "All";
             }
         }
 
@@ -415,8 +419,8 @@ namespace LANVATIA.Reports
 
         /// <summary>
         /// The printer takes one table and one set of header values, both under key 0. "Department"
-        /// holds the ID as text, or "0" when none is chosen. "Time" is the two-digit strings
-        /// joined, e.g. "08:30".
+        /// holds the department's name, or "All" when none is chosen. "Time" is the two-digit
+        /// strings joined, e.g. "08:30".
         /// </summary>
         private void SetPrinterValues()
         {
@@ -428,11 +432,11 @@ namespace LANVATIA.Reports
 
             if (printReport.SelectedDepartment != null)
             {
-                dictUserDataKeyValues[0].Add("Department", printReport.SelectedDepartment.LanvatiaDepartmentID.ToString());
+                dictUserDataKeyValues[0].Add("Department", printReport.SelectedDepartment.DisplayName);
             }
             else
             {
-                dictUserDataKeyValues[0].Add("Department", "0");
+                dictUserDataKeyValues[0].Add("Department", "All");
             }
 
             dictUserDataKeyValues[0].Add("Date", dtpStart.Value.ToShortDateString());

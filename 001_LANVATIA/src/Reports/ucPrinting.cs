@@ -743,7 +743,7 @@ namespace LANVATIA.Reports
 
         /// <summary>
         /// Daily-register mode hides the end date and time and the employee option, forces
-        /// department mode, and locks all column choices.
+        /// department mode, and locks all column choices, with the Department column kept.
         /// </summary>
         public void SetForDailyRegister()
         {
@@ -758,6 +758,7 @@ namespace LANVATIA.Reports
             rbDepartment.Checked = true;
             cbxUserId.Enabled = false;
             cbxName.Enabled = false;
+            cbxDepartment.Checked = true;
             cbxDepartment.Enabled = false;         
             flpColumns.Enabled = false;
         }
