@@ -52,6 +52,18 @@ namespace LANVATIA.Reports
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // A report keys the fields above each employee by title, so a title may be used once.
+            List<string> lstTitles = new List<string>();
+            for (int i = 0; i < m_lstReportCustomFields.Count; i++)
+            {
+                string sTitle = Convert.ToString(dgvFields.Rows[i].Cells[colTitle.Index].Value);
+                if (sTitle != "" && lstTitles.Contains(sTitle))
+                {
+                    MessageBox.Show("The title \"" + sTitle + "\" is already used by another field. Please give each field its own title.");
+                    return;
+                }
+                lstTitles.Add(sTitle);
+            }
             for (int i = 0; i < m_lstReportCustomFields.Count; i++)
             {
                 CReportCustomField objReportCustomField = m_lstReportCustomFields[i];
