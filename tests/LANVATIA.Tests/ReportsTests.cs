@@ -151,6 +151,102 @@ namespace LANVATIA.Tests
             Assert.Equal("18:00", dt.Select("Department = 'Reports'")[0]["Hours"]);
         }
 
+        [Fact]
+        public void AttendanceRegisterShowsFortyMinutesAsFortyMinutes()
+        {
+            // Tuesday 08:00-18:10: 9 h 40 less lunch
+            DateTime dtDay = new DateTime(2024, 4, 16);
+            Clock(dtDay.AddHours(8), dtDay.AddHours(18).AddMinutes(10));
+
+            DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", dtDay, dtDay);
+
+            Assert.Equal("9:40", dt.Select("[User ID] = 'R1'")[0].ItemArray.Last());
+        }
+
+        [Fact]
+        public void DayShorterThanShiftPlusLunchLosesOnlyTheLunch()
+        {
+            // Monday 08:00-17:15 on the 08:00-17:00 shift: 555 minutes less 30 minutes lunch, as the
+            // Employee Report gives it
+            DateTime dtDay = new DateTime(2024, 4, 15);
+            Clock(dtDay.AddHours(8), dtDay.AddHours(17).AddMinutes(15));
+
+            DataTable dt = Preview(new ucBasicEmployeeReport(), "ReportDataTable", dtDay, dtDay);
+
+            Assert.Equal("8:45", dt.Select("Code = 'R1'")[0]["Total Time"]);
+        }
+
+        [Fact]
+        public void EmployeeWorkloadRequiresTheWeeklyHoursForAFullWeek()
+        {
+            SeedWorkloadDepartment();
+            ucEmployeeEfficiency objScreen = new ucEmployeeEfficiency();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = Monday;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = Monday.AddDays(4);
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuild").PerformClick();
+
+            DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
+            Assert.Equal("40:00", dt.Select("Code = 'W1'")[0]["Hours Required"]);
+        }
+
+        [Fact]
+        public void DailyRegisterForAllShowsEveryDepartmentAndPrintsTheDepartmentColumn()
+        {
+            SeedWorkloadDepartment();
+            // Department unticked, as another report's print tab saves it
+            CSetting.SetValue("Print_CheckedDepartment", g_Login.CurrentUser.LanvatiaUserID, "False");
+            ucDailyAttendanceRegister objScreen = new ucDailyAttendanceRegister();
+            ComboBox cb = Get<ComboBox>(objScreen, "cbDepartment");
+            using (Form frm = Host(objScreen))
+            {
+                Get<TabControl>(objScreen, "tcMain").SelectedIndex = 0;
+                Get<DateTimePicker>(objScreen, "dtpStart").Value = Monday;
+                foreach (string strDepartment in new[] { "Reports", "All" })
+                {
+                    Pick(cb, strDepartment);
+                    DataTable dtBefore = objScreen.ReportDataTable;
+                    Get<Button>(objScreen, "btnBuildReport").PerformClick();
+                    Pump(() => objScreen.ReportDataTable != dtBefore && !Get<System.ComponentModel.BackgroundWorker>(objScreen, "bwMain").IsBusy);
+                }
+                Assert.Contains("W1. Workload Employee", objScreen.ReportDataTable.Rows.Cast<DataRow>().Select(x => (string)x["Employee"]));
+
+                Get<TabControl>(objScreen, "tcMain").SelectedIndex = 1;
+                ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+                Get<DateTimePicker>(objPrinting, "dtpStart").Value = Monday;
+                Pick(Get<ComboBox>(objPrinting, "cbDepartment"), "All");
+                Get<Button>(objPrinting, "btnUpdateReport").PerformClick();
+                Pump(() => !objPrinting.ShowBusy);
+            }
+            Assert.Contains("Department", objScreen.ReportDataTable.Columns.Cast<DataColumn>().Select(x => x.ColumnName));
+            Assert.Equal("All", Get<Dictionary<int, Dictionary<string, string>>>(objScreen, "dictUserDataKeyValues")[0]["Department"]);
+        }
+
+        [Fact]
+        public void CustomizeReportFieldsRefusesATitleAnotherFieldHas()
+        {
+            ucCustomizeReportFields objFields = new ucCustomizeReportFields();
+            DataGridView dgv = Get<DataGridView>(objFields, "dgvFields");
+            bool blnClosed = false;
+            objFields.Closed += () => blnClosed = true;
+            List<string> lstMessages = new List<string>();
+            using (Form frm = Host(objFields))
+            using (System.Windows.Forms.Timer tmr = AnswerMessageBoxes(lstMessages))
+            {
+                // Types the first field's title into the last field's title cell
+                dgv.CurrentCell = dgv.Rows[dgv.RowCount - 1].Cells[1];
+                dgv.BeginEdit(true);
+                dgv.EditingControl.Text = Convert.ToString(dgv.Rows[0].Cells[1].Value);
+                dgv.CurrentCell = dgv.Rows[0].Cells[0];
+                Get<Button>(objFields, "btnSave").PerformClick();
+            }
+
+            Assert.False(blnClosed);
+            Assert.Contains(lstMessages, x => x.Contains("already used by another field"));
+            List<string> lstTitles = new CReportCustomFieldList().Select(x => x.Title).Where(x => x != "").ToList();
+            Assert.Equal(lstTitles.Distinct().Count(), lstTitles.Count);
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
@@ -227,6 +323,30 @@ namespace LANVATIA.Tests
             return tmr;
         }
 
+        /// <summary>Answers every message box with its first button, keeping its text</summary>
+        private static System.Windows.Forms.Timer AnswerMessageBoxes(List<string> lstMessages)
+        {
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 200 };
+            tmr.Tick += delegate
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    lstMessages.Add(string.Join("|", frm.GetType().GetFields(BindingFlags.NonPublic | BindingFlags.Instance).Where(x => x.FieldType == typeof(string)).Select(x => x.GetValue(frm))));
+                    All(frm).OfType<Button>().First().PerformClick();
+                }
+            };
+            tmr.Start();
+            return tmr;
+        }
+
+        /// <summary>Opens the drop-down and picks the item with that text</summary>
+        private static void Pick(ComboBox cb, string strText)
+        {
+            cb.DroppedDown = true;
+            cb.SelectedIndex = cb.Items.Cast<object>().ToList().FindIndex(x => x.ToString() == strText);
+            cb.DroppedDown = false;
+        }
+
         private static IEnumerable<Control> All(Control ctl)
         {
             return ctl.Controls.Cast<Control>().SelectMany(x => new[] { x }.Concat(All(x)));
@@ -271,6 +391,47 @@ namespace LANVATIA.Tests
                 new CLogEntry { LanvatiaEmployeeID = intPresent, LoggedTime = Monday.AddDays(clocking.Item1).AddHours(clocking.Item2), LogEntryEventID = clocking.Item3, ReaderName = "Door" }.Save();
 
             // The department cache loads once; another test class may have filled it before Reports existed
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+        }
+
+        /// <summary>R1 clocks in and out (events 1 and 2)</summary>
+        private static void Clock(DateTime dtIn, DateTime dtOut)
+        {
+            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == "R1").LanvatiaEmployeeID;
+            new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtIn, LogEntryEventID = 1, ReaderName = "Door" }.Save();
+            new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtOut, LogEntryEventID = 2, ReaderName = "Door" }.Save();
+        }
+
+        /// <summary>
+        /// A second department, Workload, requiring 40 hours per week of a Monday-Friday group, with
+        /// employee W1; the user is given every department, as User Access Control would
+        /// </summary>
+        private static void SeedWorkloadDepartment()
+        {
+            if (!new CLanvatiaDepartmentList().Any(x => x.Name == "Workload"))
+            {
+                CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "Workload", DisplayName = "Workload" };
+                objDepartment.Save();
+                CGroup objGroup = new CGroup
+                {
+                    Name = "Workload weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
+                    WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true
+                };
+                objGroup.Save();
+                new CShiftGroup(new CShiftList().First(x => x.Name == "Reports day").ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+                CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 2, HoursRequired = 40 };
+                objAllocation.Save();
+                new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
+                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "W1", ClockSystemID = "W1", FirstnameAndSurname = "Workload Employee" };
+                objEmployee.Save();
+                new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+                new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            }
+            CLanvatiaUserLanvatiaDepartmentList objAccess = new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID).LanvatiaUserLanvatiaDepartments;
+            foreach (CLanvatiaDepartment objDepartment in new CLanvatiaDepartmentList().Where(d => !objAccess.Any(x => x.LanvatiaDepartmentID == d.LanvatiaDepartmentID)))
+                new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
         }
