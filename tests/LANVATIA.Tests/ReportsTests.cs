@@ -151,6 +151,40 @@ namespace LANVATIA.Tests
             Assert.Equal("18:00", dt.Select("Department = 'Reports'")[0]["Hours"]);
         }
 
+        [Fact]
+        public void SetupTabSelectsDataColouredWithoutPaintingForEver()
+        {
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            ucReportData objData = Get<ucReportData>(objScreen, "ucReportData");
+            DataGridView dgv = Get<DataGridView>(objData, "dgvResults");
+            int intPaints = 0;
+            // A grid that paints on and on is hidden after 200 paints, so the test ends
+            PaintEventHandler objCount = delegate { if (++intPaints == 200) dgv.Visible = false; };
+            dgv.Paint += objCount;
+            try
+            {
+                using (Form frm = Host(objScreen))
+                {
+                    Get<TabControl>(objScreen, "tcMain").SelectedIndex = 0;
+                    Get<DateTimePicker>(objData, "dtpStart").Value = Monday;
+                    Get<DateTimePicker>(objData, "dtpEnd").Value = Monday.AddDays(1);
+                    Get<Button>(objData, "btnSelect").PerformClick();
+                    Pump(() => !Get<Label>(objData, "lblBusy").Visible);
+                    DateTime dtWait = DateTime.Now.AddSeconds(2);
+                    Pump(() => DateTime.Now > dtWait);
+                }
+            }
+            finally
+            {
+                dgv.Paint -= objCount;
+                dgv.Visible = true;
+            }
+
+            Assert.InRange(intPaints, 1, 199);
+            DataGridViewRow row = dgv.Rows.Cast<DataGridViewRow>().First(x => x.Cells["nTNAEvent"].Value != null && x.Cells["nTNAEvent"].Value.ToString() == "0" && x.Cells["Shift"].Value.ToString() != "");
+            Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#DAEDD8"), row.DefaultCellStyle.BackColor);
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table

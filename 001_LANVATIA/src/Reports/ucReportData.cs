@@ -161,8 +161,6 @@ namespace LANVATIA.Reports
                 catch (Exception ex) { CSetting.SetValue("DateTo", g_Login.CurrentUser.LanvatiaUserID, DateTime.Now.ToShortDateString()); endDateDate = DateTime.Now; } 
            
             dtpStart.Value = startDateDate; dtpEnd.Value = endDateDate;
-
-            dgvResults.Paint += new PaintEventHandler(dgvResults_Paint);
         }
 
         private void SetDefaultHourMinutes()
@@ -188,17 +186,6 @@ namespace LANVATIA.Reports
         #endregion
 
         #region Event Handlers
-        void dgvResults_Paint(object sender, PaintEventArgs e)
-        {
-            // Colours are reapplied on every paint, so they follow whatever rows the grid holds at
-            // that moment.
-            if (dgvResults.RowCount > 0)
-            {
-                UpdateColours();
-            }
-        }
-        
-        
         void bgwMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             dgvResults.DataBindings.Clear();
@@ -242,8 +229,10 @@ namespace LANVATIA.Reports
 
         void dgvResults_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            // Binding the grid counts as one more step on the bar.
+            // Binding the grid counts as one more step on the bar. The rows are new, so they are
+            // coloured again.
             pbMain.PerformStep();
+            UpdateColours();
         }
         #endregion
         
