@@ -185,6 +185,22 @@ namespace LANVATIA.Tests
             Assert.Equal(System.Drawing.ColorTranslator.FromHtml("#DAEDD8"), row.DefaultCellStyle.BackColor);
         }
 
+        [Fact]
+        public void SecondPreviewShowsTheNewReport()
+        {
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+            Preview(objScreen, "ReportDatatable", Monday, Monday);
+            object objFirst = objPrinting.PrintDocument;
+
+            // The second preview lays out its own pages, which is when "Building Report" closes
+            DataTable dt = Preview(objScreen, "ReportDatatable", Monday, Monday.AddDays(1));
+
+            Assert.NotSame(objFirst, objPrinting.PrintDocument);
+            Assert.Same(objPrinting.PrintDocument, Get<PrintPreviewControl>(objPrinting, "ppcPreview").Document);
+            Assert.Equal("9:30", dt.Select("[User ID] = 'R1'")[0][4]);
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table

@@ -1349,6 +1349,8 @@ namespace LANVATIA.Reports
         {
             BuildDocument(sTitle, dictUserDataTables, dictUserDataKeyValues, dictUserDataKeyValues2);
             ppcPreview.Document = PrintDocument;            
+            // Mono's Document setter keeps the pages laid out for the last document.
+            ppcPreview.InvalidatePreview();
             // Zoom is set after Document. PrintingCompleted later reports it as "110%".
             ppcPreview.Zoom = 1.1;
         }
