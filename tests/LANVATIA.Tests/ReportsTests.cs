@@ -107,16 +107,54 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
-        public void TnAReportSumsTheTimePerEventCode()
+        public void JobCostingReportNamesBioStarClockingsByEventNumber()
         {
+            // BioStar user 7101 clocks as 9301 (TB_EVENT_LOG.nUserID is TB_USER.sUserID); user 9301 clocks as 7101
+            DateTime dtDay = new DateTime(2024, 4, 15);
+            long lngDay = (long)(dtDay - new DateTime(1970, 1, 1)).TotalSeconds;
+            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7101, '9301', 'Wendy Welder', 0, 0, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (9301, '7101', 'Other Person', 0, 0, 0)");
+            // Clock In 08:00, job 7 at 10:00, job 8 at 13:30, Clock Out 15:00
+            int intLogID = 7101;
+            foreach (Tuple<int, int> clocking in new[] { Tuple.Create(480, 0), Tuple.Create(600, 7), Tuple.Create(810, 8), Tuple.Create(900, 1) })
+                new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (" + intLogID++ + ", " + (lngDay + clocking.Item1 * 60) + ", 1, 9301, " + clocking.Item2 + ")");
+            // Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.FirstnameAndSurname, 1).Save();
+            using (frmMain objMain = new frmMain())
+            {
+                Get<ToolStripMenuItem>(objMain, "mnuSyncBiostarTimeEntries").PerformClick();
+                // The sync's end starts the ten-minute timer
+                System.Windows.Forms.Timer tmrRefresh = Get<System.Windows.Forms.Timer>(objMain, "tmrRefreshFromBiostar");
+                Pump(() => tmrRefresh.Enabled);
+                tmrRefresh.Stop();
+            }
+
+            // Event Setup: number 7 becomes a new code "Welding", number 8 is deleted
+            edit_forms.edit_TnAEvents objEvents = new edit_forms.edit_TnAEvents();
+            using (Form frm = Host(objEvents))
+            {
+                ListView lv = Get<ListView>(objEvents, "lvEvents");
+                using (AnswerDialogs(null))
+                    foreach (string strNumber in new[] { "7", "8" })
+                    {
+                        lv.Items.Cast<ListViewItem>().First(x => x.Text == strNumber).Selected = true;
+                        Get<Button>(objEvents, "btnDelete").PerformClick();
+                    }
+                Get<Button>(objEvents, "btnAdd").PerformClick();
+                Get<TextBox>(objEvents, "txtNumber").Text = "7";
+                Get<TextBox>(objEvents, "txtDescription").Text = "Welding";
+                Get<Button>(objEvents, "btnSave").PerformClick();
+            }
+
             ucTnAReport objScreen = new ucTnAReport();
-            Get<DateTimePicker>(objScreen, "dtpStart").Value = Monday;
-            Get<DateTimePicker>(objScreen, "dtpEnd").Value = Monday.AddDays(2);
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = dtDay;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = dtDay;
             using (Form frm = Host(objScreen))
                 Get<Button>(objScreen, "btnBuildReport").PerformClick();
 
-            DataRow[] rows = objScreen.ReportDataTable.Select("Code = 'R1'");
-            Assert.Equal(new[] { "Clock In 21:00", "Open3 2:00" }, rows.Select(x => x["Event"] + " " + x["Hours"]));
+            Assert.Equal(new[] { "9301 Wendy Welder Clock In 2:00", "9301 Wendy Welder Welding 3:30", "9301 Wendy Welder 8 1:30" },
+                objScreen.ReportDataTable.Rows.Cast<DataRow>().Select(x => string.Join(" ", x.ItemArray)));
         }
 
         [Fact]

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.OleDb;
 using System.Linq;
 using System.Windows.Forms;
 using LANVATIA.Class.Global;
@@ -9,8 +10,9 @@ using LANVATIA.Class.Reporting;
 namespace LANVATIA.Reports
 {
     /// <summary>
-    /// Job costing: the time from each clocking to the same employee's next clocking counts for the
-    /// first clocking's TnA event code. Time after a Clock Out counts for nothing.
+    /// Job costing: the time from each BioStar clocking to the same employee's next clocking counts
+    /// for the first clocking's event, named by the TnA event code with that Number. Time after a
+    /// Clock Out counts for nothing.
     /// </summary>
     public partial class ucTnAReport : UserControl
     {
@@ -30,16 +32,26 @@ namespace LANVATIA.Reports
         private void btnBuildReport_Click(object sender, EventArgs e)
         {
             Dictionary<int, string> dictEvents = new Dictionary<int, string>();
-            foreach (DataRow row in new CTnAEventCodeList().GetDataTable.Rows)
+            foreach (CTnAEventCode eventCode in new CTnAEventCodeList())
             {
-                dictEvents[(int)row["TnAEventCode"]] = row["Description"].ToString();
+                dictEvents[eventCode.Number] = eventCode.Description;
             }
 
-            CLogEntryList lstLogEntries = new CLogEntryList(false);
-            lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.GreaterOrEqual, dtpStart.Value.Date);
-            lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.Smaller, dtpEnd.Value.Date.AddDays(1));
-            lstLogEntries.OrderBy = CLogEntry.Fields.LoggedTime;
-            lstLogEntries.Reload();
+            // The sync keeps Clock In and Clock Out only, so the clockings come from BioStar with
+            // the event number the reader sent. nDateTime is seconds since 1970-01-01.
+            CAccess objAccess = new CAccess();
+            objAccess.CONNECTION.Open();
+            OleDbCommand cmdClockings = new OleDbCommand("SELECT TB_USER.nUserIdn, TB_EVENT_LOG.nTNAEvent, DATEADD(second, TB_EVENT_LOG.nDateTime, convert(datetime, '1970/1/1')) as LoggedTime "
+                + "FROM TB_EVENT_LOG inner join TB_USER on TB_EVENT_LOG.nUserID = TB_USER.sUserID "
+                + "WHERE TB_EVENT_LOG.nDateTime >= ? and TB_EVENT_LOG.nDateTime < ? ORDER BY TB_EVENT_LOG.nDateTime", objAccess.CONNECTION);
+            cmdClockings.Parameters.Add(new OleDbParameter("@From", (int)(dtpStart.Value.Date - new DateTime(1970, 1, 1)).TotalSeconds));
+            cmdClockings.Parameters.Add(new OleDbParameter("@To", (int)(dtpEnd.Value.Date.AddDays(1) - new DateTime(1970, 1, 1)).TotalSeconds));
+            DataTable dtClockings = new DataTable();
+            new OleDbDataAdapter(cmdClockings).Fill(dtClockings);
+            objAccess.CONNECTION.Close();
+            // As in the sync, the employee's ClockSystemID is the BioStar user's nUserIdn. A user the
+            // sync has not brought in yet is left out.
+            CLanvatiaEmployeeList lstEmployees = new CLanvatiaEmployeeList();
 
             m_dtReport = new DataTable();
             m_dtReport.Columns.Add("Code");
@@ -47,25 +59,29 @@ namespace LANVATIA.Reports
             m_dtReport.Columns.Add("Event");
             m_dtReport.Columns.Add("Hours");
 
-            foreach (IGrouping<int, CLogEntry> employeeEntries in lstLogEntries.GroupBy(x => x.LanvatiaEmployeeID))
+            foreach (IGrouping<string, DataRow> employeeEntries in dtClockings.Rows.Cast<DataRow>().GroupBy(x => x["nUserIdn"].ToString()))
             {
-                List<CLogEntry> lstEntries = employeeEntries.ToList();
+                CLanvatiaEmployee employee = lstEmployees.FirstOrDefault(x => x.ClockSystemID == employeeEntries.Key);
+                if (employee == null)
+                    continue;
+                List<DataRow> lstEntries = employeeEntries.ToList();
                 SortedDictionary<int, double> dictMinutes = new SortedDictionary<int, double>();
                 for (int i = 0; i + 1 < lstEntries.Count; i++)
                 {
-                    // LogEntryEventID is the event code: 1 is Clock In, 2 is Clock Out.
-                    if (lstEntries[i].LogEntryEventID == 2)
+                    // nTNAEvent is the event's Number: 0 is Clock In, 1 is Clock Out.
+                    int intEvent = Convert.ToInt32(lstEntries[i]["nTNAEvent"]);
+                    if (intEvent == 1)
                         continue;
-                    if (!dictMinutes.ContainsKey(lstEntries[i].LogEntryEventID))
-                        dictMinutes.Add(lstEntries[i].LogEntryEventID, 0);
-                    dictMinutes[lstEntries[i].LogEntryEventID] += g_GlobalData.GetTotalTime(lstEntries[i].LoggedTime, lstEntries[i + 1].LoggedTime);
+                    if (!dictMinutes.ContainsKey(intEvent))
+                        dictMinutes.Add(intEvent, 0);
+                    dictMinutes[intEvent] += g_GlobalData.GetTotalTime((DateTime)lstEntries[i]["LoggedTime"], (DateTime)lstEntries[i + 1]["LoggedTime"]);
                 }
 
-                CLanvatiaEmployee employee = new CLanvatiaEmployee(employeeEntries.Key);
                 foreach (KeyValuePair<int, double> kvp in dictMinutes)
                 {
+                    // A number whose event code was deleted is shown as the number.
                     m_dtReport.Rows.Add(employee.ClockSystemCode, employee.FirstnameAndSurname,
-                        dictEvents[kvp.Key],
+                        dictEvents.ContainsKey(kvp.Key) ? dictEvents[kvp.Key] : kvp.Key.ToString(),
                         g_GlobalData.ConvertDecimalToHours(kvp.Value / 60));
                 }
             }
