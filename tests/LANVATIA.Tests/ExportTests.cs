@@ -214,6 +214,52 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void ReopenedBatchKeepsAllDepartmentsAndGainsANewColumnBesideItsOwn()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            SeedEmployeeWithClockings(out employee, out shift);
+            Form form = new Form();
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<Button>(screen, "btnNewExportBatch").PerformClick();
+            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
+            txtBatchNo.Text = "B8";
+            txtBatchNo.DataBindings[0].WriteValue();
+            Find<Button>(screen, "btnSave").PerformClick();
+            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            Assert.Equal("All", cblDepartments.Items[0]);
+            cblDepartments.SetItemChecked(0, true);
+            Find<Button>(screen, "btnSaveDepartments").PerformClick();
+            form.Close();
+
+            // Reopened: the user picks the Employee column, then asks for a new one.
+            form = new Form();
+            screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            ListBox lbExportBatches = Find<ListBox>(screen, "lbExportBatches");
+            lbExportBatches.SelectedItem = lbExportBatches.Items.Cast<CExportBatch>().Last(x => x.BatchNo == "B8");
+            cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            Assert.Equal(new object[] { "All" }, cblDepartments.CheckedItems.Cast<object>());
+            Find<TabControl>(screen, "tcExportBatch").SelectedIndex = 2;
+            ListBox lbExportBatchColumn = Find<ListBox>(screen, "lbExportBatchColumn");
+            lbExportBatchColumn.SelectedIndex = 1;
+            Find<Button>(screen, "btnNewBatchColumn").PerformClick();
+            TextBox txtColumnName = Find<TextBox>(screen, "txtColumnName");
+            txtColumnName.Text = "Normal";
+            txtColumnName.DataBindings[0].WriteValue();
+            ComboBox cbShift = Find<ComboBox>(Find<Panel>(screen, "panShiftSelection").Controls[0], "cbShift");
+            cbShift.SelectedItem = cbShift.Items.Cast<ExportBatchColumnShiftItem>().Single(x => x.Shift != null && x.Shift.ShiftID == shift.ShiftID && x.IsNormalRate);
+            Find<Button>(screen, "btnSaveBatchColumn").PerformClick();
+            form.Close();
+
+            CExportBatch batch = new CExportBatchList().Last(x => x.BatchNo == "B8");
+            Assert.Equal(new[] { "Company:2", "Employee:3", "Normal:1" }, batch.ExportBatchColumns.OrderBy(x => x.ColumnIndex).Select(x => x.ColumnName + ":" + string.Join(",", x.ExportBatchColumnShifts.Select(y => y.ExportBatchColumnShiftTypeID))));
+        }
+
+        [Fact]
         public void ExportFileHoldsTheEmployeeCodeAndHoursInTheBatchFormat()
         {
             CLanvatiaEmployee employee;

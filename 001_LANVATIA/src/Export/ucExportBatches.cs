@@ -710,7 +710,8 @@ namespace LANVATIA.Export
             for (int i = 0; i < cblDepartments.CheckedItems.Count; i++)
             {
                 CExportBatchLanvatiaDepartment ebld = new CExportBatchLanvatiaDepartment();
-                ebld.LanvatiaDepartmentID = (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID;
+                // The "All" entry is a string, stored as department ID 0.
+                ebld.LanvatiaDepartmentID = cblDepartments.CheckedItems[i] is CLanvatiaDepartment ? (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID : 0;
                 ebld.ExportBatchID = CurrentExportBatch.ExportBatchID;
                 ebld.Save();
             }
