@@ -238,9 +238,11 @@ namespace LANVATIA.Export {
 
             cbBatches.DisplayMember = "MyDisplayName";
             cbBatches.ValueMember = "ExportBatchID";
-            // Selecting index 0 raises SelectedIndexChanged, which fills the batch labels. It
-            // throws if no batches were loaded.
-            cbBatches.SelectedIndex = 0;
+            // Selecting index 0 raises SelectedIndexChanged, which fills the batch labels. With
+            // no batches yet nothing is selected.
+            if(cbBatches.Items.Count > 0) {
+                cbBatches.SelectedIndex = 0;
+            }
         }
 
         CExportBatchList ebl;
