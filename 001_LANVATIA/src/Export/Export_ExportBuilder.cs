@@ -693,9 +693,9 @@ namespace LANVATIA.Export
         private string FormatShiftNumber(int TotalShiftMinutes, int exportDataTypeID, double dTotal, int WorkingDays)
         {
             string result = "";
-            // Zero working days, or an unrecognised data type, gives an empty string rather than a
-            // division by zero.
-            if (WorkingDays != 0)
+            // An unrecognised data type gives an empty string. Only the units need working days:
+            // with none in the period they are 0 rather than a division by zero.
+            if (WorkingDays != 0 || exportDataTypeID != g_GlobalData.ExportDataType_UNITS)
             {
                 if (exportDataTypeID == g_GlobalData.ExportDataType_HHDD)
                 {
@@ -712,6 +712,10 @@ namespace LANVATIA.Export
                     dTotal = dTotal / (TotalShiftMinutes / 60 * WorkingDays);
                     result = dTotal.ToString("f2");
                 }
+            }
+            else
+            {
+                result = 0.0.ToString("f2");
             }
             return result;
         }
