@@ -440,6 +440,16 @@ order by ClockSystemCode
                 || dtDay.DayOfWeek == DayOfWeek.Sunday && ebc.BonusTime_Sunday)
                 return true;
 
+            // A date in the bonus-day list (one date per line, as loaded with Browse) is a bonus
+            // day too.
+            using (System.IO.StringReader objReader = new System.IO.StringReader(ebc.BonusTime_DayList))
+            {
+                string strLine;
+                while ((strLine = objReader.ReadLine()) != null)
+                    if (DateTime.Parse(strLine) == dtDay.Date)
+                        return true;
+            }
+
             return false;
         }
 
