@@ -336,6 +336,9 @@ namespace LANVATIA.Export
         private void btnNewBatchColumn_Click(object sender, EventArgs e)
         {
             lbExportBatchColumn.SelectedItems.Clear();
+            // Mono's data-bound ListBox re-selects the first column when another one was
+            // selected; clearing again leaves none selected.
+            lbExportBatchColumn.SelectedItems.Clear();
             lstShfitIDs = new List<int>();
             gbBatchColumn.Visible = true;
             CExportBatchColumn newExportBatchColumn = new CExportBatchColumn();
