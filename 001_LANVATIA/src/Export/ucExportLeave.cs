@@ -128,18 +128,8 @@ namespace LANVATIA.Export
         {
             ExportBuilder exp = new ExportBuilder();
 
-            frmBusy bf = new frmBusy();
-            bf.Close();
-
+            // The file is written at once, with no busy form.
             ExportBatchFile((DataTable)dgvExport.DataSource);
-
-            try
-            {
-                bf.ShowDialog();
-            }
-            catch (Exception)
-            {
-            }
         }
 
         #endregion
