@@ -247,6 +247,7 @@ namespace LANVATIA.Tests
             ListBox lbExportBatchColumn = Find<ListBox>(screen, "lbExportBatchColumn");
             lbExportBatchColumn.SelectedIndex = 1;
             Find<Button>(screen, "btnNewBatchColumn").PerformClick();
+            Assert.Equal(-1, lbExportBatchColumn.SelectedIndex);
             TextBox txtColumnName = Find<TextBox>(screen, "txtColumnName");
             txtColumnName.Text = "Normal";
             txtColumnName.DataBindings[0].WriteValue();
@@ -292,6 +293,84 @@ namespace LANVATIA.Tests
 
             Assert.Equal("Company,Employee,Normal,Overtime,\r\n7,E042,15.75,1:15,\r\n", File.ReadAllText(strCsv));
             Assert.Equal("D07B1E042    00001575+00000115+" + string.Concat(Enumerable.Repeat("00000000+", 4)) + new string(' ', 13) + "Z\r\n", File.ReadAllText(strTxt));
+        }
+
+        [Fact]
+        public void ExportScreenOpensBeforeTheFirstBatchIsMade()
+        {
+            // A new database, as a new user starts with: no export batch yet.
+            string strFolder = Environment.GetEnvironmentVariable("LANVATIA_SQLDATA");
+            string strNewFolder = Path.Combine(Path.GetTempPath(), "lanvatia-new-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strNewFolder);
+            Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", strNewFolder);
+            try
+            {
+                File.WriteAllBytes(Path.Combine(strNewFolder, DatabaseFixture.DatabaseName + ".sqlite"), new byte[0]);
+                new CAccess().ExecuteUpdate(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BioStar.sql")));
+                LANVATIA.General.Updates.BaseSchema.UpdateDatabase();
+                Assert.Empty(new CExportBatchList());
+
+                Form form = new Form();
+                ucExport screen = new ucExport();
+                form.Controls.Add(screen);
+                form.Show();
+                Assert.Null(Find<ComboBox>(screen, "cbBatches").SelectedItem);
+                form.Close();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", strFolder);
+                Directory.Delete(strNewFolder, true);
+            }
+        }
+
+        [Fact]
+        public void ExportCountsListedBonusDaysAndZeroForAShiftWithNoWorkingDays()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            CExportBatch batch = new CExportBatch();
+            batch.BatchNo = "B9";
+            batch.MultiplyNumbersBy = 1;
+            batch.IsDelimeted = true;
+            batch.DelimeterValue = ",";
+            batch.Save();
+            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
+            batchDepartment.ExportBatchID = batch.ExportBatchID;
+            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            batchDepartment.Save();
+            AddColumn(batch, "Company", 0, 2);
+            AddColumn(batch, "Employee", 1, 3);
+            // A shift in no group yet has no working day in the period.
+            CShift night = new CShift();
+            night.Name = "Night";
+            night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
+            night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
+            night.SalaryMultiplier = 1;
+            night.Date_ActiveFrom = new DateTime(2024, 1, 1);
+            night.Date_ActiveTo = new DateTime(1900, 1, 1);
+            night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
+            night.Save();
+            AddColumn(batch, "Night", 2, 1, night, true, 1, 2, 4);
+            // 07:00-09:00 on Mondays and on the listed Tuesday 2024/03/05, as Browse loads the list.
+            CExportBatchColumn bonus = AddColumn(batch, "Bonus", 3, 8, null, true, 1);
+            bonus.HasBonusTime = true;
+            bonus.BonusTime_FromHour = 7;
+            bonus.BonusTime_ToHour = 9;
+            bonus.BonusTime_Monday = true;
+            bonus.BonusTime_DayList = "2024/03/05\r\n";
+            bonus.Save();
+            string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+            // A stopped export leaves its busy form open: close it after a while.
+            Timer timer = new Timer { Interval = 10000 };
+            timer.Tick += (s, e) => { timer.Stop(); Application.OpenForms.OfType<LANVATIA.General.frmBusy>().ToList().ForEach(x => x.Close()); };
+            timer.Start();
+
+            Export(batch, strPath);
+            timer.Stop();
+
+            Assert.Equal("Company,Employee,Night,Bonus,\r\n7,E042,0.00,4.00,\r\n", File.ReadAllText(strPath));
         }
 
         private static void Export(CExportBatch batch, string strPath)
@@ -353,6 +432,8 @@ namespace LANVATIA.Tests
             Find<Button>(screen, "btnBuild").PerformClick();
             AnswerSaveDialog(strPath);
             Find<Button>(screen, "btnExportFile").PerformClick();
+            // The screen stays usable after the file is written.
+            Assert.True(form.Enabled);
             form.Close();
 
             // The company number is the first batch's, whichever test made it.
