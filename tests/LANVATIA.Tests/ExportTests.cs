@@ -219,6 +219,18 @@ namespace LANVATIA.Tests
             CLanvatiaEmployee employee;
             CShift shift;
             SeedEmployeeWithClockings(out employee, out shift);
+            // "All" is offered to a user with access to every department.
+            CLanvatiaUserLanvatiaDepartmentList accessList = new CLanvatiaUserLanvatiaDepartmentList(false);
+            accessList.AddFilter(CLanvatiaUserLanvatiaDepartment.Fields.LanvatiaUserID, FieldComparer.Equal, g_Login.CurrentUser.LanvatiaUserID);
+            accessList.Reload();
+            foreach (CLanvatiaDepartment department in g_GlobalData.LanvatiaDepartmentList.Where(x => !g_GlobalData.HasAccessToDepartment(x.LanvatiaDepartmentID, accessList)))
+            {
+                CLanvatiaUserLanvatiaDepartment access = new CLanvatiaUserLanvatiaDepartment();
+                access.LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID;
+                access.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+                access.Save();
+                g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments.Add(access);
+            }
             Form form = new Form();
             ucExportBatches screen = new ucExportBatches();
             form.Controls.Add(screen);
