@@ -336,6 +336,9 @@ namespace LANVATIA.Export
         private void btnNewBatchColumn_Click(object sender, EventArgs e)
         {
             lbExportBatchColumn.SelectedItems.Clear();
+            // Mono's data-bound ListBox re-selects the first column when another one was
+            // selected; clearing again leaves none selected.
+            lbExportBatchColumn.SelectedItems.Clear();
             lstShfitIDs = new List<int>();
             gbBatchColumn.Visible = true;
             CExportBatchColumn newExportBatchColumn = new CExportBatchColumn();
@@ -710,7 +713,8 @@ namespace LANVATIA.Export
             for (int i = 0; i < cblDepartments.CheckedItems.Count; i++)
             {
                 CExportBatchLanvatiaDepartment ebld = new CExportBatchLanvatiaDepartment();
-                ebld.LanvatiaDepartmentID = (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID;
+                // The "All" entry is a string, stored as department ID 0.
+                ebld.LanvatiaDepartmentID = cblDepartments.CheckedItems[i] is CLanvatiaDepartment ? (cblDepartments.CheckedItems[i] as CLanvatiaDepartment).LanvatiaDepartmentID : 0;
                 ebld.ExportBatchID = CurrentExportBatch.ExportBatchID;
                 ebld.Save();
             }
