@@ -32,6 +32,7 @@ namespace LANVATIA.General
         private System.Drawing.Bitmap LogoBitmap;
         private string sSaveImageName = "";
         private string sEmpTimeOverlap = "";
+        private DateTime dtOpenEnd;
         private int i = 1, iDepID;
         private bool bDepExists;
 
@@ -286,7 +287,8 @@ namespace LANVATIA.General
                     departmentList.Field2 = txtComment2.Text;
                     departmentList.Field3 = txtComment3.Text;
                     departmentList.Field4 = txtComment4.Text;
-                    departmentList.LogoName = sSaveImageName + ".jpg";
+                    if (sSaveImageName != "")
+                        departmentList.LogoName = sSaveImageName + ".jpg";
                     departmentList.Save();
 
                     if (sSaveImageName != "")
@@ -311,7 +313,8 @@ namespace LANVATIA.General
                             departmentList.Field2 = txtComment2.Text;
                             departmentList.Field3 = txtComment3.Text;
                             departmentList.Field4 = txtComment4.Text;
-                            departmentList.LogoName = sSaveImageName + ".jpg";
+                            if (sSaveImageName != "")
+                                departmentList.LogoName = sSaveImageName + ".jpg";
                             departmentList.Save();
 
                             if (sSaveImageName != "")
@@ -508,17 +511,18 @@ namespace LANVATIA.General
             }
             // Finds the end-date column by its header text, so the header set in
             // LoadEmployeeColumns and this string must match.
+            dtOpenEnd = DateTime.Now;
             for (int x = 0; x < dgvEmployees.Columns.Count; x++)
             {
                 if (dgvEmployees.Columns[x].HeaderText == "Date To")
                 {
                     for (int y = 0; y < dgvEmployees.RowCount; y++)
                     {
-                        // An empty end date or 1900-01-01 is shown as the current time. Saving the
-                        // grid then stores that time as Date_To.
+                        // An empty end date or 1900-01-01 is shown as the current time, kept in
+                        // dtOpenEnd so that saving the grid leaves an unchanged open end open.
                         if (dgvEmployees[x, y].Value == null || DateTime.Parse(dgvEmployees[x, y].Value.ToString()) == DateTime.Parse("1900-01-01 00:00:00.000"))
                         {
-                            dgvEmployees[x, y].Value = DateTime.Now;
+                            dgvEmployees[x, y].Value = dtOpenEnd;
                         }
                     }
                 }
@@ -550,7 +554,8 @@ namespace LANVATIA.General
                     {
                         CLanvatiaDepartmentLanvatiaEmployee emp = (CLanvatiaDepartmentLanvatiaEmployee)dgvEmployees.Rows[i].Tag;
                         emp.Date_From = DateTime.Parse(dgvEmployees[1, i].Value.ToString());
-                        emp.Date_To = DateTime.Parse(dgvEmployees[2, i].Value.ToString());
+                        if (!dgvEmployees[2, i].Value.Equals(dtOpenEnd))
+                            emp.Date_To = DateTime.Parse(dgvEmployees[2, i].Value.ToString());
                         emp.Save();
                     }
                 }
