@@ -986,7 +986,7 @@ namespace LANVATIA.Class.Reporting
         /// <summary>
         /// Determines the time required to use for segment
         /// </summary>
-        /// <param name="RoundingID">Rounding Option (Off 1,Nearest Minute 2,Remove Minutes 3,Specified Rounding 4)</param>
+        /// <param name="RoundingID">Rounding Option (Off 1, Round Up 2, Round Down 3, To Shift Time 4)</param>
         /// <param name="dtCurrentTime">Current Time</param>
         /// <param name="dtShiftTime">Original Shift Time</param>
         /// <param name="isStartTime">If start time it gets removed else added.</param>

@@ -198,7 +198,9 @@ create table tblLanvatiaUserDepartment
         /// The IDs are the ones the code tests for: g_GlobalData.HoursRequired takes interval 1
         /// per working day, 2 per week and 3 per month (both spread over the working days) and 4
         /// as a fixed total; RoundTime leaves times as clocked for rounding 1, which edit_shift
-        /// shows for a shift without one.
+        /// shows for a shift without one, rounds the minute up (2) or down (3) to a multiple of
+        /// the shift's minutes, and for 4 snaps a clocking within those minutes before the start
+        /// or after the end to the shift time.
         /// </summary>
         private static void AddInsertStatements()
         {
@@ -213,6 +215,9 @@ create table tblLanvatiaUserDepartment
             Dictionary<int, List<string>> ShiftRounding = new Dictionary<int, List<string>>()
             {
                 { 1, new List<string>() { "Off" } },
+                { 2, new List<string>() { "Round Up" } },
+                { 3, new List<string>() { "Round Down" } },
+                { 4, new List<string>() { "To Shift Time" } },
             };
 
             g_DataBaseUpdate.AddInsertStatements(HoursRequiredInterval, "tblHoursRequiredInterval", "HoursRequiredIntervalID");
