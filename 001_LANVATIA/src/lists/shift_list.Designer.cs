@@ -60,14 +60,15 @@ namespace LANVATIA.lists
             this.flowLayoutPanel2.Controls.Add(this.btnEdit);
             this.flowLayoutPanel2.Controls.Add(this.btnAdd);
             this.flowLayoutPanel2.FlowDirection = System.Windows.Forms.FlowDirection.RightToLeft;
-            this.flowLayoutPanel2.Location = new System.Drawing.Point(241, 31);
+            this.flowLayoutPanel2.Location = new System.Drawing.Point(233, 31);
             this.flowLayoutPanel2.Margin = new System.Windows.Forms.Padding(0);
             this.flowLayoutPanel2.Name = "flowLayoutPanel2";
-            this.flowLayoutPanel2.Size = new System.Drawing.Size(336, 34);
+            this.flowLayoutPanel2.Size = new System.Drawing.Size(344, 34);
             this.flowLayoutPanel2.TabIndex = 1;
             // 
             // btnDelete
             // 
+            this.btnDelete.Location = new System.Drawing.Point(266, 3);
             this.btnDelete.Name = "btnDelete";
             this.btnDelete.Size = new System.Drawing.Size(75, 27);
             this.btnDelete.TabIndex = 3;
@@ -77,6 +78,7 @@ namespace LANVATIA.lists
             // 
             // btnEnableDisable
             // 
+            this.btnEnableDisable.Location = new System.Drawing.Point(165, 3);
             this.btnEnableDisable.Name = "btnEnableDisable";
             this.btnEnableDisable.Size = new System.Drawing.Size(95, 27);
             this.btnEnableDisable.TabIndex = 2;
@@ -86,6 +88,7 @@ namespace LANVATIA.lists
             // 
             // btnEdit
             // 
+            this.btnEdit.Location = new System.Drawing.Point(84, 3);
             this.btnEdit.Name = "btnEdit";
             this.btnEdit.Size = new System.Drawing.Size(75, 27);
             this.btnEdit.TabIndex = 1;
@@ -95,6 +98,7 @@ namespace LANVATIA.lists
             // 
             // btnAdd
             // 
+            this.btnAdd.Location = new System.Drawing.Point(3, 3);
             this.btnAdd.Name = "btnAdd";
             this.btnAdd.Size = new System.Drawing.Size(75, 27);
             this.btnAdd.TabIndex = 0;
