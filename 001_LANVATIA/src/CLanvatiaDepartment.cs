@@ -77,6 +77,7 @@ namespace LANVATIA
                     m_GroupAllocation = new CGroupAllocation();
                     m_GroupAllocation.LanvatiaDepartmentID = LanvatiaDepartmentID;
                     m_GroupAllocation.Save();
+                    g_GlobalData.GroupAllocationList.Add(m_GroupAllocation);
                 }
                 // The back-link is set on every read so the allocation refers to this instance.
                 this.m_GroupAllocation.LanvatiaDepartment = this;
