@@ -160,6 +160,7 @@ namespace LANVATIA.Class.Global
         {
 
             m_GroupAllocationList = new CGroupAllocationList();
+            m_DepartmentList = new CLanvatiaDepartmentList();
             m_ActiveShiftCompleteList = new CAccess();
             // Only enabled shift-group rows are loaded, one per employee and shift reached through
             // department and group allocation, ordered by ClockSystemCode.
