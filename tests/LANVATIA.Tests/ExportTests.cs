@@ -84,8 +84,6 @@ namespace LANVATIA.Tests
             Clock(employee, Day1.AddHours(16).AddMinutes(10), 2);
             Clock(employee, Day1.AddDays(1).AddHours(7), 1);
             Clock(employee, Day1.AddDays(1).AddHours(14).AddMinutes(50), 2);
-            // The department cache is built once per start; a new start sees the new department.
-            g_GlobalData.LanvatiaDepartmentList = null;
             g_GlobalData.LoadAllLists();
             return department;
         }

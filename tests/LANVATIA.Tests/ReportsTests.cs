@@ -270,8 +270,6 @@ namespace LANVATIA.Tests
             foreach (var clocking in new[] { Tuple.Create(0, 8, 1), Tuple.Create(0, 17, 2), Tuple.Create(1, 8, 1), Tuple.Create(1, 18, 2), Tuple.Create(2, 8, 1), Tuple.Create(2, 10, 3), Tuple.Create(2, 12, 2) })
                 new CLogEntry { LanvatiaEmployeeID = intPresent, LoggedTime = Monday.AddDays(clocking.Item1).AddHours(clocking.Item2), LogEntryEventID = clocking.Item3, ReaderName = "Door" }.Save();
 
-            // The department cache loads once; another test class may have filled it before Reports existed
-            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
         }
 

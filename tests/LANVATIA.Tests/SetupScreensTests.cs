@@ -79,7 +79,7 @@ namespace LANVATIA.Tests
             CLanvatiaUserLanvatiaDepartmentList access = g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments;
             foreach (CLanvatiaDepartment d in new CLanvatiaDepartmentList().Where(d => !access.Any(x => x.LanvatiaDepartmentID == d.LanvatiaDepartmentID)))
                 new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = d.LanvatiaDepartmentID }.Save();
-            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
             g_Login.CurrentUser.ClearObjects();
             return dep;
         }
@@ -91,6 +91,57 @@ namespace LANVATIA.Tests
             if (dep != null)
                 new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = dep.LanvatiaDepartmentID, LanvatiaEmployeeID = emp.LanvatiaEmployeeID, Date_From = new DateTime(2020, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
             return emp;
+        }
+
+        /// <summary>Creates a department through Department Management (New, name, parent, Save).</summary>
+        private static void NewDepartment(string name, string parent)
+        {
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            tree.SelectedNode = tree.Nodes[0];
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 0;
+            Click(screen, "btnNew");
+            ComboBox parents = C<ComboBox>(screen, "ddlDepartments");
+            parents.SelectedItem = parents.Items.Cast<object>().Single(x => x.ToString() == (parent ?? "No Parent"));
+            C<TextBox>(screen, "txtDepartmentName").Text = name;
+            C<TextBox>(screen, "txtDisplayName").Text = name;
+            Click(screen, "btnSaveDetail");
+            screen.FindForm().Close();
+        }
+
+        /// <summary>Ticks every department for the admin in User Access Control and saves.</summary>
+        private static void GrantEveryDepartment()
+        {
+            edit_useraccesscontrol screen = Show(new edit_useraccesscontrol());
+            ListBox users = C<ListBox>(screen, "lbUsers");
+            users.SelectedItem = users.Items.Cast<CLanvatiaUser>().Single(x => x.Username == "admin");
+            CheckedListBox departments = C<CheckedListBox>(screen, "clbDepartments");
+            for (int i = 0; i < departments.Items.Count; i++)
+                departments.SetItemChecked(i, true);
+            Click(screen, "btnSave");
+            screen.FindForm().Close();
+        }
+
+        /// <summary>Clicks frmMain's Reload Biostar, which reloads the lists behind a busy dialog.</summary>
+        private static void ReloadBiostar()
+        {
+            using (frmMain main = new frmMain())
+                C<ToolStripMenuItem>(main, "refreshFromBiostarToolStripMenuItem").PerformClick();
+        }
+
+        private static IEnumerable<TreeNode> Nodes(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().SelectMany(x => new[] { x }.Concat(Nodes(x.Nodes)));
+        }
+
+        /// <summary>A left mouse click in the middle of a grid cell.</summary>
+        private static void ClickCell(DataGridView grid, int column, int row)
+        {
+            Application.DoEvents();
+            System.Drawing.Rectangle cell = grid.GetCellDisplayRectangle(column, row, false);
+            MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0);
+            foreach (string name in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { e });
         }
 
         [Fact]
@@ -298,6 +349,131 @@ namespace LANVATIA.Tests
             Modal(() => { form.Show(); Click(form, "btnSave"); }, f => f.Close());
 
             Assert.Equal((int)CShift.SPLITLUNCHOPTIONS.RelationshipToClockingTimes, new CShift(shift.ShiftID).SplitLunch_OptionID);
+        }
+
+        [Fact]
+        public void ShiftListButtonsCanEachBeClickedAndEditShiftOffersEveryRounding()
+        {
+            shift_list screen = Show(new shift_list());
+            foreach (string name in new[] { "btnAdd", "btnEdit", "btnEnableDisable", "btnDelete" })
+            {
+                Button button = C<Button>(screen, name);
+                Assert.Same(button, button.Parent.GetChildAtPoint(new System.Drawing.Point(button.Left + button.Width / 2, button.Top + button.Height / 2)));
+                Assert.True(button.Right <= button.Parent.Width && button.Bottom <= button.Parent.Height, name + " lies outside its panel");
+            }
+
+            List<string> roundings = null;
+            Modal(() => Click(screen, "btnAdd"),
+                f =>
+                {
+                    ComboBox start = C<ComboBox>(f, "cbShiftStart_Round");
+                    ComboBox end = C<ComboBox>(f, "cbShiftEnd_Round");
+                    roundings = start.Items.Cast<object>().Select(x => start.GetItemText(x)).ToList();
+                    C<TextBox>(f, "txtShiftName").Text = "Rounded";
+                    start.SelectedIndex = start.FindStringExact("To Shift Time");
+                    end.SelectedIndex = end.FindStringExact("Round Down");
+                    C<TextBox>(f, "txtShiftStart_RoundTo").Text = "10";
+                    f.ValidateChildren();
+                    Click(f, "btnSave");
+                },
+                f => f.Close());
+
+            Assert.Equal(new[] { "Off", "Round Down", "Round Up", "To Shift Time" }, roundings);
+            CShift shift = new CShiftList().Single(x => x.Name == "Rounded");
+            Assert.Equal(4, shift.From_ShiftRoundingID);
+            Assert.Equal(3, shift.To_ShiftRoundingID);
+        }
+
+        [Fact]
+        public void OpenEndDatesStayOpenWhenTheEmployeesTabIsSavedUnchanged()
+        {
+            NewDepartment("Receiving", null);
+            Employee("Thandi Zulu", null);
+            Employee("Lerato Khumalo", null);
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            TabControl tabs = C<TabControl>(screen, "tcDepartmentDetails");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Receiving");
+            tabs.SelectedIndex = 3;
+            DataGridView link = C<DataGridView>(screen, "dgvLinkEmployees");
+            foreach (DataGridViewRow row in link.Rows.Cast<DataGridViewRow>().Where(x => (string)x.Cells[1].Value == "Thandi Zulu" || (string)x.Cells[1].Value == "Lerato Khumalo").ToList())
+                ClickCell(link, 0, row.Index);
+            link.EndEdit();
+            C<DateTimePicker>(screen, "dtStartAdd").Value = new DateTime(2024, 3, 1);
+            Click(screen, "btnSaveLink");
+
+            tree.SelectedNode = tree.Nodes[0];
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Receiving");
+            tabs.SelectedIndex = 2;
+            Click(screen, "btnSaveEmployee");
+
+            CLanvatiaDepartmentLanvatiaEmployeeList links = new CLanvatiaDepartmentLanvatiaEmployeeList(CLanvatiaDepartmentLanvatiaEmployeeList.FilterBy.LanvatiaDepartment, new CLanvatiaDepartmentList().Single(x => x.Name == "Receiving").LanvatiaDepartmentID);
+            Assert.Equal(2, links.Count);
+            Assert.All(links, x => Assert.Equal(new DateTime(1900, 1, 1), x.Date_To));
+        }
+
+        [Fact]
+        public void ReportLinesOfAParentAndOfAllKeepTheLogosWhenNoneIsPicked()
+        {
+            NewDepartment("Warehouse", null);
+            GrantEveryDepartment();
+            NewDepartment("Cold Room", "Warehouse");
+            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Warehouse/Cold Room");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
+            Modal(() => Click(screen, "btnSelect"), f =>
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            });
+            Click(screen, "btnSave");
+            string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "Cold Room").LogoName;
+            Assert.EndsWith(".jpg", logo);
+            Assert.NotEqual(".jpg", logo);
+
+            // The screen opened again, as frmMain does, so no logo is picked.
+            screen = Show(new EditDepartment());
+            tree = C<TreeView>(screen, "tvDepartment");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Warehouse");
+            C<TextBox>(screen, "txtComment1").Text = "Warehouse line";
+            Click(screen, "btnSave");
+            tree.SelectedNode = tree.Nodes[0];
+            C<TextBox>(screen, "txtComment2").Text = "Every line";
+            Click(screen, "btnSave");
+
+            CLanvatiaDepartmentList departments = new CLanvatiaDepartmentList();
+            Assert.Equal(logo, departments.Single(x => x.Name == "Cold Room").LogoName);
+            Assert.Equal("", departments.Single(x => x.Name == "Warehouse").LogoName);
+            Assert.Equal("Warehouse line", departments.Single(x => x.Name == "Cold Room").Field1);
+        }
+
+        [Fact]
+        public void DepartmentRulesShowNewDepartmentsAfterReloadAndKeepAChildsRule()
+        {
+            Show(new DepartmentsEmployees()).FindForm().Close();
+            NewDepartment("Dispatch", null);
+            GrantEveryDepartment();
+            NewDepartment("Packing", "Dispatch");
+            GrantEveryDepartment();
+            ReloadBiostar();
+
+            DepartmentsEmployees screen = Show(new DepartmentsEmployees());
+            TreeView tree = C<TreeView>(screen, "tvUsers");
+            Assert.Contains(tree.Nodes.Cast<TreeNode>(), x => x.Text == "All");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Dispatch");
+            C<TextBox>(screen, "txtRequiredHours").Text = "40";
+            Click(screen, "btnApply");
+
+            screen = Show(new DepartmentsEmployees());
+            tree = C<TreeView>(screen, "tvUsers");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Packing");
+            Assert.Equal("40", C<TextBox>(screen, "txtRequiredHours").Text);
         }
     }
 }
