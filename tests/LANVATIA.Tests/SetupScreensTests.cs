@@ -370,11 +370,13 @@ namespace LANVATIA.Tests
                     ComboBox end = C<ComboBox>(f, "cbShiftEnd_Round");
                     roundings = start.Items.Cast<object>().Select(x => start.GetItemText(x)).ToList();
                     C<TextBox>(f, "txtShiftName").Text = "Rounded";
-                    start.SelectedIndex = start.FindStringExact("To Shift Time");
-                    end.SelectedIndex = end.FindStringExact("Round Down");
+                    start.SelectedValue = 4;
+                    end.SelectedValue = 3;
                     C<TextBox>(f, "txtShiftStart_RoundTo").Text = "10";
                     f.ValidateChildren();
-                    Click(f, "btnSave");
+                    // A save that throws leaves the form open; it is closed so the test fails instead of waiting.
+                    try { Click(f, "btnSave"); }
+                    finally { if (f.Visible) f.Close(); }
                 },
                 f => f.Close());
 
@@ -433,6 +435,7 @@ namespace LANVATIA.Tests
                 ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
             });
             Click(screen, "btnSave");
+            System.IO.File.Delete(jpg);
             string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "Cold Room").LogoName;
             Assert.EndsWith(".jpg", logo);
             Assert.NotEqual(".jpg", logo);
