@@ -509,9 +509,9 @@ namespace LANVATIA.General
                 dgvEmployees.Rows[iEmp].Tag = employee;
                 iEmp++;
             }
+            dtOpenEnd = DateTime.Now;
             // Finds the end-date column by its header text, so the header set in
             // LoadEmployeeColumns and this string must match.
-            dtOpenEnd = DateTime.Now;
             for (int x = 0; x < dgvEmployees.Columns.Count; x++)
             {
                 if (dgvEmployees.Columns[x].HeaderText == "Date To")
