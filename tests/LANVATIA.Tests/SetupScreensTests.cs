@@ -74,7 +74,8 @@ namespace LANVATIA.Tests
         {
             CLanvatiaDepartment dep = new CLanvatiaDepartment { Name = name, DisplayName = name };
             dep.Save();
-            // The user is given every department, as User Access Control would.
+            // The user is given every department, as User Access Control would, and the lists are
+            // loaded again, as the next login does.
             g_Login.CurrentUser.ClearObjects();
             CLanvatiaUserLanvatiaDepartmentList access = g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments;
             foreach (CLanvatiaDepartment d in new CLanvatiaDepartmentList().Where(d => !access.Any(x => x.LanvatiaDepartmentID == d.LanvatiaDepartmentID)))
