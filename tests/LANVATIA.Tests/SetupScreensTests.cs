@@ -333,7 +333,7 @@ namespace LANVATIA.Tests
 
             CTnAEventCode code = new CTnAEventCodeList().Single(x => x.Number == 2);
             Assert.Equal("Lunch Out", code.Description);
-            // Restores the seeded name, which the TnA report test reads
+            // Restores the seeded name
             code.Description = "Open3";
             code.Save();
         }
