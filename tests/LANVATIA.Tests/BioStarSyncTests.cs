@@ -68,9 +68,11 @@ namespace LANVATIA.Tests
         public void LeaveImportOfTwoRowsGivesTwoLeaveRecords()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6101");
-            // The screen takes TB_USER.sUserID as the LANVATIA employee ID.
-            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '" + objEmployee.LanvatiaEmployeeID + "', 'Cat', 0, 0, 0)");
+            // The sync matches the employee by nUserIdn; BioStar's own user ID is another number.
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '" + (objEmployee.LanvatiaEmployeeID + 1000) + "', 'Cat', 0, 0, 0)");
+            // The 6th and 7th are one row of the screen.
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 6) + ", 6101, 1, 1, 8)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 7) + ", 6101, 1, 1, 8)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 9) + ", 6101, 1, 1, 9)");
 
             ucSyncBiostarLeaveToLanvatia ctrl = null;
@@ -80,13 +82,14 @@ namespace LANVATIA.Tests
                 Form frm = Show(ctrl);
                 Get<Button>(ctrl, "btnImport").PerformClick();
                 Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
-                // The reloaded grid holds only the new row, under the same columns.
+                // Every day is flagged synced: the reloaded grid holds only the new row, under the same columns.
                 DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
                 Assert.Equal(new[] { 1, 15 }, new[] { dgvLeaveSync.RowCount, dgvLeaveSync.ColumnCount });
                 frm.Close();
             });
 
-            Assert.Equal(new[] { new DateTime(2024, 5, 6), new DateTime(2024, 5, 9) }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.Date).OrderBy(x => x));
+            Assert.Equal(new[] { "2024-05-06 2024-05-07", "2024-05-09 2024-05-09" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd")).OrderBy(x => x));
+            Assert.Equal(0, Count("SELECT * FROM TB_TA_RESULT WHERE nUserIdn = 6101 AND isSyncToLANVATIA IS NULL"));
         }
 
         [Fact]
@@ -198,6 +201,13 @@ namespace LANVATIA.Tests
         private static void Run(string strSQL)
         {
             new CAccess().ExecuteInsert(strSQL);
+        }
+
+        private static int Count(string strSQL)
+        {
+            CAccess objAccess = new CAccess();
+            objAccess.ExecuteSelect(strSQL);
+            return objAccess.RowCount;
         }
 
         private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0)

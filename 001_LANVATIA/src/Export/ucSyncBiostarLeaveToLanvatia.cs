@@ -301,13 +301,20 @@ namespace LANVATIA.Export
                         objLeave.AutoCalculateDays = (bool)row.Cells[ColumnName.AutoCalculateDays.ToString()].Value;
                         objLeave.Save();
 
-                        // The key is taken from the dtBuild row at the same index as the grid row.
+                        // The grid row stands for the dtBuild row at the same index and for the
+                        // following days that GetDateRange folded into it, so every unsynced
+                        // TB_TA_RESULT row of that user and result up to LeaveTakenTo is flagged.
                         // Grid rows and dtBuild rows must therefore keep the same count and order.
-                        int iDateTime = int.Parse(dtBuild.Rows[i]["nDateTime"].ToString());
-                        int iUserIdn = int.Parse(dtBuild.Rows[i]["nUserIdn"].ToString());
-                        int iShiftIdn = int.Parse(dtBuild.Rows[i]["nShiftIdn"].ToString());
-
-                        UpdateTB_TA_RESULT(iDateTime, iUserIdn, iShiftIdn);
+                        foreach (DataRow drDay in GetLeaveToSync().Rows)
+                        {
+                            if (drDay["nUserIdn"].ToString() == dtBuild.Rows[i]["nUserIdn"].ToString()
+                                && drDay["nTAResult"].ToString() == dtBuild.Rows[i]["nTAResult"].ToString()
+                                && (DateTime)drDay["LoggedTime"] >= (DateTime)dtBuild.Rows[i]["LoggedTime"]
+                                && ((DateTime)drDay["LoggedTime"]).Date <= objLeave.LeaveTakenTo.Date)
+                            {
+                                UpdateTB_TA_RESULT(int.Parse(drDay["nDateTime"].ToString()), int.Parse(drDay["nUserIdn"].ToString()), int.Parse(drDay["nShiftIdn"].ToString()));
+                            }
+                        }
                     }
                 }
             }
@@ -431,7 +438,7 @@ namespace LANVATIA.Export
                 // left null here and filled in below. AutoCalculateDays and SyncToLANVATIA start
                 // ticked, and NoteReceived starts unticked.
                 dgvLeaveSync.Rows.Add(null,
-                                             dtBuild.Rows[i]["sUserID"],
+                                             lanvatiaEmployeeList.First(x => x.ClockSystemID == dtBuild.Rows[i]["nUserIdn"].ToString()).LanvatiaEmployeeID,
                                              dtBuild.Rows[i]["sUserName"],
                                              dtBuild.Rows[i]["LoggedTime"],
                                              GetDateRange(i),
