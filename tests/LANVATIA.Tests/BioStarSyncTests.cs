@@ -93,6 +93,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveScreenOpensAfterItsLoadFails()
+        {
+            // Leave of a BioStar user that the sync has not brought in: the load fails.
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6601, '6601', 'Eve', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 20) + ", 6601, 1, 1, 8)");
+            bool blnBusyLeftOpen = false;
+            Timer tmr = new Timer();
+            tmr.Interval = 15000;
+            tmr.Tick += delegate
+            {
+                tmr.Stop();
+                foreach (General.frmBusy frmBusy in Application.OpenForms.OfType<General.frmBusy>().ToArray())
+                {
+                    blnBusyLeftOpen = true;
+                    frmBusy.Close();
+                }
+            };
+            tmr.Start();
+            try
+            {
+                Answering("", delegate { new ucSyncBiostarLeaveToLanvatia().Dispose(); });
+            }
+            finally
+            {
+                tmr.Stop();
+                Run("DELETE FROM TB_TA_RESULT WHERE nUserIdn = 6601");
+            }
+
+            Assert.False(blnBusyLeftOpen);
+        }
+
+        [Fact]
         public void TimeEntryChangedBeforeCsvExportIsImportedAsANewEntry()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6201");

@@ -246,6 +246,7 @@ namespace LANVATIA.Export
             }
             else if (e.Error != null)
             {
+                busy.Close();
                 MessageBox.Show("Error Occured while processing the request", "Error");
             }
             else
