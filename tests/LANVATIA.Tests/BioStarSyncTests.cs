@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -54,14 +55,21 @@ namespace LANVATIA.Tests
             ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();
             bool blnClosed = false;
             ctrl.Closed += delegate { blnClosed = true; };
+            Form frm = Show(ctrl);
             DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
             DataGridViewRow row = dgvFields.Rows.Cast<DataGridViewRow>().Single(x => (int)x.Tag == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email);
-            row.Cells[1].Value = 4;
 
-            Get<Button>(ctrl, "btnSave").PerformClick();
+            // The user opens Title's drop-down and leaves it without a pick, then picks sEmail for Email.
+            EditCell(dgvFields, 1, dgvFields.Rows.Cast<DataGridViewRow>().Single(x => (int)x.Tag == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Title).Index);
+            EditCell(dgvFields, 1, row.Index);
+            PickInDropDown(dgvFields, "sEmail");
+            Click(Get<Button>(ctrl, "btnSave"));
+            Assert.Equal("sEmail", row.Cells[1].FormattedValue);
+            frm.Close();
 
             Assert.True(blnClosed);
             Assert.Contains(new CLanvatiaCustomFieldBioStarFieldList(), x => x.LanvatiaCustomFieldID == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Email && x.BioStarField.Description == "sEmail");
+            Assert.DoesNotContain(new CLanvatiaCustomFieldBioStarFieldList(), x => x.LanvatiaCustomFieldID == (int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Title);
         }
 
         [Fact]
@@ -90,6 +98,40 @@ namespace LANVATIA.Tests
 
             Assert.Equal(new[] { "2024-05-06 2024-05-07", "2024-05-09 2024-05-09" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd")).OrderBy(x => x));
             Assert.Equal(0, Count("SELECT * FROM TB_TA_RESULT WHERE nUserIdn = 6101 AND isSyncToLANVATIA IS NULL"));
+        }
+
+        [Fact]
+        public void LeaveImportTakesTheTypePickedInTheDropDownAndKeepsTheOthers()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("6501");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6501, '" + (objEmployee.LanvatiaEmployeeID + 1000) + "', 'Dot', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 13) + ", 6501, 1, 1, 8)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 15) + ", 6501, 1, 1, 9)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 17) + ", 6501, 1, 1, 10)");
+            CLeaveTypeList lstLeaveTypes = new CLeaveTypeList();
+
+            Answering("", delegate
+            {
+                ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+                // The first row's type cell is in edit mode from the start, and again after the
+                // reload. The user picks Family Leave for the second row, unticks the third and
+                // imports, then ticks the note of the row left and imports that.
+                EditCell(dgvLeaveSync, 0, 1);
+                PickInDropDown(dgvLeaveSync, lstLeaveTypes.Single(x => x.Name == "Family Leave").Description);
+                ClickCell(dgvLeaveSync, dgvLeaveSync.Columns["SyncToLANVATIA"].Index, 2);
+                Assert.Equal(lstLeaveTypes.Single(x => x.Name == "Family Leave").Description, dgvLeaveSync.Rows[1].Cells[0].FormattedValue);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                ClickCell(dgvLeaveSync, dgvLeaveSync.Columns["NoteReceived"].Index, 0);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                frm.Close();
+            });
+
+            CLeave[] arrLeave = new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).OrderBy(x => x.LeaveTakenFrom).ToArray();
+            Assert.Equal(new[] { "Sick Leave False", "Family Leave False", "Family Leave True" }, arrLeave.Select(x => lstLeaveTypes.Single(y => y.LeaveTypeID == x.LeaveTypeID).Name + " " + x.NoteRecieved));
         }
 
         [Fact]
@@ -242,6 +284,71 @@ namespace LANVATIA.Tests
             return objAccess.RowCount;
         }
 
+        /// <summary>A click of the left mouse button at ptAt, sent as the window messages Mono gets from X.</summary>
+        private static void Click(Control ctrl, Point ptAt)
+        {
+            MethodInfo miWndProc = typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            // WM_LBUTTONDOWN with MK_LBUTTON, then WM_LBUTTONUP
+            miWndProc.Invoke(ctrl, new object[] { Message.Create(ctrl.Handle, 0x201, (IntPtr)1, (IntPtr)((ptAt.Y << 16) | ptAt.X)) });
+            Application.DoEvents();
+            miWndProc.Invoke(ctrl, new object[] { Message.Create(ctrl.Handle, 0x202, IntPtr.Zero, (IntPtr)((ptAt.Y << 16) | ptAt.X)) });
+            Application.DoEvents();
+        }
+
+        private static void Click(Button btn)
+        {
+            Click(btn, new Point(btn.Width / 2, btn.Height / 2));
+        }
+
+        /// <summary>Clicks the middle of a cell, first scrolling the grid to it as a user does.</summary>
+        private static void ClickCell(DataGridView dgv, int intColumn, int intRow)
+        {
+            Rectangle rcCell = dgv.GetCellDisplayRectangle(intColumn, intRow, false);
+            if (rcCell.Width < dgv.Columns[intColumn].Width || rcCell.Height < dgv.Rows[intRow].Height)
+            {
+                dgv.FirstDisplayedScrollingColumnIndex = intColumn;
+                dgv.FirstDisplayedScrollingRowIndex = intRow;
+                Application.DoEvents();
+                rcCell = dgv.GetCellDisplayRectangle(intColumn, intRow, false);
+            }
+            Click(dgv, new Point(rcCell.X + rcCell.Width / 2, rcCell.Y + rcCell.Height / 2));
+        }
+
+        /// <summary>
+        /// Clicks a cell until its editor is open, as a user clicks again when a click under Mono
+        /// only selected the cell or only ended the edit of another.
+        /// </summary>
+        private static void EditCell(DataGridView dgv, int intColumn, int intRow)
+        {
+            for (int i = 0; i < 3 && !(dgv.IsCurrentCellInEditMode && dgv.CurrentCell.ColumnIndex == intColumn && dgv.CurrentCell.RowIndex == intRow); i++)
+            {
+                ClickCell(dgv, intColumn, intRow);
+            }
+            Assert.True(dgv.IsCurrentCellInEditMode && dgv.CurrentCell.RowIndex == intRow, "no editor");
+        }
+
+        /// <summary>
+        /// Opens the drop-down of the combo box cell being edited and clicks the item strText in its
+        /// list (Mono's ComboBox.ComboListBox), scrolling the list to it first as a user does.
+        /// </summary>
+        private static void PickInDropDown(DataGridView dgv, string strText)
+        {
+            BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+            ComboBox cbx = (ComboBox)dgv.EditingControl;
+            cbx.DroppedDown = true;
+            Application.DoEvents();
+            int intIndex = Enumerable.Range(0, cbx.Items.Count).Single(x => cbx.GetItemText(cbx.Items[x]) == strText);
+            Control ctlList = (Control)typeof(ComboBox).GetField("listbox_ctrl", bf).GetValue(cbx);
+            int intTop = (int)ctlList.GetType().GetField("top_item", bf).GetValue(ctlList);
+            if (intIndex < intTop || intIndex >= intTop + (int)ctlList.GetType().GetField("page_size", bf).GetValue(ctlList))
+            {
+                ((ScrollBar)ctlList.GetType().GetField("vscrollbar_ctrl", bf).GetValue(ctlList)).Value = intIndex;
+                Application.DoEvents();
+                intTop = (int)ctlList.GetType().GetField("top_item", bf).GetValue(ctlList);
+            }
+            Click(ctlList, new Point(5, (intIndex - intTop) * cbx.ItemHeight + cbx.ItemHeight / 2));
+        }
+
         private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0)
         {
             return (long)(new DateTime(intYear, intMonth, intDay, intHour, 0, 0) - new DateTime(1970, 1, 1)).TotalSeconds;
@@ -256,9 +363,9 @@ namespace LANVATIA.Tests
         private static Form Show(Control ctrl)
         {
             Form frm = new Form();
+            frm.Show();
             ctrl.Dock = DockStyle.Fill;
             frm.Controls.Add(ctrl);
-            frm.Show();
             return frm;
         }
 

@@ -95,6 +95,8 @@ namespace LANVATIA.Export
             this.dgvLeaveSync.Size = new System.Drawing.Size(990, 552);
             this.dgvLeaveSync.TabIndex = 0;
             this.dgvLeaveSync.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.dgvLeaveSync_CellEndEdit);
+            this.dgvLeaveSync.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvLeaveSync_CellFormatting);
+            this.dgvLeaveSync.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvLeaveSync_EditingControlShowing);
             // 
             // ucSyncBiostarLeaveToLanvatia
             // 

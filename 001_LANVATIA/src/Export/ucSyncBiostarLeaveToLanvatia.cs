@@ -92,6 +92,10 @@ namespace LANVATIA.Export
         {
             DataGridViewRow dgvRowSelected = dgvLeaveSync.Rows[e.RowIndex];
             DataGridViewCell dgvCellSelected = dgvLeaveSync.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            // Under Mono an edited combo box cell holds the name of its item: it gets the ID back.
+            DataRow drItem = GetComboItem(e.ColumnIndex, dgvCellSelected.Value, true);
+            if (drItem != null)
+                dgvCellSelected.Value = drItem[((DataGridViewComboBoxColumn)dgvLeaveSync.Columns[e.ColumnIndex]).ValueMember];
 
             // These indices follow the column order in LoadColumns: 1 EmployeeID, 3
             // LeaveTakenFrom, 4 LeaveTakenTo, 5 DaysTaken, 6 AutoCalculateDays.
@@ -179,6 +183,41 @@ namespace LANVATIA.Export
                     break;
 
             }
+        }
+
+        /// <summary>
+        /// Under Mono a combo box cell shows its ID rather than the name of the item.
+        /// </summary>
+        private void dgvLeaveSync_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataRow drItem = GetComboItem(e.ColumnIndex, e.Value, false);
+            if (drItem != null)
+            {
+                e.Value = drItem[((DataGridViewComboBoxColumn)dgvLeaveSync.Columns[e.ColumnIndex]).DisplayMember];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the drop-down of a combo box cell opens on its first item, not on the cell's.
+        /// </summary>
+        private void dgvLeaveSync_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox cbxEdit = e.Control as ComboBox;
+            if (cbxEdit != null && dgvLeaveSync.CurrentCell.Value != null)
+                cbxEdit.SelectedValue = dgvLeaveSync.CurrentCell.Value;
+        }
+
+        /// <summary>
+        /// The row of a combo box column's items whose ID (or name) is value, else null.
+        /// </summary>
+        private DataRow GetComboItem(int iColumnIndex, object value, bool blnByName)
+        {
+            DataGridViewComboBoxColumn cmbColumn = dgvLeaveSync.Columns[iColumnIndex] as DataGridViewComboBoxColumn;
+            if (cmbColumn == null || value == null)
+                return null;
+            string sMember = blnByName ? cmbColumn.DisplayMember : cmbColumn.ValueMember;
+            return ((DataTable)cmbColumn.DataSource).Rows.Cast<DataRow>().FirstOrDefault(x => x[sMember].ToString() == value.ToString());
         }
 
         /// <summary>
@@ -429,6 +468,9 @@ namespace LANVATIA.Export
             LoadColumns();
             dgvLeaveSync.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             LoadGridViewRows();
+            // Under Mono a combo box cell put in edit mode while the rows were added keeps showing
+            // the item it had then, and leaving it would store that item.
+            dgvLeaveSync.CancelEdit();
         }
 
         private void LoadGridViewRows()

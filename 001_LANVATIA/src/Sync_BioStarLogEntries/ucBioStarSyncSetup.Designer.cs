@@ -62,6 +62,9 @@ namespace LANVATIA.Sync_BioStarLogEntries
             this.dgvFields.RowHeadersVisible = false;
             this.dgvFields.Size = new System.Drawing.Size(500, 350);
             this.dgvFields.TabIndex = 1;
+            this.dgvFields.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvFields_CellFormatting);
+            this.dgvFields.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvFields_DataError);
+            this.dgvFields.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvFields_EditingControlShowing);
             // 
             // colLanvatiaField
             // 

@@ -18,6 +18,9 @@ namespace LANVATIA.Sync_BioStarLogEntries
         public ucBioStarSyncSetup()
         {
             InitializeComponent();
+            // Under Mono the first BindingContext made in a form rebinds its grids, which ends the
+            // edit that asked for it: the screen has its own before the first drop-down opens.
+            BindingContext = new BindingContext();
             LoadFields();
         }
 
@@ -41,6 +44,46 @@ namespace LANVATIA.Sync_BioStarLogEntries
                 int intRow = dgvFields.Rows.Add(dr["Name"].ToString(), objLink == null ? m_intNoneBioStarFieldID : objLink.BioStarFieldID);
                 dgvFields.Rows[intRow].Tag = intLanvatiaCustomFieldID;
             }
+        }
+
+        /// <summary>
+        /// Under Mono the combo box cell shows its BioStarFieldID rather than the field's description.
+        /// </summary>
+        private void dgvFields_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataRow drField = GetBioStarField("BioStarFieldID", e.Value);
+            if (e.ColumnIndex == colBioStarField.Index && drField != null)
+            {
+                e.Value = drField["Description"];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the drop-down opens on its first field, not on the cell's.
+        /// </summary>
+        private void dgvFields_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ((ComboBox)e.Control).SelectedValue = dgvFields.CurrentCell.Value;
+        }
+
+        /// <summary>
+        /// Under Mono leaving an edited cell gives it the picked field's description, which is no
+        /// BioStarFieldID and so is refused: the cell takes the field's ID instead.
+        /// </summary>
+        private void dgvFields_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            DataRow drField = dgvFields.EditingControl == null ? null : GetBioStarField("Description", dgvFields.EditingControl.Text);
+            if (drField != null)
+            {
+                dgvFields.CurrentCell.Value = drField["BioStarFieldID"];
+                dgvFields.CancelEdit();
+            }
+        }
+
+        private DataRow GetBioStarField(string strColumn, object objValue)
+        {
+            return ((DataTable)colBioStarField.DataSource).Rows.Cast<DataRow>().FirstOrDefault(x => x[strColumn].ToString() == Convert.ToString(objValue));
         }
 
         /// <summary>
