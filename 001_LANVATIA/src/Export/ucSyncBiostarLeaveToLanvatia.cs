@@ -92,6 +92,10 @@ namespace LANVATIA.Export
         {
             DataGridViewRow dgvRowSelected = dgvLeaveSync.Rows[e.RowIndex];
             DataGridViewCell dgvCellSelected = dgvLeaveSync.Rows[e.RowIndex].Cells[e.ColumnIndex];
+            // Under Mono an edited combo box cell holds the name of its item: it gets the ID back.
+            DataRow drItem = GetComboItem(e.ColumnIndex, dgvCellSelected.Value, true);
+            if (drItem != null)
+                dgvCellSelected.Value = drItem[((DataGridViewComboBoxColumn)dgvLeaveSync.Columns[e.ColumnIndex]).ValueMember];
 
             // These indices follow the column order in LoadColumns: 1 EmployeeID, 3
             // LeaveTakenFrom, 4 LeaveTakenTo, 5 DaysTaken, 6 AutoCalculateDays.
@@ -182,6 +186,41 @@ namespace LANVATIA.Export
         }
 
         /// <summary>
+        /// Under Mono a combo box cell shows its ID rather than the name of the item.
+        /// </summary>
+        private void dgvLeaveSync_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            DataRow drItem = GetComboItem(e.ColumnIndex, e.Value, false);
+            if (drItem != null)
+            {
+                e.Value = drItem[((DataGridViewComboBoxColumn)dgvLeaveSync.Columns[e.ColumnIndex]).DisplayMember];
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the drop-down of a combo box cell opens on its first item, not on the cell's.
+        /// </summary>
+        private void dgvLeaveSync_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox cbxEdit = e.Control as ComboBox;
+            if (cbxEdit != null && dgvLeaveSync.CurrentCell.Value != null)
+                cbxEdit.SelectedValue = dgvLeaveSync.CurrentCell.Value;
+        }
+
+        /// <summary>
+        /// The row of a combo box column's items whose ID (or name) is value, else null.
+        /// </summary>
+        private DataRow GetComboItem(int iColumnIndex, object value, bool blnByName)
+        {
+            DataGridViewComboBoxColumn cmbColumn = dgvLeaveSync.Columns[iColumnIndex] as DataGridViewComboBoxColumn;
+            if (cmbColumn == null || value == null)
+                return null;
+            string sMember = blnByName ? cmbColumn.DisplayMember : cmbColumn.ValueMember;
+            return ((DataTable)cmbColumn.DataSource).Rows.Cast<DataRow>().FirstOrDefault(x => x[sMember].ToString() == value.ToString());
+        }
+
+        /// <summary>
         /// Puts focus back on the rejected cell so the user can correct it.
         /// </summary>
         private void SetCellSelection(DataGridViewCell cl)
@@ -246,6 +285,7 @@ namespace LANVATIA.Export
             }
             else if (e.Error != null)
             {
+                busy.Close();
                 MessageBox.Show("Error Occured while processing the request", "Error");
             }
             else
@@ -301,13 +341,20 @@ namespace LANVATIA.Export
                         objLeave.AutoCalculateDays = (bool)row.Cells[ColumnName.AutoCalculateDays.ToString()].Value;
                         objLeave.Save();
 
-                        // The key is taken from the dtBuild row at the same index as the grid row.
+                        // The grid row stands for the dtBuild row at the same index and for the
+                        // following days that GetDateRange folded into it, so every unsynced
+                        // TB_TA_RESULT row of that user and result up to LeaveTakenTo is flagged.
                         // Grid rows and dtBuild rows must therefore keep the same count and order.
-                        int iDateTime = int.Parse(dtBuild.Rows[i]["nDateTime"].ToString());
-                        int iUserIdn = int.Parse(dtBuild.Rows[i]["nUserIdn"].ToString());
-                        int iShiftIdn = int.Parse(dtBuild.Rows[i]["nShiftIdn"].ToString());
-
-                        UpdateTB_TA_RESULT(iDateTime, iUserIdn, iShiftIdn);
+                        foreach (DataRow drDay in GetLeaveToSync().Rows)
+                        {
+                            if (drDay["nUserIdn"].ToString() == dtBuild.Rows[i]["nUserIdn"].ToString()
+                                && drDay["nTAResult"].ToString() == dtBuild.Rows[i]["nTAResult"].ToString()
+                                && (DateTime)drDay["LoggedTime"] >= (DateTime)dtBuild.Rows[i]["LoggedTime"]
+                                && ((DateTime)drDay["LoggedTime"]).Date <= objLeave.LeaveTakenTo.Date)
+                            {
+                                UpdateTB_TA_RESULT(int.Parse(drDay["nDateTime"].ToString()), int.Parse(drDay["nUserIdn"].ToString()), int.Parse(drDay["nShiftIdn"].ToString()));
+                            }
+                        }
                     }
                 }
             }
@@ -421,6 +468,9 @@ namespace LANVATIA.Export
             LoadColumns();
             dgvLeaveSync.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells;
             LoadGridViewRows();
+            // Under Mono a combo box cell put in edit mode while the rows were added keeps showing
+            // the item it had then, and leaving it would store that item.
+            dgvLeaveSync.CancelEdit();
         }
 
         private void LoadGridViewRows()
@@ -431,7 +481,7 @@ namespace LANVATIA.Export
                 // left null here and filled in below. AutoCalculateDays and SyncToLANVATIA start
                 // ticked, and NoteReceived starts unticked.
                 dgvLeaveSync.Rows.Add(null,
-                                             dtBuild.Rows[i]["sUserID"],
+                                             lanvatiaEmployeeList.First(x => x.ClockSystemID == dtBuild.Rows[i]["nUserIdn"].ToString()).LanvatiaEmployeeID,
                                              dtBuild.Rows[i]["sUserName"],
                                              dtBuild.Rows[i]["LoggedTime"],
                                              GetDateRange(i),
