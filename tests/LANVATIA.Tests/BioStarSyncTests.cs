@@ -128,9 +128,9 @@ namespace LANVATIA.Tests
             CLanvatiaEmployee objEmployee = NewEmployee("6101");
             // The sync matches the employee by nUserIdn; BioStar's own user ID is another number.
             Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6101, '" + (objEmployee.LanvatiaEmployeeID + 1000) + "', 'Cat', 0, 0, 0)");
-            // The 6th and 7th are one row of the screen.
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 6) + ", 6101, 1, 1, 8)");
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 7) + ", 6101, 1, 1, 8)");
+            // The 6th to the 8th are one row of the screen.
+            foreach (int intDay in new[] { 6, 7, 8 })
+                Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, intDay) + ", 6101, 1, 1, 8)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 9) + ", 6101, 1, 1, 9)");
 
             ucSyncBiostarLeaveToLanvatia ctrl = null;
@@ -146,7 +146,7 @@ namespace LANVATIA.Tests
                 frm.Close();
             });
 
-            Assert.Equal(new[] { "2024-05-06 2024-05-07", "2024-05-09 2024-05-09" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd")).OrderBy(x => x));
+            Assert.Equal(new[] { "2024-05-06 2024-05-08", "2024-05-09 2024-05-09" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd")).OrderBy(x => x));
             Assert.Equal(0, Count("SELECT * FROM TB_TA_RESULT WHERE nUserIdn = 6101 AND isSyncToLANVATIA IS NULL"));
         }
 

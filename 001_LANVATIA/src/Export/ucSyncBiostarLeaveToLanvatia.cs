@@ -543,7 +543,7 @@ namespace LANVATIA.Export
                 // EmployeeIndex                    EmployeeIndex+1
                 if (dtBuild.Rows[iIndex]["sUserID"].ToString() == dtBuild.Rows[k]["sUserID"].ToString())
                 {
-                    DateTime dtEmployee = DateTime.Parse(dtBuild.Rows[iIndex]["LoggedTime"].ToString());
+                    DateTime dtEmployee = endDate;
                     DateTime dtEmployeePlus1 = dtEmployee.AddDays(1);
                     
                     // IndexDate                        IndexDate+1                      
@@ -554,8 +554,6 @@ namespace LANVATIA.Export
                         // The merged row is removed so that LoadGridViewRows, which rereads
                         // Rows.Count on each pass, does not add it as a separate grid row.
                         dtBuild.Rows.RemoveAt(k);
-                        iIndex = k;
-                        k++;
                         continue;
                     }
                 }
