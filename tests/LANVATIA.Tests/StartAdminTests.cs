@@ -122,6 +122,50 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void ProxyUserNameWithoutAPortIsRefusedAndTheLicenceServiceStillStarts()
+        {
+            General.frmProxySettings frm = new General.frmProxySettings();
+            Get<TextBox>(frm, "txtAddress").Text = "";
+            Get<TextBox>(frm, "txtPort").Text = "";
+            Get<TextBox>(frm, "txtUserName").Text = "ann";
+            List<string> lstMessages = AnswerDialogs(delegate { Click(frm, "btnSave"); }, delegate(Form f) { });
+
+            Assert.Contains("The port must be a whole number.", lstMessages);
+            Assert.NotNull(LANVATIA.Class.Global.g_GlobalData.LicenseServer);
+        }
+
+        [Fact]
+        public void MistypedBirthDateSavesNoEmployeeAndAnExistingOneIsNotOfferedADepartment()
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment();
+            objDepartment.Name = "Dispatch";
+            objDepartment.Save();
+            using (Form frm = new Form())
+            {
+                edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+                frm.Controls.Add(ctrl);
+                frm.Show();
+                int intEmployees = new CLanvatiaEmployeeList().Count;
+                Click(ctrl, "btnNew");
+                DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
+                dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Firstname").Cells[1].Value = "Ann";
+                // The text as .NET's grid commits it (the column's value type is object); Mono's
+                // grid parses it as a date itself and drops it.
+                dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Date_BirthDate").Cells[1].Value = "31 Febr 1990";
+                List<string> lstMessages = AnswerDialogs(delegate { Click(ctrl, "btnSave"); }, delegate(Form f) { });
+
+                Assert.Contains(lstMessages, x => x.StartsWith("Date_BirthDate: "));
+                Assert.Equal(intEmployees, new CLanvatiaEmployeeList().Count);
+
+                dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Date_BirthDate").Cells[1].Value = new DateTime(1990, 2, 28);
+                Click(ctrl, "btnSave");
+                Assert.Equal(intEmployees + 1, new CLanvatiaEmployeeList().Count);
+                Assert.Equal("Ann", ((CLanvatiaEmployee)Get<ListBox>(ctrl, "lstEmployees").SelectedItem).Firstname);
+                Assert.False(Get<ComboBox>(ctrl, "cbDepartment").Enabled);
+            }
+        }
+
+        [Fact]
         public void SetupDatabaseConnectsToAnExistingDatabaseOnly()
         {
             string strDbTxt = Path.Combine(Application.StartupPath, "db.txt");

@@ -29,7 +29,7 @@ namespace LANVATIA.General
         private void btnSave_Click(object sender, EventArgs e)
         {
             int iPort;
-            if (txtAddress.Text != "" && !int.TryParse(txtPort.Text, out iPort))
+            if ((txtAddress.Text != "" || txtPort.Text != "" || txtDomain.Text != "" || txtUserName.Text != "" || txtPassword.Text != "") && !int.TryParse(txtPort.Text, out iPort))
             {
                 MessageBox.Show("The port must be a whole number.", "Proxy Settings");
                 return;

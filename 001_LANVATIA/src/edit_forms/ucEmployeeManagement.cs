@@ -58,6 +58,8 @@ namespace LANVATIA.edit_forms
                 dgvFields.Rows[intRow].Tag = objProperty ?? dr["LanvatiaCustomFieldID"];
             }
 
+            // The department is chosen for a new employee only; Save does not move an existing one.
+            cbDepartment.Enabled = m_objEmployee.LanvatiaEmployeeID == 0;
             dgvHistory.Rows.Clear();
             foreach (CLanvatiaDepartmentLanvatiaEmployee objLink in m_objEmployee.LanvatiaDepartmentLanvatiaEmployees)
             {
@@ -78,6 +80,22 @@ namespace LANVATIA.edit_forms
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvFields.EndEdit();
+            // Every value is converted before anything is saved, so a typing mistake leaves no
+            // blank new employee behind.
+            foreach (DataGridViewRow row in dgvFields.Rows)
+            {
+                PropertyInfo objProperty = row.Tag as PropertyInfo;
+                try
+                {
+                    if (objProperty != null)
+                        Convert.ChangeType(Convert.ToString(row.Cells[colValue.Index].Value), objProperty.PropertyType);
+                }
+                catch (FormatException ex)
+                {
+                    MessageBox.Show(row.Cells[0].Value + ": " + ex.Message, "Format Error");
+                    return;
+                }
+            }
             bool blnNew = m_objEmployee.LanvatiaEmployeeID == 0;
             if (blnNew)
             {
