@@ -114,6 +114,65 @@ namespace LANVATIA.Tests
             Assert.Contains(RunSync(), x => x.StartsWith("ZZ: ") && x.Contains("Data source name not found"));
         }
 
+        [Fact]
+        public void ScheduleRunsAgainWhenTheSyncStartedFromTheDuePromptEnds()
+        {
+            ucVIPSync uc = new ucVIPSync();
+            using (Form host = Show(uc))
+            {
+                ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpAutomaticSync");
+                ((CheckBox)Field(uc, "cbSyncOn")).Checked = true;
+                ((RadioButton)Field(uc, "rbEveryMinutes")).Checked = true;
+                ((TextBox)Field(uc, "txtSyncEveryXMinutes")).Text = "1";
+                Assert.Equal("Settings successfully saved.", ClickAndReadMessage((Button)Field(uc, "btnSave")));
+            }
+            try
+            {
+                // Answers the prompt with Yes, then closes the sync form (shown on its own thread)
+                // once its run has ended.
+                int intAnswered = 0;
+                System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
+                tmr.Tick += (s, e) =>
+                {
+                    foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
+                    {
+                        if (frm is frmPendingSync && frm.Visible && intAnswered == 0)
+                        {
+                            intAnswered++;
+                            ((Button)Field(frm, "btnYes")).PerformClick();
+                        }
+                        Button btnClose = frm is frmVIPSync ? (Button)Field(frm, "btnClose") : null;
+                        if (btnClose != null && btnClose.Enabled && intAnswered == 1)
+                        {
+                            intAnswered++;
+                            frm.BeginInvoke(new Action(btnClose.PerformClick));
+                        }
+                    }
+                };
+                tmr.Start();
+                // The schedule's minute is up: the timer ticks as it does then.
+                typeof(System.Windows.Forms.Timer).GetMethod("OnTick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(g_GlobalData.Timer_NextUpdate, new object[] { EventArgs.Empty });
+                Assert.False(g_GlobalData.Timer_NextUpdate.Enabled);
+                DateTime dtEnd = DateTime.Now.AddSeconds(10);
+                while (!g_GlobalData.Timer_NextUpdate.Enabled && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                tmr.Dispose();
+
+                Assert.Empty(Application.OpenForms.OfType<frmVIPSync>());
+                Assert.True(g_GlobalData.Timer_NextUpdate.Enabled);
+                Assert.True(g_GlobalData.AutoSync);
+                Assert.Equal(60000, g_GlobalData.Timer_NextUpdate.Interval);
+            }
+            finally
+            {
+                CSetting.SetValue("VIPSync_AutoSync", LANVATIA.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID, "FALSE");
+                g_GlobalData.Timer_NextUpdate.Stop();
+            }
+        }
+
         private static CVIPPayrolCompany NewCompany(string strName)
         {
             CVIPPayrolCompany company = new CVIPPayrolCompany();

@@ -870,6 +870,8 @@ order by ClockSystemCode
                 frmVIPSync objVIPSync = new frmVIPSync();
                 objVIPSync.ShowDialog();
             };
+            // Back on the caller's thread once the sync form's run ends, the schedule resumes.
+            bwShowSync.RunWorkerCompleted += (ss, ee) => ShowUpdater();
 
 
             // Handlers are attached before ShowDialog because ShowDialog blocks until the form
