@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using LANVATIA.Class.DataBaseUpdate;
+using LANVATIA.Class.Global;
 using LANVATIA.General.Updates;
 using Xunit;
 
@@ -72,6 +74,17 @@ namespace LANVATIA.Tests
             CSetting.ForceNew();
             Assert.Equal("blue", CSetting.GetValue("ModelTests_Colour"));
             Assert.Equal("green", CSetting.GetValue("ModelTests_Colour", intAdminID));
+        }
+
+        [Fact]
+        public void SavedImageComesBackAsTheSameBytes()
+        {
+            Bitmap objImage = new Bitmap(3, 2);
+            objImage.SetPixel(1, 1, Color.Red);
+            g_GlobalData.SaveImage("ModelTestsLogo", objImage);
+
+            // SQL Server compares text without regard to case
+            Assert.Equal((byte[])new ImageConverter().ConvertTo(objImage, typeof(byte[])), g_GlobalData.GetLogoByteArray("modeltestslogo.JPG"));
         }
 
         /// <summary>Every column of the given tables and their row counts</summary>

@@ -232,6 +232,27 @@ namespace LANVATIA.Tests
             }
         }
 
+        [Fact]
+        public void MainFormOnAMissingDatabaseOffersTheConnectionSetup()
+        {
+            string strFolder = Environment.GetEnvironmentVariable("LANVATIA_SQLDATA");
+            string strEmpty = Path.Combine(Path.GetTempPath(), "lanvatia-empty-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(strEmpty);
+            Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", strEmpty);
+            try
+            {
+                List<string> lstMessages = AnswerDialogs(delegate { using (new frmMain()) { } }, delegate(Form f) { });
+                Assert.Contains(lstMessages, x => x.StartsWith("Error connecting to the database.") && x.Contains("Cannot open database \"" + DatabaseFixture.DatabaseName + "\""));
+                Assert.False(LANVATIA.Class.Global.g_GlobalData.IsOnline);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", strFolder);
+                Directory.Delete(strEmpty, true);
+                LANVATIA.Class.Global.g_GlobalData.IsOnline = true;
+            }
+        }
+
         #region Helpers
 
         private static bool Login(string strUsername, string strPassword)
