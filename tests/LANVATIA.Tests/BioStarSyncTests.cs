@@ -153,11 +153,11 @@ namespace LANVATIA.Tests
         [Fact]
         public void LeaveImportTakesTheTypePickedInTheDropDownAndKeepsTheOthers()
         {
-            CLanvatiaEmployee objEmployee = NewEmployee("6501");
-            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6501, '" + (objEmployee.LanvatiaEmployeeID + 1000) + "', 'Dot', 0, 0, 0)");
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 13) + ", 6501, 1, 1, 8)");
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 15) + ", 6501, 1, 1, 9)");
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 17) + ", 6501, 1, 1, 10)");
+            CLanvatiaEmployee objEmployee = NewEmployee("6801");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6801, '" + (objEmployee.LanvatiaEmployeeID + 1000) + "', 'Dot', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 13) + ", 6801, 1, 1, 8)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 15) + ", 6801, 1, 1, 9)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 17) + ", 6801, 1, 1, 10)");
             CLeaveTypeList lstLeaveTypes = new CLeaveTypeList();
 
             Answering("", delegate
@@ -188,8 +188,8 @@ namespace LANVATIA.Tests
         public void LeaveScreenOpensAfterItsLoadFails()
         {
             // Leave of a BioStar user that the sync has not brought in: the load fails.
-            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6601, '6601', 'Eve', 0, 0, 0)");
-            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 20) + ", 6601, 1, 1, 8)");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (6901, '6901', 'Eve', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 20) + ", 6901, 1, 1, 8)");
             bool blnBusyLeftOpen = false;
             Timer tmr = new Timer();
             tmr.Interval = 15000;
@@ -210,7 +210,7 @@ namespace LANVATIA.Tests
             finally
             {
                 tmr.Stop();
-                Run("DELETE FROM TB_TA_RESULT WHERE nUserIdn = 6601");
+                Run("DELETE FROM TB_TA_RESULT WHERE nUserIdn = 6901");
             }
 
             Assert.False(blnBusyLeftOpen);

@@ -461,16 +461,16 @@ namespace LANVATIA.Tests
         public void DepartmentRulesShowNewDepartmentsAfterReloadAndKeepAChildsRule()
         {
             Show(new DepartmentsEmployees()).FindForm().Close();
-            NewDepartment("Dispatch", null);
+            NewDepartment("Loading Bay", null);
             GrantEveryDepartment();
-            NewDepartment("Packing", "Dispatch");
+            NewDepartment("Packing", "Loading Bay");
             GrantEveryDepartment();
             ReloadBiostar();
 
             DepartmentsEmployees screen = Show(new DepartmentsEmployees());
             TreeView tree = C<TreeView>(screen, "tvUsers");
             Assert.Contains(tree.Nodes.Cast<TreeNode>(), x => x.Text == "All");
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Dispatch");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Loading Bay");
             C<TextBox>(screen, "txtRequiredHours").Text = "40";
             Click(screen, "btnApply");
 
