@@ -312,6 +312,7 @@ namespace LANVATIA.Export
         #region - Methods -
         private void SyncData()
         {
+            DataTable dtPending = GetLeaveToSync();
             for (int i = 0; i < dgvLeaveSync.Rows.Count; i++)
             {
                 DataGridViewRow row = dgvLeaveSync.Rows[i];
@@ -345,7 +346,7 @@ namespace LANVATIA.Export
                         // following days that GetDateRange folded into it, so every unsynced
                         // TB_TA_RESULT row of that user and result up to LeaveTakenTo is flagged.
                         // Grid rows and dtBuild rows must therefore keep the same count and order.
-                        foreach (DataRow drDay in GetLeaveToSync().Rows)
+                        foreach (DataRow drDay in dtPending.Rows)
                         {
                             if (drDay["nUserIdn"].ToString() == dtBuild.Rows[i]["nUserIdn"].ToString()
                                 && drDay["nTAResult"].ToString() == dtBuild.Rows[i]["nTAResult"].ToString()
