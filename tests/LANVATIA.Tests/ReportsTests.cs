@@ -335,11 +335,43 @@ namespace LANVATIA.Tests
             Assert.Equal("9:30", dt.Select("[User ID] = 'R1'")[0][4]);
         }
 
+        [Fact]
+        public void RoundUpLeavesAClockOutAlreadyOnAStep()
+        {
+            // Shift 08:00-17:00 whose end rounds up to 15 minutes: in at 07:45, out at 17:00
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "I20 Round Up", DisplayName = "I20 Round Up" };
+            objDepartment.Save();
+            CShift objShift = new CShift { Name = "I20 Round Up", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
+                To_ShiftRoundingID = 2, To_ShiftRoundingMinutes = 15, SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1) };
+            objShift.Save();
+            CGroup objGroup = new CGroup { Name = "I20 Round Up", Day_Monday = true, WorkDay_Monday = true };
+            objGroup.Save();
+            new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+            CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            objAllocation.Save();
+            new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "I20R", ClockSystemID = "7001", FirstnameAndSurname = "I20 Rounded" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+            DateTime dtDay = new DateTime(2024, 8, 5);
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = dtDay.AddHours(7.75), LogEntryEventID = 1, ReaderName = "Door" }.Save();
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = dtDay.AddHours(17), LogEntryEventID = 2, ReaderName = "Door" }.Save();
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+
+            DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", dtDay, dtDay, objDepartment: objDepartment);
+
+            Assert.Equal("9:15", dt.Select("[User ID] = 'I20R'")[0].ItemArray.Last());
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
         /// </summary>
-        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport", string strHour = "00")
+        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport", string strHour = "00", CLanvatiaDepartment objDepartment = null)
         {
             ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
             objPrinting.StartHour = strHour;
@@ -352,7 +384,7 @@ namespace LANVATIA.Tests
             foreach (string strColumn in new[] { "cbxUserId", "cbxName", "cbxDepartment" })
                 Get<CheckBox>(objPrinting, strColumn).Checked = true;
             ComboBox cb = Get<ComboBox>(objPrinting, "cbDepartment");
-            cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == s_objDepartment.LanvatiaDepartmentID);
+            cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == (objDepartment ?? s_objDepartment).LanvatiaDepartmentID);
 
             using (Form frm = Host(objScreen))
             {

@@ -997,13 +997,14 @@ namespace LANVATIA.Class.Reporting
             switch (RoundingID)
             {
                 // Moves the minute up to the next multiple of RoundingValue. An exact multiple
-                // also moves a full step: 10:20 with 10 becomes 10:30, 10:27 with 15 becomes
-                // 10:30, and 10:50 with 15 becomes 11:00. Seconds are dropped.
+                // stays where it is: 10:20 with 10 stays 10:20, 10:27 with 15 becomes 10:30, and
+                // 10:50 with 15 becomes 11:00. Seconds are dropped.
                 case 2:
                     {
                         double tMin = double.Parse(dtCurrentTime.Minute.ToString());
                         double roundValue = double.Parse(RoundingValue.ToString());
-                        tMin = roundValue - (tMin % roundValue) + tMin;
+                        if (tMin % roundValue != 0)
+                            tMin = roundValue - (tMin % roundValue) + tMin;
                         // The negated comparison also catches NaN, which a RoundingValue of 0
                         // produces, so the minute becomes 0.
                         if (!(tMin > 0) || tMin == 0)
