@@ -94,6 +94,24 @@ namespace LANVATIA.Tests
             return emp;
         }
 
+        /// <summary>Clicks the button, closing each message box it shows; returns how many it showed.</summary>
+        private static int MessageBoxes(object screen, string button)
+        {
+            int count = 0;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form f in Application.OpenForms.Cast<Form>().Where(x => x.Visible && x.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    count++;
+                    f.Close();
+                }
+            };
+            timer.Start();
+            try { Click(screen, button); } finally { timer.Stop(); }
+            return count;
+        }
+
         /// <summary>Creates a department through Department Management (New, name, parent, Save).</summary>
         private static void NewDepartment(string name, string parent)
         {
@@ -478,6 +496,21 @@ namespace LANVATIA.Tests
             tree = C<TreeView>(screen, "tvUsers");
             tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Packing");
             Assert.Equal("40", C<TextBox>(screen, "txtRequiredHours").Text);
+        }
+
+        [Fact]
+        public void FutureLinkWithNoEndDateIsSavedUnchangedFromTheEmployeesTab()
+        {
+            CLanvatiaDepartment dep = Department("I20 Future");
+            CLanvatiaEmployee emp = new CLanvatiaEmployee { FirstnameAndSurname = "I20 Next Month" };
+            emp.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = dep.LanvatiaDepartmentID, LanvatiaEmployeeID = emp.LanvatiaEmployeeID, Date_From = DateTime.Today.AddMonths(1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 Future");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 2;
+
+            Assert.Equal(0, MessageBoxes(screen, "btnSaveEmployee"));
         }
     }
 }

@@ -519,7 +519,8 @@ namespace LANVATIA.General
                     for (int y = 0; y < dgvEmployees.RowCount; y++)
                     {
                         // An empty end date or 1900-01-01 is shown as the current time, kept in
-                        // dtOpenEnd so that saving the grid leaves an unchanged open end open.
+                        // dtOpenEnd so that saving the grid leaves an unchanged open end open and
+                        // does not check it against the start date.
                         if (dgvEmployees[x, y].Value == null || DateTime.Parse(dgvEmployees[x, y].Value.ToString()) == DateTime.Parse("1900-01-01 00:00:00.000"))
                         {
                             dgvEmployees[x, y].Value = dtOpenEnd;
@@ -545,7 +546,7 @@ namespace LANVATIA.General
             {
                 for (int i = 0; i < dgvEmployees.RowCount; i++)
                 {
-                    if (DateTime.Parse(dgvEmployees[1, i].Value.ToString()) > DateTime.Parse(dgvEmployees[2, i].Value.ToString()) || DateTime.Parse(dgvEmployees[2, i].Value.ToString()) < DateTime.Parse(dgvEmployees[1, i].Value.ToString()))
+                    if (!dgvEmployees[2, i].Value.Equals(dtOpenEnd) && (DateTime.Parse(dgvEmployees[1, i].Value.ToString()) > DateTime.Parse(dgvEmployees[2, i].Value.ToString()) || DateTime.Parse(dgvEmployees[2, i].Value.ToString()) < DateTime.Parse(dgvEmployees[1, i].Value.ToString())))
                     {
                         DateOutOfRange(dgvEmployees[0, i].Value.ToString(), i);
                         return;
