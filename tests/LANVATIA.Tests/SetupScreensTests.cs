@@ -94,6 +94,17 @@ namespace LANVATIA.Tests
             return emp;
         }
 
+        /// <summary>Picks the picture file in the Select Logo dialog of Department Management.</summary>
+        private static void PickLogo(EditDepartment screen, string jpg)
+        {
+            Modal(() => Click(screen, "btnSelect"), f =>
+            {
+                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
+                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
+                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
+            });
+        }
+
         /// <summary>Clicks the button, closing each message box it shows; returns how many it showed.</summary>
         private static int MessageBoxes(object screen, string button)
         {
@@ -511,6 +522,33 @@ namespace LANVATIA.Tests
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 2;
 
             Assert.Equal(0, MessageBoxes(screen, "btnSaveEmployee"));
+        }
+
+        [Fact]
+        public void LogoPickedForOneDepartmentIsNotSavedForTheNextOne()
+        {
+            Department("I20 Logo A");
+            Department("I20 Logo B");
+            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
+            foreach (string name in new[] { "I20 Logo B", "I20 Logo A" })
+            {
+                tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == name);
+                PickLogo(screen, jpg);
+                Click(screen, "btnSave");
+            }
+            System.IO.File.Delete(jpg);
+            string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName;
+
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 Logo B");
+            C<TextBox>(screen, "txtComment1").Text = "I20 B line";
+            Click(screen, "btnSave");
+
+            Assert.Equal(logo, new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName);
         }
     }
 }

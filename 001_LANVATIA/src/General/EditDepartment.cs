@@ -330,7 +330,7 @@ namespace LANVATIA.General
                     m_SelectedDepartment.Field3 = txtComment3.Text;
                     m_SelectedDepartment.Field4 = txtComment4.Text;
                     // In the leaf case the logo name is replaced only when a new image was picked
-                    // since the last selection.
+                    // since the last save.
                     if (sSaveImageName != "")
                         m_SelectedDepartment.LogoName = sSaveImageName + ".jpg";
                     m_SelectedDepartment.Save();
@@ -339,6 +339,7 @@ namespace LANVATIA.General
                     lblMessage.Text = "Department updated ";
                 }
             }
+            sSaveImageName = "";
         }
 
         /// <summary>
