@@ -70,9 +70,9 @@ namespace LANVATIA.Tests
             item.Selected = true;
         }
 
-        private static CLanvatiaDepartment Department(string name)
+        private static CLanvatiaDepartment Department(string name, CLanvatiaDepartment parent = null)
         {
-            CLanvatiaDepartment dep = new CLanvatiaDepartment { Name = name, DisplayName = name };
+            CLanvatiaDepartment dep = new CLanvatiaDepartment { Name = name, DisplayName = name, ParentLanvatiaDepartmentID = parent == null ? 0 : parent.LanvatiaDepartmentID };
             dep.Save();
             // The user is given every department, as User Access Control would, and the lists are
             // loaded again, as the next login does.
@@ -549,6 +549,23 @@ namespace LANVATIA.Tests
             Click(screen, "btnSave");
 
             Assert.Equal(logo, new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName);
+        }
+
+        [Fact]
+        public void ChildKeepsTheLinesItsParentSavedInTheSameScreen()
+        {
+            Department("I20 Child", Department("I20 Parent"));
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
+            foreach (string name in new[] { "I20 Child", "I20 Parent", "I20 Child" })
+            {
+                tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == name);
+                C<TextBox>(screen, name == "I20 Parent" ? "txtComment1" : "txtComment4").Text = name + " line";
+                Click(screen, "btnSave");
+            }
+
+            Assert.Equal("I20 Parent line", new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Child").Field1);
         }
     }
 }

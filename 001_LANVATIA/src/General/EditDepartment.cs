@@ -229,10 +229,11 @@ namespace LANVATIA.General
 
             this.tcDepartmentDetails.Visible = true;
 
-            // Both lists are reloaded before the detail tabs are filled, so the grids show stored
-            // data rather than stale copies.
+            // Both lists and the selected department are reloaded before the detail tabs are
+            // filled, so the tabs show stored data rather than stale copies.
             employeeDepList.Reload();
             DepList.Reload();
+            m_SelectedDepartment.Load();
 
             if (tvDepartment.SelectedNode.Tag is CLanvatiaDepartment)
                 lblDepName.Text = ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).Name;
