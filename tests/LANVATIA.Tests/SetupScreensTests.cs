@@ -567,5 +567,28 @@ namespace LANVATIA.Tests
 
             Assert.Equal("I20 Parent line", new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Child").Field1);
         }
+
+        [Fact]
+        public void DepartmentRuleOfAChildStoresOnlyTheRatesShownAfterItsParentWasAppliedTwice()
+        {
+            new CShift { Name = "I20 Rates", SalaryMultiplier = 1.25m, SalaryMultiplier_Overtime = 2, Date_ActiveFrom = DateTime.Today, Date_ActiveTo = new DateTime(1900, 1, 1) }.Save();
+            CLanvatiaDepartment child = Department("I20 P", Department("I20 F"));
+            DepartmentsEmployees screen = Show(new DepartmentsEmployees());
+            TreeView tree = C<TreeView>(screen, "tvUsers");
+            Func<string, CheckBox> rate = text => C<FlowLayoutPanel>(screen, "flpSubtractFrom").Controls.Cast<CheckBox>().Single(x => x.Text == text);
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 F");
+            C<RadioButton>(screen, "rbTakeFrom").Checked = true;
+            rate("2.00").Checked = true;
+            Click(screen, "btnApply");
+            C<TextBox>(screen, "txtRequiredHours").Text = "8.5";
+            Click(screen, "btnApply");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 P");
+            rate("2.00").Checked = false;
+            rate("1.25").Checked = true;
+            Click(screen, "btnApply");
+
+            CGroupAllocation rule = new CGroupAllocationList().Single(x => x.LanvatiaDepartmentID == child.LanvatiaDepartmentID);
+            Assert.Equal(new[] { 1.25m }, rule.GroupAllocationSubtractRates.Select(x => x.Rate));
+        }
     }
 }

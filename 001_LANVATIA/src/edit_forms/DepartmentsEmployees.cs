@@ -87,7 +87,7 @@ namespace LANVATIA.edit_forms
         private void AddDepartment(CLanvatiaDepartment dep, TreeNode tnParentNode = null)
         {
             TreeNode tn = new TreeNode(dep.Name);
-            // LoadDetails reads the allocation back from the tag. The "All" node has no tag, so it
+            // LoadDetails reads the allocation again through the tag. The "All" node has no tag, so it
             // yields null, which selects the all-departments branch.
             tn.Tag = dep.GroupAllocation;
 
@@ -193,7 +193,10 @@ namespace LANVATIA.edit_forms
 
                 //Load Groups.
 
+                // The tag holds the allocation as the tree was built; the stored one is read again.
                 m_groupAllocation = tvUsers.SelectedNode.Tag as CGroupAllocation;
+                if (m_groupAllocation != null)
+                    m_groupAllocation = m_groupAllocation.LanvatiaDepartment.GroupAllocation;
 
                 LoadGroupGroupAllocations(m_groupAllocation);
 
