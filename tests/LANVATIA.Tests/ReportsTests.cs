@@ -24,6 +24,7 @@ namespace LANVATIA.Tests
     {
         private static readonly DateTime Monday = new DateTime(2024, 3, 4);
         private static CLanvatiaDepartment s_objDepartment;
+        private static CLanvatiaDepartment s_objRules;
 
         public ReportsTests(DatabaseFixture fixture)
         {
@@ -63,6 +64,24 @@ namespace LANVATIA.Tests
             Assert.Equal("17:30", drSummary["Reports day"]);
             Assert.Equal("00:30", drSummary["O/Time 1.5"]);
             Assert.Equal("18:00", drSummary["Total"]);
+        }
+
+        [Fact]
+        public void SecondClockingPairAfterTheShiftIsAllOvertime()
+        {
+            // 07:00-16:40 and 16:50-17:50 on the 08:00-17:00 shift: 640 minutes less 30 lunch is the
+            // 9-hour shift and 1:10 overtime
+            CLanvatiaDepartment objDepartment = SeedRules();
+            DateTime dtDay = new DateTime(2024, 4, 25);
+            Clock(dtDay.AddHours(7), dtDay.AddMinutes(16 * 60 + 40), "I21B1");
+            Clock(dtDay.AddMinutes(16 * 60 + 50), dtDay.AddMinutes(17 * 60 + 50), "I21B1");
+            ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
+            foreach (string strOption in new[] { "cbShowGrandTotals", "cbShowShfitColumns", "cbShowOvertimeColumns" })
+                Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), strOption).Checked = true;
+            DataRow dr = Preview(objReport, "ReportDataTable", dtDay, dtDay, objDepartment: objDepartment).Select("Code = 'I21B1' and Name = 'Grand Total:'")[0];
+
+            Assert.Equal("09:00", dr["I21B day"]);
+            Assert.Equal("01:10", dr["O/Time 1.50"]);
         }
 
         [Fact]
@@ -339,7 +358,7 @@ namespace LANVATIA.Tests
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
         /// </summary>
-        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport", string strHour = "00")
+        private static DataTable Preview(Control objScreen, string strTable, DateTime dtFrom, DateTime dtTo, string strButton = "btnUpdateReport", string strHour = "00", CLanvatiaDepartment objDepartment = null)
         {
             ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
             objPrinting.StartHour = strHour;
@@ -352,7 +371,7 @@ namespace LANVATIA.Tests
             foreach (string strColumn in new[] { "cbxUserId", "cbxName", "cbxDepartment" })
                 Get<CheckBox>(objPrinting, strColumn).Checked = true;
             ComboBox cb = Get<ComboBox>(objPrinting, "cbDepartment");
-            cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == s_objDepartment.LanvatiaDepartmentID);
+            cb.SelectedItem = cb.Items.OfType<CLanvatiaDepartment>().First(x => x.LanvatiaDepartmentID == (objDepartment ?? s_objDepartment).LanvatiaDepartmentID);
 
             using (Form frm = Host(objScreen))
             {
@@ -481,10 +500,10 @@ namespace LANVATIA.Tests
             g_GlobalData.LoadAllLists();
         }
 
-        /// <summary>R1 clocks in and out (events 1 and 2)</summary>
-        private static void Clock(DateTime dtIn, DateTime dtOut)
+        /// <summary>R1 (or the employee with that code) clocks in and out (events 1 and 2)</summary>
+        private static void Clock(DateTime dtIn, DateTime dtOut, string strCode = "R1")
         {
-            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == "R1").LanvatiaEmployeeID;
+            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == strCode).LanvatiaEmployeeID;
             new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtIn, LogEntryEventID = 1, ReaderName = "Door" }.Save();
             new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtOut, LogEntryEventID = 2, ReaderName = "Door" }.Save();
         }
@@ -520,6 +539,47 @@ namespace LANVATIA.Tests
             g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
+        }
+
+        /// <summary>
+        /// Department I21B Rules with employee I21B1: the 08:00-17:00 shift (clock-in from 07:00, 30
+        /// minutes fixed lunch, overtime 1.5) in a Monday-Friday group ticked in its rule, which
+        /// requires 8 hours a day, and a Saturday group left unticked
+        /// </summary>
+        private static CLanvatiaDepartment SeedRules()
+        {
+            if (s_objRules != null)
+                return s_objRules;
+            s_objRules = new CLanvatiaDepartment { Name = "I21B Rules", DisplayName = "I21B Rules" };
+            s_objRules.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+            CShift objShift = new CShift
+            {
+                Name = "I21B day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0),
+                Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0), Time_LunchEnd = new DateTime(1900, 1, 1, 12, 30, 0),
+                Include_IfMinutesBeforeStart = 60, isFixedLunch = true, FixedLunch_Minutes = 30, IncludeFixedLunchIfLessThanMinutes = 240,
+                SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1)
+            };
+            objShift.Save();
+            CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            objAllocation.Save();
+            foreach (CGroup objGroup in new[] {
+                new CGroup { Name = "I21B weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
+                    WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true },
+                new CGroup { Name = "I21B Saturday", Day_Saturday = true, WorkDay_Saturday = true } })
+            {
+                objGroup.Save();
+                new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+                new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = objGroup.Day_Monday }.Save();
+            }
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "I21B1", ClockSystemID = "7250", FirstnameAndSurname = "I21B Worker" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+            return s_objRules;
         }
 
         private static int AddEmployee(string strCode, string strName, string strIDNumber)

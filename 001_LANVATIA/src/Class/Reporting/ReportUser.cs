@@ -451,12 +451,6 @@ namespace LANVATIA.Class.Reporting
                 logValue.ShiftRegistryValue = registryObj;
                 registryObj.Logvalues.Add(logValue);
                 double shiftTotalMins = registryObj.Shift.GetShiftTotalMinutes();
-                // This is taken before this log's minutes are added. It is the minutes already
-                // past the shift length, floored at 0, so the overtime below counts only the new
-                // excess.
-                double totalTimeWorkedAlreadyWithoutLunch = registryObj.TotalMinutes - shiftTotalMins;
-                if (totalTimeWorkedAlreadyWithoutLunch < 0)
-                    totalTimeWorkedAlreadyWithoutLunch = 0;
 
                 //Increment the total for the shift (for overtime calculations)
                 registryObj.TotalMinutes += logValue.NormalDuration;
@@ -504,9 +498,9 @@ namespace LANVATIA.Class.Reporting
                 if (registryObj.TotalMinutes > shiftTotalMins)
                 {
                     // Overtime is the running total minus the shift length, minus lunch, minus the
-                    // excess counted before this log. Example: shift 480, lunch 30, earlier total
-                    // 500 (excess 20), new total 560 gives 560 - 510 - 20 = 30.
-                    double overtimeML = registryObj.TotalMinutes - (shiftTotalMins + registryObj.TotalLunch) - totalTimeWorkedAlreadyWithoutLunch;
+                    // overtime counted before this log. Example: shift 540, lunch 30, earlier total
+                    // 580 (overtime 10), new total 640 gives 640 - 570 - 10 = 60.
+                    double overtimeML = registryObj.TotalMinutes - (shiftTotalMins + registryObj.TotalLunch) - registryObj.TotalOverTime;
                     // A shortfall caused by lunch means no overtime; the lunch stays as taken.
                     if (overtimeML < 0 && registryObj.TotalLunch > 0)
                     {
@@ -523,7 +517,7 @@ namespace LANVATIA.Class.Reporting
                     logValue.Overtime = overtimeML;
                     registryObj.TotalOverTime += overtimeML;
 
-                    logValue.CumulativeOvertime = totalTimeWorkedAlreadyWithoutLunch + overtimeML;
+                    logValue.CumulativeOvertime = registryObj.TotalOverTime;
 
                 }
 
