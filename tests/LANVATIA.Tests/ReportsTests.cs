@@ -248,6 +248,22 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void EmployeeWorkloadRequiresOnlyTheDaysOfTheTickedGroups()
+        {
+            // Monday to Saturday, 8 hours a day of the ticked Monday-Friday group; the unticked
+            // Saturday group adds no day
+            SeedRules();
+            ucEmployeeEfficiency objScreen = new ucEmployeeEfficiency();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = new DateTime(2024, 4, 22);
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = new DateTime(2024, 4, 27);
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuild").PerformClick();
+
+            DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
+            Assert.Equal("40:00", dt.Select("Code = 'I21B1'")[0]["Hours Required"]);
+        }
+
+        [Fact]
         public void DailyRegisterForAllShowsEveryDepartmentAndPrintsTheDepartmentColumn()
         {
             SeedWorkloadDepartment();

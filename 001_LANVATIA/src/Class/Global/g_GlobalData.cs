@@ -1466,7 +1466,7 @@ Order By ClockSystemCode
         }
 
         /// <summary>
-        /// Counts each date from DateStart to dtTo once if any group in the allocation works on it,
+        /// Counts each date from DateStart to dtTo once if any active group in the allocation works on it,
         /// by weekday or special day. tmpDate keeps DateStart's time of day, so the last date
         /// counts only when that time is not after dtTo's. The count is returned as text, and
         /// HoursRequired converts it back.
@@ -1479,7 +1479,7 @@ Order By ClockSystemCode
             {
                 for (DateTime tmpDate = DateStart; tmpDate <= dtTo; tmpDate = tmpDate.AddDays(1))
                 {
-                    foreach (CGroupGroupAllocation groupGroupAllocation in deptUser.GroupAllocation.GroupGroupAllocations)
+                    foreach (CGroupGroupAllocation groupGroupAllocation in deptUser.GroupAllocation.GroupGroupAllocations.Where(x => x.isActive))
                     {
                         if (groupGroupAllocation.Group.SpecialDays.Contains(tmpDate.Date) ||
                              (groupGroupAllocation.Group.WorkDay_Monday && tmpDate.DayOfWeek == DayOfWeek.Monday) ||
