@@ -137,17 +137,7 @@ namespace LANVATIA.Tests
             int intLogID = 7101;
             foreach (Tuple<int, int> clocking in new[] { Tuple.Create(480, 0), Tuple.Create(600, 7), Tuple.Create(810, 8), Tuple.Create(900, 1) })
                 new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (" + intLogID++ + ", " + (lngDay + clocking.Item1 * 60) + ", 1, 9301, " + clocking.Item2 + ")");
-            // Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync
-            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
-            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.FirstnameAndSurname, 1).Save();
-            using (frmMain objMain = new frmMain())
-            {
-                Get<ToolStripMenuItem>(objMain, "mnuSyncBiostarTimeEntries").PerformClick();
-                // The sync's end starts the ten-minute timer
-                System.Windows.Forms.Timer tmrRefresh = Get<System.Windows.Forms.Timer>(objMain, "tmrRefreshFromBiostar");
-                Pump(() => tmrRefresh.Enabled);
-                tmrRefresh.Stop();
-            }
+            SyncBioStar();
 
             // Event Setup: number 7 becomes a new code "Welding", number 8 is deleted
             edit_forms.edit_TnAEvents objEvents = new edit_forms.edit_TnAEvents();
@@ -166,14 +156,23 @@ namespace LANVATIA.Tests
                 Get<Button>(objEvents, "btnSave").PerformClick();
             }
 
-            ucTnAReport objScreen = new ucTnAReport();
-            Get<DateTimePicker>(objScreen, "dtpStart").Value = dtDay;
-            Get<DateTimePicker>(objScreen, "dtpEnd").Value = dtDay;
-            using (Form frm = Host(objScreen))
-                Get<Button>(objScreen, "btnBuildReport").PerformClick();
+            Assert.Equal(new[] { "9301 Wendy Welder Clock In 2:00", "9301 Wendy Welder Welding 3:30", "9301 Wendy Welder 8 1:30" }, JobCosting(dtDay, "9301"));
+        }
 
-            Assert.Equal(new[] { "9301 Wendy Welder Clock In 2:00", "9301 Wendy Welder Welding 3:30", "9301 Wendy Welder 8 1:30" },
-                objScreen.ReportDataTable.Rows.Cast<DataRow>().Select(x => string.Join(" ", x.ItemArray)));
+        [Fact]
+        public void JobCostingTakesAClockOutAsCorrectedInBioStar()
+        {
+            // BioStar user 7201 clocks in at 08:00 and out at 17:00; BioStar corrects the clock-out to
+            // 16:00 before the sync
+            DateTime dtDay = new DateTime(2024, 4, 18);
+            long lngDay = (long)(dtDay - new DateTime(1970, 1, 1)).TotalSeconds;
+            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7201, '7201', 'I21B Costing', 0, 0, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7201, " + (lngDay + 8 * 3600) + ", 1, 7201, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7202, " + (lngDay + 17 * 3600) + ", 1, 7201, 1)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG_MODIFY (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent, nFlag) VALUES (7202, " + (lngDay + 16 * 3600) + ", 1, 7201, 1, 1)");
+            SyncBioStar();
+
+            Assert.Equal(new[] { "7201 I21B Costing Clock In 8:00" }, JobCosting(dtDay, "7201"));
         }
 
         [Fact]
@@ -596,6 +595,32 @@ namespace LANVATIA.Tests
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
             return s_objRules;
+        }
+
+        /// <summary>Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync</summary>
+        private static void SyncBioStar()
+        {
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.FirstnameAndSurname, 1).Save();
+            using (frmMain objMain = new frmMain())
+            {
+                Get<ToolStripMenuItem>(objMain, "mnuSyncBiostarTimeEntries").PerformClick();
+                // The sync's end starts the ten-minute timer
+                System.Windows.Forms.Timer tmrRefresh = Get<System.Windows.Forms.Timer>(objMain, "tmrRefreshFromBiostar");
+                Pump(() => tmrRefresh.Enabled);
+                tmrRefresh.Stop();
+            }
+        }
+
+        /// <summary>Builds the Job Costing report for the day; returns the rows of the employee with that code as text</summary>
+        private static string[] JobCosting(DateTime dtDay, string strCode)
+        {
+            ucTnAReport objScreen = new ucTnAReport();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = dtDay;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = dtDay;
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuildReport").PerformClick();
+            return objScreen.ReportDataTable.Rows.Cast<DataRow>().Where(x => (string)x["Code"] == strCode).Select(x => string.Join(" ", x.ItemArray)).ToArray();
         }
 
         private static int AddEmployee(string strCode, string strName, string strIDNumber)

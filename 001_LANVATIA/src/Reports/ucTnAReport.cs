@@ -10,9 +10,9 @@ using LANVATIA.Class.Reporting;
 namespace LANVATIA.Reports
 {
     /// <summary>
-    /// Job costing: the time from each BioStar clocking to the same employee's next clocking counts
-    /// for the first clocking's event, named by the TnA event code with that Number. Time after a
-    /// Clock Out counts for nothing.
+    /// Job costing: the time from each clocking to the same employee's next clocking counts for the
+    /// first clocking's event, named by the TnA event code with that Number. Time after a Clock Out
+    /// counts for nothing.
     /// </summary>
     public partial class ucTnAReport : UserControl
     {
@@ -37,13 +37,13 @@ namespace LANVATIA.Reports
                 dictEvents[eventCode.Number] = eventCode.Description;
             }
 
-            // The sync keeps Clock In and Clock Out only, so the clockings come from BioStar with
-            // the event number the reader sent. nDateTime is seconds since 1970-01-01.
+            // The sync keeps Clock In and Clock Out only, so the job events (nTNAEvent 2 and up) come
+            // from BioStar with the event number the reader sent. nDateTime is seconds since 1970-01-01.
             CAccess objAccess = new CAccess();
             objAccess.CONNECTION.Open();
             OleDbCommand cmdClockings = new OleDbCommand("SELECT TB_USER.nUserIdn, TB_EVENT_LOG.nTNAEvent, DATEADD(second, TB_EVENT_LOG.nDateTime, convert(datetime, '1970/1/1')) as LoggedTime "
                 + "FROM TB_EVENT_LOG inner join TB_USER on TB_EVENT_LOG.nUserID = TB_USER.sUserID "
-                + "WHERE TB_EVENT_LOG.nDateTime >= ? and TB_EVENT_LOG.nDateTime < ? ORDER BY TB_EVENT_LOG.nDateTime", objAccess.CONNECTION);
+                + "WHERE TB_EVENT_LOG.nDateTime >= ? and TB_EVENT_LOG.nDateTime < ? and TB_EVENT_LOG.nTNAEvent >= 2 ORDER BY TB_EVENT_LOG.nDateTime", objAccess.CONNECTION);
             cmdClockings.Parameters.Add(new OleDbParameter("@From", (int)(dtpStart.Value.Date - new DateTime(1970, 1, 1)).TotalSeconds));
             cmdClockings.Parameters.Add(new OleDbParameter("@To", (int)(dtpEnd.Value.Date.AddDays(1) - new DateTime(1970, 1, 1)).TotalSeconds));
             DataTable dtClockings = new DataTable();
@@ -52,6 +52,20 @@ namespace LANVATIA.Reports
             // As in the sync, the employee's ClockSystemID is the BioStar user's nUserIdn. A user the
             // sync has not brought in yet is left out.
             CLanvatiaEmployeeList lstEmployees = new CLanvatiaEmployeeList();
+            List<CLogEntry> lstClockings = new List<CLogEntry>();
+            foreach (DataRow row in dtClockings.Rows)
+            {
+                CLanvatiaEmployee employee = lstEmployees.FirstOrDefault(x => x.ClockSystemID == row["nUserIdn"].ToString());
+                if (employee != null)
+                    lstClockings.Add(new CLogEntry { LanvatiaEmployeeID = employee.LanvatiaEmployeeID, LogEntryEventID = Convert.ToInt32(row["nTNAEvent"]) + 1, LoggedTime = (DateTime)row["LoggedTime"] });
+            }
+            // Clock In and Clock Out come from the time entries, as in the other reports, so a
+            // correction made in Time Entries or in BioStar counts.
+            CLogEntryList lstLogEntries = new CLogEntryList(false);
+            lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.GreaterOrEqual, dtpStart.Value.Date);
+            lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.Smaller, dtpEnd.Value.Date.AddDays(1));
+            lstLogEntries.Reload();
+            lstClockings.AddRange(lstLogEntries);
 
             m_dtReport = new DataTable();
             m_dtReport.Columns.Add("Code");
@@ -59,22 +73,22 @@ namespace LANVATIA.Reports
             m_dtReport.Columns.Add("Event");
             m_dtReport.Columns.Add("Hours");
 
-            foreach (IGrouping<string, DataRow> employeeEntries in dtClockings.Rows.Cast<DataRow>().GroupBy(x => x["nUserIdn"].ToString()))
+            foreach (IGrouping<int, CLogEntry> employeeEntries in lstClockings.OrderBy(x => x.LoggedTime).GroupBy(x => x.LanvatiaEmployeeID))
             {
-                CLanvatiaEmployee employee = lstEmployees.FirstOrDefault(x => x.ClockSystemID == employeeEntries.Key);
+                CLanvatiaEmployee employee = lstEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == employeeEntries.Key);
                 if (employee == null)
                     continue;
-                List<DataRow> lstEntries = employeeEntries.ToList();
+                List<CLogEntry> lstEntries = employeeEntries.ToList();
                 SortedDictionary<int, double> dictMinutes = new SortedDictionary<int, double>();
                 for (int i = 0; i + 1 < lstEntries.Count; i++)
                 {
-                    // nTNAEvent is the event's Number: 0 is Clock In, 1 is Clock Out.
-                    int intEvent = Convert.ToInt32(lstEntries[i]["nTNAEvent"]);
+                    // The event ID less 1 is the event's Number: 0 is Clock In, 1 is Clock Out.
+                    int intEvent = lstEntries[i].LogEntryEventID - 1;
                     if (intEvent == 1)
                         continue;
                     if (!dictMinutes.ContainsKey(intEvent))
                         dictMinutes.Add(intEvent, 0);
-                    dictMinutes[intEvent] += g_GlobalData.GetTotalTime((DateTime)lstEntries[i]["LoggedTime"], (DateTime)lstEntries[i + 1]["LoggedTime"]);
+                    dictMinutes[intEvent] += g_GlobalData.GetTotalTime(lstEntries[i].LoggedTime, lstEntries[i + 1].LoggedTime);
                 }
 
                 foreach (KeyValuePair<int, double> kvp in dictMinutes)
