@@ -24,6 +24,7 @@ namespace LANVATIA.Tests
     {
         private static readonly DateTime Monday = new DateTime(2024, 3, 4);
         private static CLanvatiaDepartment s_objDepartment;
+        private static CLanvatiaDepartment s_objRules;
 
         public ReportsTests(DatabaseFixture fixture)
         {
@@ -63,6 +64,24 @@ namespace LANVATIA.Tests
             Assert.Equal("17:30", drSummary["Reports day"]);
             Assert.Equal("00:30", drSummary["O/Time 1.5"]);
             Assert.Equal("18:00", drSummary["Total"]);
+        }
+
+        [Fact]
+        public void SecondClockingPairAfterTheShiftIsAllOvertime()
+        {
+            // 07:00-16:40 and 16:50-17:50 on the 08:00-17:00 shift: 640 minutes less 30 lunch is the
+            // 9-hour shift and 1:10 overtime
+            CLanvatiaDepartment objDepartment = SeedRules();
+            DateTime dtDay = new DateTime(2024, 4, 25);
+            Clock(dtDay.AddHours(7), dtDay.AddMinutes(16 * 60 + 40), "I21B1");
+            Clock(dtDay.AddMinutes(16 * 60 + 50), dtDay.AddMinutes(17 * 60 + 50), "I21B1");
+            ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
+            foreach (string strOption in new[] { "cbShowGrandTotals", "cbShowShfitColumns", "cbShowOvertimeColumns" })
+                Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), strOption).Checked = true;
+            DataRow dr = Preview(objReport, "ReportDataTable", dtDay, dtDay, objDepartment: objDepartment).Select("Code = 'I21B1' and Name = 'Grand Total:'")[0];
+
+            Assert.Equal("09:00", dr["I21B day"]);
+            Assert.Equal("01:10", dr["O/Time 1.50"]);
         }
 
         [Fact]
@@ -118,17 +137,7 @@ namespace LANVATIA.Tests
             int intLogID = 7101;
             foreach (Tuple<int, int> clocking in new[] { Tuple.Create(480, 0), Tuple.Create(600, 7), Tuple.Create(810, 8), Tuple.Create(900, 1) })
                 new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (" + intLogID++ + ", " + (lngDay + clocking.Item1 * 60) + ", 1, 9301, " + clocking.Item2 + ")");
-            // Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync
-            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
-            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.FirstnameAndSurname, 1).Save();
-            using (frmMain objMain = new frmMain())
-            {
-                Get<ToolStripMenuItem>(objMain, "mnuSyncBiostarTimeEntries").PerformClick();
-                // The sync's end starts the ten-minute timer
-                System.Windows.Forms.Timer tmrRefresh = Get<System.Windows.Forms.Timer>(objMain, "tmrRefreshFromBiostar");
-                Pump(() => tmrRefresh.Enabled);
-                tmrRefresh.Stop();
-            }
+            SyncBioStar();
 
             // Event Setup: number 7 becomes a new code "Welding", number 8 is deleted
             edit_forms.edit_TnAEvents objEvents = new edit_forms.edit_TnAEvents();
@@ -147,14 +156,23 @@ namespace LANVATIA.Tests
                 Get<Button>(objEvents, "btnSave").PerformClick();
             }
 
-            ucTnAReport objScreen = new ucTnAReport();
-            Get<DateTimePicker>(objScreen, "dtpStart").Value = dtDay;
-            Get<DateTimePicker>(objScreen, "dtpEnd").Value = dtDay;
-            using (Form frm = Host(objScreen))
-                Get<Button>(objScreen, "btnBuildReport").PerformClick();
+            Assert.Equal(new[] { "9301 Wendy Welder Clock In 2:00", "9301 Wendy Welder Welding 3:30", "9301 Wendy Welder 8 1:30" }, JobCosting(dtDay, "9301"));
+        }
 
-            Assert.Equal(new[] { "9301 Wendy Welder Clock In 2:00", "9301 Wendy Welder Welding 3:30", "9301 Wendy Welder 8 1:30" },
-                objScreen.ReportDataTable.Rows.Cast<DataRow>().Select(x => string.Join(" ", x.ItemArray)));
+        [Fact]
+        public void JobCostingTakesAClockOutAsCorrectedInBioStar()
+        {
+            // BioStar user 7201 clocks in at 08:00 and out at 17:00; BioStar corrects the clock-out to
+            // 16:00 before the sync
+            DateTime dtDay = new DateTime(2024, 4, 18);
+            long lngDay = (long)(dtDay - new DateTime(1970, 1, 1)).TotalSeconds;
+            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7201, '7201', 'I21B Costing', 0, 0, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7201, " + (lngDay + 8 * 3600) + ", 1, 7201, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7202, " + (lngDay + 17 * 3600) + ", 1, 7201, 1)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG_MODIFY (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent, nFlag) VALUES (7202, " + (lngDay + 16 * 3600) + ", 1, 7201, 1, 1)");
+            SyncBioStar();
+
+            Assert.Equal(new[] { "7201 I21B Costing Clock In 8:00" }, JobCosting(dtDay, "7201"));
         }
 
         [Fact]
@@ -226,6 +244,22 @@ namespace LANVATIA.Tests
 
             DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
             Assert.Equal("40:00", dt.Select("Code = 'W1'")[0]["Hours Required"]);
+        }
+
+        [Fact]
+        public void EmployeeWorkloadRequiresOnlyTheDaysOfTheTickedGroups()
+        {
+            // Monday to Saturday, 8 hours a day of the ticked Monday-Friday group; the unticked
+            // Saturday group adds no day
+            SeedRules();
+            ucEmployeeEfficiency objScreen = new ucEmployeeEfficiency();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = new DateTime(2024, 4, 22);
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = new DateTime(2024, 4, 27);
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuild").PerformClick();
+
+            DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
+            Assert.Equal("40:00", dt.Select("Code = 'I21B1'")[0]["Hours Required"]);
         }
 
         [Fact]
@@ -513,10 +547,10 @@ namespace LANVATIA.Tests
             g_GlobalData.LoadAllLists();
         }
 
-        /// <summary>R1 clocks in and out (events 1 and 2)</summary>
-        private static void Clock(DateTime dtIn, DateTime dtOut)
+        /// <summary>R1 (or the employee with that code) clocks in and out (events 1 and 2)</summary>
+        private static void Clock(DateTime dtIn, DateTime dtOut, string strCode = "R1")
         {
-            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == "R1").LanvatiaEmployeeID;
+            int intEmployeeID = new CLanvatiaEmployeeList().First(x => x.ClockSystemCode == strCode).LanvatiaEmployeeID;
             new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtIn, LogEntryEventID = 1, ReaderName = "Door" }.Save();
             new CLogEntry { LanvatiaEmployeeID = intEmployeeID, LoggedTime = dtOut, LogEntryEventID = 2, ReaderName = "Door" }.Save();
         }
@@ -552,6 +586,73 @@ namespace LANVATIA.Tests
             g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
+        }
+
+        /// <summary>
+        /// Department I21B Rules with employee I21B1: the 08:00-17:00 shift (clock-in from 07:00, 30
+        /// minutes fixed lunch, overtime 1.5) in a Monday-Friday group ticked in its rule, which
+        /// requires 8 hours a day, and a Saturday group left unticked
+        /// </summary>
+        private static CLanvatiaDepartment SeedRules()
+        {
+            if (s_objRules != null)
+                return s_objRules;
+            s_objRules = new CLanvatiaDepartment { Name = "I21B Rules", DisplayName = "I21B Rules" };
+            s_objRules.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+            CShift objShift = new CShift
+            {
+                Name = "I21B day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0),
+                Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0), Time_LunchEnd = new DateTime(1900, 1, 1, 12, 30, 0),
+                Include_IfMinutesBeforeStart = 60, isFixedLunch = true, FixedLunch_Minutes = 30, IncludeFixedLunchIfLessThanMinutes = 240,
+                SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1)
+            };
+            objShift.Save();
+            CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            objAllocation.Save();
+            foreach (CGroup objGroup in new[] {
+                new CGroup { Name = "I21B weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
+                    WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true },
+                new CGroup { Name = "I21B Saturday", Day_Saturday = true, WorkDay_Saturday = true } })
+            {
+                objGroup.Save();
+                new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+                new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = objGroup.Day_Monday }.Save();
+            }
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "I21B1", ClockSystemID = "7250", FirstnameAndSurname = "I21B Worker" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+            return s_objRules;
+        }
+
+        /// <summary>Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync</summary>
+        private static void SyncBioStar()
+        {
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.ClockSystemCode, 5).Save();
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.FirstnameAndSurname, 1).Save();
+            using (frmMain objMain = new frmMain())
+            {
+                Get<ToolStripMenuItem>(objMain, "mnuSyncBiostarTimeEntries").PerformClick();
+                // The sync's end starts the ten-minute timer
+                System.Windows.Forms.Timer tmrRefresh = Get<System.Windows.Forms.Timer>(objMain, "tmrRefreshFromBiostar");
+                Pump(() => tmrRefresh.Enabled);
+                tmrRefresh.Stop();
+            }
+        }
+
+        /// <summary>Builds the Job Costing report for the day; returns the rows of the employee with that code as text</summary>
+        private static string[] JobCosting(DateTime dtDay, string strCode)
+        {
+            ucTnAReport objScreen = new ucTnAReport();
+            Get<DateTimePicker>(objScreen, "dtpStart").Value = dtDay;
+            Get<DateTimePicker>(objScreen, "dtpEnd").Value = dtDay;
+            using (Form frm = Host(objScreen))
+                Get<Button>(objScreen, "btnBuildReport").PerformClick();
+            return objScreen.ReportDataTable.Rows.Cast<DataRow>().Where(x => (string)x["Code"] == strCode).Select(x => string.Join(" ", x.ItemArray)).ToArray();
         }
 
         private static int AddEmployee(string strCode, string strName, string strIDNumber)
