@@ -134,20 +134,20 @@ namespace LANVATIA.Tests
         }
 
         /// <summary>
-        /// Answers the next Save As dialog with strPath (Mono's file dialog is a form with a
-        /// file-name box and a Save button) and closes any busy form left open.
+        /// Answers the next Save As dialog (or strTitle's) with strPath (Mono's file dialog is a form
+        /// with a file-name box and a Save or Open button) and closes any busy form left open.
         /// </summary>
-        private static void AnswerSaveDialog(string strPath)
+        private static void AnswerSaveDialog(string strPath, string strTitle = "Save As")
         {
             Timer timer = new Timer { Interval = 100 };
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
                 {
-                    if (form.Text != "Save As") continue;
+                    if (form.Text != strTitle) continue;
                     timer.Stop();
                     form.Controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = strPath;
-                    form.Controls.OfType<Button>().First(x => x.Text == "Save").PerformClick();
+                    form.Controls.OfType<Button>().First(x => x.Text == "Save" || x.Text == "Open").PerformClick();
                 }
             };
             timer.Start();
@@ -381,6 +381,55 @@ namespace LANVATIA.Tests
             timer.Stop();
 
             Assert.Equal("Company,Employee,Night,Bonus,\r\n7,E042,0.00,4.00,\r\n", File.ReadAllText(strPath));
+        }
+
+        [Fact]
+        public void ExportTakesABonusDayListFileWhoseLastLineIsEmpty()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            CExportBatch batch = new CExportBatch();
+            batch.BatchNo = "I23";
+            batch.MultiplyNumbersBy = 1;
+            batch.IsDelimeted = true;
+            batch.DelimeterValue = ",";
+            batch.Save();
+            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
+            batchDepartment.ExportBatchID = batch.ExportBatchID;
+            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            batchDepartment.Save();
+            AddColumn(batch, "Employee", 0, 3);
+            CExportBatchColumn bonus = AddColumn(batch, "Bonus", 1, 8, null, true, 1);
+            bonus.HasBonusTime = true;
+            bonus.BonusTime_FromHour = 7;
+            bonus.BonusTime_ToHour = 9;
+            bonus.Save();
+            // The user loads a list of the Tuesday, then an empty line, with Browse; Monday is
+            // checked against the whole list.
+            string strList = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".txt");
+            File.WriteAllText(strList, "2024/03/05\r\n\r\n");
+            Form form = new Form();
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            ListBox lbExportBatches = Find<ListBox>(screen, "lbExportBatches");
+            lbExportBatches.SelectedItem = lbExportBatches.Items.Cast<CExportBatch>().Single(x => x.ExportBatchID == batch.ExportBatchID);
+            Find<TabControl>(screen, "tcExportBatch").SelectedIndex = 2;
+            Find<ListBox>(screen, "lbExportBatchColumn").SelectedIndex = 1;
+            AnswerSaveDialog(strList, "Select File");
+            Find<Button>(screen, "btnBrowseSpecial").PerformClick();
+            Find<Button>(screen, "btnSaveBatchColumn").PerformClick();
+            form.Close();
+            string strPath = Path.ChangeExtension(strList, ".csv");
+            Timer timer = new Timer { Interval = 10000 };
+            timer.Tick += (s, e) => { timer.Stop(); Application.OpenForms.OfType<LANVATIA.General.frmBusy>().ToList().ForEach(x => x.Close()); };
+            timer.Start();
+
+            Export(batch, strPath);
+            timer.Stop();
+
+            Assert.Equal("Employee,Bonus,\r\nE042,2.00,\r\n", File.ReadAllText(strPath));
         }
 
         private static void Export(CExportBatch batch, string strPath)

@@ -441,12 +441,12 @@ order by ClockSystemCode
                 return true;
 
             // A date in the bonus-day list (one date per line, as loaded with Browse) is a bonus
-            // day too.
+            // day too; an empty line is no date.
             using (System.IO.StringReader objReader = new System.IO.StringReader(ebc.BonusTime_DayList))
             {
                 string strLine;
                 while ((strLine = objReader.ReadLine()) != null)
-                    if (DateTime.Parse(strLine) == dtDay.Date)
+                    if (strLine.Trim() != "" && DateTime.Parse(strLine) == dtDay.Date)
                         return true;
             }
 
