@@ -185,6 +185,30 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveImportShowsAndImportsABusinessTripOnTheFirstOpen()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7441");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7441, '7441', 'I23 Bo', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 16) + ", 7441, 1, 1, 6)");
+
+            Answering("", delegate
+            {
+                // The load creates the Business Trip type; the user clicks the first row, then imports.
+                ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+                Assert.Equal("Employee Standard Business Trip", dgvLeaveSync.Rows[0].Cells[0].FormattedValue);
+                ClickCell(dgvLeaveSync, 2, 0);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                frm.Close();
+            });
+
+            CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+            Assert.Equal("Business Trip", new CLeaveTypeList().Single(x => x.LeaveTypeID == objLeave.LeaveTypeID).Name);
+        }
+
+        [Fact]
         public void LeaveScreenOpensAfterItsLoadFails()
         {
             // Leave of a BioStar user that the sync has not brought in: the load fails.

@@ -446,6 +446,8 @@ namespace LANVATIA.Export
             objLType.Earning = 0;
             objLType.UnpaidLeave = false;
             objLType.Save();
+            // LoadColumns has filled the type column's list already: the new type joins it.
+            dtCBXLeave.Rows.Add(objLType.Description, objLType.LeaveTypeID);
 
             // The ID is read back from the object after Save.
             return objLType.LeaveTypeID;
