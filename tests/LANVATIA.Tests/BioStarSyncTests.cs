@@ -300,6 +300,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void TimeEntryEventsShowTheirNamesAndTheEventPickedIsSaved()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7431");
+            CLogEntry objLogEntry = new CLogEntry();
+            objLogEntry.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLogEntry.LoggedTime = new DateTime(2026, 11, 16, 8, 0, 0);
+            objLogEntry.LogEntryEventID = 1;
+            objLogEntry.Save();
+
+            ucEditTimeEntries ctrl = new ucEditTimeEntries();
+            Form frm = Show(ctrl);
+            Get<ComboBox>(ctrl, "cbEmployee").SelectedValue = objEmployee.LanvatiaEmployeeID;
+            Get<DateTimePicker>(ctrl, "dtpFrom").Value = new DateTime(2026, 11, 16);
+            Get<DateTimePicker>(ctrl, "dtpTO").Value = new DateTime(2026, 11, 16);
+            Click(Get<Button>(ctrl, "btnGetTimeEntries"));
+            DataGridView dgvTimeEntries = Get<DataGridView>(ctrl, "dgvTimeEntries");
+            Assert.Equal("Clock In", dgvTimeEntries.Rows[0].Cells[1].FormattedValue);
+            // The clock-in becomes Clock Out, and so does a new entry; the first then opens on Clock Out.
+            EditCell(dgvTimeEntries, 1, 0);
+            PickInDropDown(dgvTimeEntries, "Clock Out");
+            Click(Get<Button>(ctrl, "btnAdd"));
+            EditCell(dgvTimeEntries, 1, 1);
+            PickInDropDown(dgvTimeEntries, "Clock Out");
+            EditCell(dgvTimeEntries, 1, 0);
+            Assert.Equal("Clock Out", dgvTimeEntries.EditingControl.Text);
+            Click(Get<Button>(ctrl, "btnSave"));
+            frm.Close();
+
+            Assert.Equal(new[] { 2, 2 }, new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LogEntryEventID));
+        }
+
+        [Fact]
         public void EmployeeEditedInEmployeeManagementKeepsItsCustomFieldValues()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6401");

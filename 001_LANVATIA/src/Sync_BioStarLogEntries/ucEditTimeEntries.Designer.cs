@@ -151,6 +151,9 @@ namespace LANVATIA.Sync_BioStarLogEntries
             this.dgvTimeEntries.RowHeadersVisible = false;
             this.dgvTimeEntries.Size = new System.Drawing.Size(700, 317);
             this.dgvTimeEntries.TabIndex = 2;
+            this.dgvTimeEntries.CellFormatting += new System.Windows.Forms.DataGridViewCellFormattingEventHandler(this.dgvTimeEntries_CellFormatting);
+            this.dgvTimeEntries.DataError += new System.Windows.Forms.DataGridViewDataErrorEventHandler(this.dgvTimeEntries_DataError);
+            this.dgvTimeEntries.EditingControlShowing += new System.Windows.Forms.DataGridViewEditingControlShowingEventHandler(this.dgvTimeEntries_EditingControlShowing);
             // 
             // colLoggedTime
             // 

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace LANVATIA.Sync_BioStarLogEntries
@@ -41,6 +42,48 @@ namespace LANVATIA.Sync_BioStarLogEntries
         {
             int intRow = dgvTimeEntries.Rows.Add(objLogEntry.LoggedTime, objLogEntry.LogEntryEventID, objLogEntry.ReaderName, objLogEntry.IsDisabled);
             dgvTimeEntries.Rows[intRow].Tag = objLogEntry;
+        }
+
+        /// <summary>
+        /// Under Mono the Event cell shows its LogEntryEventID rather than the event's description.
+        /// </summary>
+        private void dgvTimeEntries_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            CLogEntryEvent objEvent = GetLogEntryEvent(x => x.LogEntryEventID.ToString() == Convert.ToString(e.Value));
+            if (e.ColumnIndex == colLogEntryEvent.Index && objEvent != null)
+            {
+                e.Value = objEvent.Description;
+                e.FormattingApplied = true;
+            }
+        }
+
+        /// <summary>
+        /// Under Mono the drop-down opens on its first event, not on the cell's.
+        /// </summary>
+        private void dgvTimeEntries_EditingControlShowing(object sender, DataGridViewEditingControlShowingEventArgs e)
+        {
+            ComboBox cbxEdit = e.Control as ComboBox;
+            if (cbxEdit != null)
+                cbxEdit.SelectedValue = dgvTimeEntries.CurrentCell.Value;
+        }
+
+        /// <summary>
+        /// Under Mono leaving an edited Event cell gives it the picked event's description, which is
+        /// no LogEntryEventID and so is refused: the cell takes the event's ID instead.
+        /// </summary>
+        private void dgvTimeEntries_DataError(object sender, DataGridViewDataErrorEventArgs e)
+        {
+            CLogEntryEvent objEvent = dgvTimeEntries.EditingControl == null ? null : GetLogEntryEvent(x => x.Description == dgvTimeEntries.EditingControl.Text);
+            if (objEvent != null)
+            {
+                dgvTimeEntries.CurrentCell.Value = objEvent.LogEntryEventID;
+                dgvTimeEntries.CancelEdit();
+            }
+        }
+
+        private CLogEntryEvent GetLogEntryEvent(Func<CLogEntryEvent, bool> match)
+        {
+            return ((CLogEntryEventList)colLogEntryEvent.DataSource).FirstOrDefault(match);
         }
 
         /// <summary>
