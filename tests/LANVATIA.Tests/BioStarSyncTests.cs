@@ -185,6 +185,30 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveImportShowsAndImportsABusinessTripOnTheFirstOpen()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7441");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7441, '7441', 'I23 Bo', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 16) + ", 7441, 1, 1, 6)");
+
+            Answering("", delegate
+            {
+                // The load creates the Business Trip type; the user clicks the first row, then imports.
+                ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+                Assert.Equal("Employee Standard Business Trip", dgvLeaveSync.Rows[0].Cells[0].FormattedValue);
+                ClickCell(dgvLeaveSync, 2, 0);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                frm.Close();
+            });
+
+            CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+            Assert.Equal("Business Trip", new CLeaveTypeList().Single(x => x.LeaveTypeID == objLeave.LeaveTypeID).Name);
+        }
+
+        [Fact]
         public void LeaveScreenOpensAfterItsLoadFails()
         {
             // Leave of a BioStar user that the sync has not brought in: the load fails.
@@ -273,6 +297,38 @@ namespace LANVATIA.Tests
             CLogEntry objSaved = new CLogEntry(objLogEntry.LogEntryID);
             Assert.Equal(new DateTime(2024, 7, 1, 7, 45, 0), objSaved.LoggedTime);
             Assert.True(objSaved.IsDisabled);
+        }
+
+        [Fact]
+        public void TimeEntryEventsShowTheirNamesAndTheEventPickedIsSaved()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7431");
+            CLogEntry objLogEntry = new CLogEntry();
+            objLogEntry.LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID;
+            objLogEntry.LoggedTime = new DateTime(2026, 11, 16, 8, 0, 0);
+            objLogEntry.LogEntryEventID = 1;
+            objLogEntry.Save();
+
+            ucEditTimeEntries ctrl = new ucEditTimeEntries();
+            Form frm = Show(ctrl);
+            Get<ComboBox>(ctrl, "cbEmployee").SelectedValue = objEmployee.LanvatiaEmployeeID;
+            Get<DateTimePicker>(ctrl, "dtpFrom").Value = new DateTime(2026, 11, 16);
+            Get<DateTimePicker>(ctrl, "dtpTO").Value = new DateTime(2026, 11, 16);
+            Click(Get<Button>(ctrl, "btnGetTimeEntries"));
+            DataGridView dgvTimeEntries = Get<DataGridView>(ctrl, "dgvTimeEntries");
+            Assert.Equal("Clock In", dgvTimeEntries.Rows[0].Cells[1].FormattedValue);
+            // The clock-in becomes Clock Out, and so does a new entry; the first then opens on Clock Out.
+            EditCell(dgvTimeEntries, 1, 0);
+            PickInDropDown(dgvTimeEntries, "Clock Out");
+            Click(Get<Button>(ctrl, "btnAdd"));
+            EditCell(dgvTimeEntries, 1, 1);
+            PickInDropDown(dgvTimeEntries, "Clock Out");
+            EditCell(dgvTimeEntries, 1, 0);
+            Assert.Equal("Clock Out", dgvTimeEntries.EditingControl.Text);
+            Click(Get<Button>(ctrl, "btnSave"));
+            frm.Close();
+
+            Assert.Equal(new[] { 2, 2 }, new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LogEntryEventID));
         }
 
         [Fact]
