@@ -60,8 +60,9 @@ namespace LANVATIA.Reports
                     lstClockings.Add(new CLogEntry { LanvatiaEmployeeID = employee.LanvatiaEmployeeID, LogEntryEventID = Convert.ToInt32(row["nTNAEvent"]) + 1, LoggedTime = (DateTime)row["LoggedTime"] });
             }
             // Clock In and Clock Out come from the time entries, as in the other reports, so a
-            // correction made in Time Entries or in BioStar counts.
+            // correction made in Time Entries or in BioStar counts; a disabled entry is left out.
             CLogEntryList lstLogEntries = new CLogEntryList(false);
+            lstLogEntries.AddFilter(CLogEntry.Fields.IsDisabled, FieldComparer.Equal, false);
             lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.GreaterOrEqual, dtpStart.Value.Date);
             lstLogEntries.AddFilter(CLogEntry.Fields.LoggedTime, FieldComparer.Smaller, dtpEnd.Value.Date.AddDays(1));
             lstLogEntries.Reload();
