@@ -335,6 +335,33 @@ namespace LANVATIA.Tests
             Assert.Equal("9:30", dt.Select("[User ID] = 'R1'")[0][4]);
         }
 
+        [Fact]
+        public void NewUsersFirstBuildOnTheSetupTabTakesThePrintTabsDefaults()
+        {
+            // A user who never pressed Preview (no Print_ setting saved) starts the program
+            CLanvatiaUser objUser = new CLanvatiaUser { Username = "I21A New User" };
+            objUser.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = objUser.LanvatiaUserID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID }.Save();
+            int intAdminID = g_Login.CurrentUser.LanvatiaUserID;
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            ActiveScreens.ucReportData = null;
+            DateTime dtDay = new DateTime(2025, 11, 17);
+            Clock(dtDay.AddHours(8), dtDay.AddHours(17));
+            try
+            {
+                foreach (Type typScreen in new[] { typeof(ucEmployeeTransactionList), typeof(ucBasicEmployeeReport), typeof(ucBasicEmployeeSummary) })
+                {
+                    Control objScreen = (Control)Activator.CreateInstance(typScreen);
+                    Assert.Empty(Build(objScreen, dtDay));
+                    Assert.Equal(1, Get<TabControl>(objScreen, "tcMain").SelectedIndex);
+                }
+            }
+            finally
+            {
+                g_Login.Login(new CLanvatiaUser(intAdminID));
+            }
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
@@ -360,6 +387,33 @@ namespace LANVATIA.Tests
                 Pump(() => !objPrinting.ShowBusy);
             }
             return (DataTable)objScreen.GetType().GetProperty(strTable).GetValue(objScreen, null);
+        }
+
+        /// <summary>
+        /// On the screen's Setup tab (the shared ucReportData): the day, hours 00:00 to 23:59 from the
+        /// drop-downs, Select, then Build Report; returns the texts of the message boxes shown
+        /// </summary>
+        private static List<string> Build(Control objScreen, DateTime dtDay)
+        {
+            ucReportData objData = ActiveScreens.ucReportData;
+            List<string> lstMessages = new List<string>();
+            using (Form frm = Host(objScreen))
+            using (System.Windows.Forms.Timer tmr = AnswerMessageBoxes(lstMessages))
+            {
+                Get<TabControl>(objScreen, "tcMain").SelectedIndex = 0;
+                Get<DateTimePicker>(objData, "dtpStart").Value = dtDay;
+                Get<DateTimePicker>(objData, "dtpEnd").Value = dtDay;
+                foreach (string[] arrPick in new[] { new[] { "cbFromHour", "00" }, new[] { "cbFromMinute", "00" }, new[] { "cbToHour", "23" }, new[] { "cbToMinute", "59" } })
+                {
+                    Get<ComboBox>(objData, arrPick[0]).Focus();
+                    Pick(Get<ComboBox>(objData, arrPick[0]), arrPick[1]);
+                }
+                Get<Button>(objData, "btnSelect").Focus();
+                Get<Button>(objData, "btnSelect").PerformClick();
+                Pump(() => !Get<System.ComponentModel.BackgroundWorker>(objData, "bgwMain").IsBusy);
+                Get<Button>(objData, "btnBuildReport").PerformClick();
+            }
+            return lstMessages;
         }
 
         private static Form Host(Control objScreen)

@@ -641,8 +641,7 @@ switch(objLanvatiaCustomField.Name)
 				#endregion
 			}
 
-			// Only Code and Total Time are filled on the total row. The setting is parsed with no
-			// emptiness check, so an empty value throws.
+			// Only Code and Total Time are filled on the total row.
 			if (bool.Parse(CSetting.GetValue("Print_ShowGrandTotals", g_Login.CurrentUser.LanvatiaUserID)))
 			{
                 DataRow dr = dtAddToThisOne.NewRow();

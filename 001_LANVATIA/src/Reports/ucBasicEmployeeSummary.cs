@@ -566,9 +566,8 @@ order by loggedtime
                 #endregion
 
             }
-            // The grand-total row is added once per call, so ReportDataTable gets one per day. The
-            // setting must hold True or False, or bool.Parse throws. Only Code and Total Time are
-            // set on that row.
+            // The grand-total row is added once per call, so ReportDataTable gets one per day. Only
+            // Code and Total Time are set on that row.
             if (bool.Parse(CSetting.GetValue("Print_ShowGrandTotals", g_Login.CurrentUser.LanvatiaUserID)))
             {
                 //adding last row of total

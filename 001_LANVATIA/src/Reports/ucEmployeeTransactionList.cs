@@ -410,8 +410,7 @@ order by loggedtime
 '' as [Clocked OUT],
 ";
 
-            // Boolean.Parse throws unless the setting holds "True" or "False". The same applies to
-            // every Print_ setting read below.
+            // The print tab saves every Print_ setting read below when it is created or previews.
             if (Boolean.Parse(CSetting.GetValue("Print_ShowShifts", g_Login.CurrentUser.LanvatiaUserID)))
             {
                 foreach (string str in ucReportData.myLogEntries.ShiftList)

@@ -913,14 +913,23 @@ namespace LANVATIA.Reports
             if (CSetting.GetValue("Print_CheckedDepartment", g_Login.CurrentUser.LanvatiaUserID) != "")
                 this.cbxDepartment.Checked = bool.Parse(CSetting.GetValue("Print_CheckedDepartment", g_Login.CurrentUser.LanvatiaUserID));
 
+            // Not saved yet (no Preview so far): the tab's defaults are saved, as the builds read them.
             if (CSetting.GetValue("Print_ShowDailyTotals", g_Login.CurrentUser.LanvatiaUserID) != "")
                 this.cbShowDailyTotals.Checked = bool.Parse(CSetting.GetValue("Print_ShowDailyTotals", g_Login.CurrentUser.LanvatiaUserID));
+            else
+                CSetting.SetValue("Print_ShowDailyTotals", g_Login.CurrentUser.LanvatiaUserID, System.Convert.ToString(cbShowDailyTotals.Checked));
             if (CSetting.GetValue("Print_ShowGrandTotals", g_Login.CurrentUser.LanvatiaUserID) != "")
                 this.cbShowGrandTotals.Checked = bool.Parse(CSetting.GetValue("Print_ShowGrandTotals", g_Login.CurrentUser.LanvatiaUserID));
+            else
+                CSetting.SetValue("Print_ShowGrandTotals", g_Login.CurrentUser.LanvatiaUserID, System.Convert.ToString(cbShowGrandTotals.Checked));
             if (CSetting.GetValue("Print_ShowShifts", g_Login.CurrentUser.LanvatiaUserID) != "")
                 this.cbShowShfitColumns.Checked = bool.Parse(CSetting.GetValue("Print_ShowShifts", g_Login.CurrentUser.LanvatiaUserID));
+            else
+                CSetting.SetValue("Print_ShowShifts", g_Login.CurrentUser.LanvatiaUserID, System.Convert.ToString(cbShowShfitColumns.Checked));
             if (CSetting.GetValue("Print_ShowOvertimes", g_Login.CurrentUser.LanvatiaUserID) != "")
                 this.cbShowOvertimeColumns.Checked = bool.Parse(CSetting.GetValue("Print_ShowOvertimes", g_Login.CurrentUser.LanvatiaUserID));
+            else
+                CSetting.SetValue("Print_ShowOvertimes", g_Login.CurrentUser.LanvatiaUserID, System.Convert.ToString(cbShowOvertimeColumns.Checked));
 
             if (CSetting.GetValue("Hour_From", g_Login.CurrentUser.LanvatiaUserID) != "")
                 StartHour = CSetting.GetValue("Hour_From", g_Login.CurrentUser.LanvatiaUserID);
