@@ -362,6 +362,20 @@ namespace LANVATIA.Tests
             }
         }
 
+        [Fact]
+        public void BuildOnTheSetupTabBuildsOnlyTheScreenShown()
+        {
+            // Four report screens opened one after the other, as frmMain opens them; the last is shown
+            ActiveScreens.ucReportData = null;
+            DateTime dtDay = new DateTime(2025, 11, 18);
+            Clock(dtDay.AddHours(8), dtDay.AddHours(17));
+            Control[] arrScreens = { new ucEmployeeTransactionList(), new ucBasicEmployeeReport(), new ucBasicEmployeeSummary(), new ucAttendanceRegister() };
+
+            Assert.Empty(Build(arrScreens[3], dtDay));
+
+            Assert.Equal(new[] { 2, 2, 2, 1 }, arrScreens.Select(x => Get<TabControl>(x, "tcMain").SelectedIndex));
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table

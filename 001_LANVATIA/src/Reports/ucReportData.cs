@@ -37,7 +37,12 @@ namespace LANVATIA.Reports
         #endregion
 
         #region Properties
-        public event Action BuildReport;
+        /// <summary>
+        /// Every report screen takes this shared control into its Setup tab and adds its handler
+        /// when it is created, so only the last handler, that of the screen shown, is kept.
+        /// </summary>
+        public event Action BuildReport { add { m_BuildReport = value; } remove { m_BuildReport -= value; } }
+        Action m_BuildReport;
         
         Configuration config = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.None);
         
@@ -456,8 +461,8 @@ namespace LANVATIA.Reports
         #region Event Handlers
         private void btnBuildReport_Click_1(object sender, EventArgs e)
         {
-            if (BuildReport != null)
-                BuildReport();
+            if (m_BuildReport != null)
+                m_BuildReport();
         }
 
         private void btnCancel_Click(object sender, EventArgs e)
