@@ -376,6 +376,25 @@ namespace LANVATIA.Tests
             Assert.Equal(new[] { 2, 2, 2, 1 }, arrScreens.Select(x => Get<TabControl>(x, "tcMain").SelectedIndex));
         }
 
+        [Fact]
+        public void AttendanceRegisterPrintHeaderNamesTheDepartmentAndTheEmployee()
+        {
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+            Preview(objScreen, "ReportDatatable", Monday, Monday);
+            Dictionary<int, Dictionary<string, string>> dictHeader = Get<Dictionary<int, Dictionary<string, string>>>(objScreen, "dictUserDataKeyValues");
+            Assert.Equal(new[] { "Department Reports", "Employee All" }, dictHeader[0].Take(2).Select(x => x.Key + " " + x.Value));
+
+            using (Form frm = Host(objScreen))
+            {
+                Get<RadioButton>(objPrinting, "rbEmployee").Checked = true;
+                Pick(Get<ComboBox>(objPrinting, "cbEmployee"), "Present Employee");
+                Get<Button>(objPrinting, "btnUpdateReport").PerformClick();
+                Pump(() => !objPrinting.ShowBusy);
+            }
+            Assert.Equal(new[] { "Department All", "Employee Present Employee" }, dictHeader[0].Take(2).Select(x => x.Key + " " + x.Value));
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table

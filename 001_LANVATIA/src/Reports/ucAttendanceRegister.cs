@@ -246,13 +246,13 @@ order by loggedtime
             // applies to employee below.
             string department = "All";
             if (printReport.SelectedDepartment != null)
-                department = printReport.SelectedDepartment.LanvatiaDepartmentID.ToString();
+                department = printReport.SelectedDepartment.DisplayName;
 
             string employee1 = "All";
             if (printReport.SelectedEmployee != null)
-                employee1 = printReport.SelectedEmployee.LanvatiaEmployeeID.ToString();
+                employee1 = printReport.SelectedEmployee.FirstnameAndSurname;
 
-            dictUserDataKeyValues[0].Add("Department:", department);
+            dictUserDataKeyValues[0].Add("Department", department);
             dictUserDataKeyValues[0].Add("Employee", employee1);
             dictUserDataKeyValues[0].Add("Date", printReport.DateStart.ToShortDateString() + " - " + printReport.DateEnd.ToShortDateString());
         }
