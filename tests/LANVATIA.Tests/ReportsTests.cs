@@ -338,21 +338,20 @@ namespace LANVATIA.Tests
         [Fact]
         public void NewUsersFirstBuildOnTheSetupTabTakesThePrintTabsDefaults()
         {
-            // A user who never pressed Preview (no Print_ setting saved) starts the program
+            // The admin's preview leaves the shared Setup tab on Reports, Monday; then a user who
+            // never pressed Preview (no Print_ setting saved) logs in
+            Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
             CLanvatiaUser objUser = new CLanvatiaUser { Username = "I21A New User" };
             objUser.Save();
             new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = objUser.LanvatiaUserID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID }.Save();
             int intAdminID = g_Login.CurrentUser.LanvatiaUserID;
             g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
-            ActiveScreens.ucReportData = null;
-            DateTime dtDay = new DateTime(2025, 11, 17);
-            Clock(dtDay.AddHours(8), dtDay.AddHours(17));
             try
             {
                 foreach (Type typScreen in new[] { typeof(ucEmployeeTransactionList), typeof(ucBasicEmployeeReport), typeof(ucBasicEmployeeSummary) })
                 {
                     Control objScreen = (Control)Activator.CreateInstance(typScreen);
-                    Assert.Empty(Build(objScreen, dtDay));
+                    Assert.Empty(Build(objScreen));
                     Assert.Equal(1, Get<TabControl>(objScreen, "tcMain").SelectedIndex);
                 }
             }
@@ -365,13 +364,11 @@ namespace LANVATIA.Tests
         [Fact]
         public void BuildOnTheSetupTabBuildsOnlyTheScreenShown()
         {
+            Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
             // Four report screens opened one after the other, as frmMain opens them; the last is shown
-            ActiveScreens.ucReportData = null;
-            DateTime dtDay = new DateTime(2025, 11, 18);
-            Clock(dtDay.AddHours(8), dtDay.AddHours(17));
             Control[] arrScreens = { new ucEmployeeTransactionList(), new ucBasicEmployeeReport(), new ucBasicEmployeeSummary(), new ucAttendanceRegister() };
 
-            Assert.Empty(Build(arrScreens[3], dtDay));
+            Assert.Empty(Build(arrScreens[3]));
 
             Assert.Equal(new[] { 2, 2, 2, 1 }, arrScreens.Select(x => Get<TabControl>(x, "tcMain").SelectedIndex));
         }
@@ -423,10 +420,10 @@ namespace LANVATIA.Tests
         }
 
         /// <summary>
-        /// On the screen's Setup tab (the shared ucReportData): the day, hours 00:00 to 23:59 from the
-        /// drop-downs, Select, then Build Report; returns the texts of the message boxes shown
+        /// On the screen's Setup tab (the shared ucReportData) clicks Select, then Build Report;
+        /// returns the texts of the message boxes shown
         /// </summary>
-        private static List<string> Build(Control objScreen, DateTime dtDay)
+        private static List<string> Build(Control objScreen)
         {
             ucReportData objData = ActiveScreens.ucReportData;
             List<string> lstMessages = new List<string>();
@@ -434,14 +431,6 @@ namespace LANVATIA.Tests
             using (System.Windows.Forms.Timer tmr = AnswerMessageBoxes(lstMessages))
             {
                 Get<TabControl>(objScreen, "tcMain").SelectedIndex = 0;
-                Get<DateTimePicker>(objData, "dtpStart").Value = dtDay;
-                Get<DateTimePicker>(objData, "dtpEnd").Value = dtDay;
-                foreach (string[] arrPick in new[] { new[] { "cbFromHour", "00" }, new[] { "cbFromMinute", "00" }, new[] { "cbToHour", "23" }, new[] { "cbToMinute", "59" } })
-                {
-                    Get<ComboBox>(objData, arrPick[0]).Focus();
-                    Pick(Get<ComboBox>(objData, arrPick[0]), arrPick[1]);
-                }
-                Get<Button>(objData, "btnSelect").Focus();
                 Get<Button>(objData, "btnSelect").PerformClick();
                 Pump(() => !Get<System.ComponentModel.BackgroundWorker>(objData, "bgwMain").IsBusy);
                 Get<Button>(objData, "btnBuildReport").PerformClick();
