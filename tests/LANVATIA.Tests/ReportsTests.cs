@@ -401,6 +401,63 @@ namespace LANVATIA.Tests
             Assert.Equal("9:15", dt.Select("[User ID] = 'I20R'")[0].ItemArray.Last());
         }
 
+        [Fact]
+        public void NewUsersFirstBuildOnTheSetupTabTakesThePrintTabsDefaults()
+        {
+            // The admin's preview leaves the shared Setup tab on Reports, Monday; then a user who
+            // never pressed Preview (no Print_ setting saved) logs in
+            Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
+            CLanvatiaUser objUser = new CLanvatiaUser { Username = "I21A New User" };
+            objUser.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = objUser.LanvatiaUserID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID }.Save();
+            int intAdminID = g_Login.CurrentUser.LanvatiaUserID;
+            g_Login.Login(new CLanvatiaUser(objUser.LanvatiaUserID));
+            try
+            {
+                foreach (Type typScreen in new[] { typeof(ucEmployeeTransactionList), typeof(ucBasicEmployeeReport), typeof(ucBasicEmployeeSummary) })
+                {
+                    Control objScreen = (Control)Activator.CreateInstance(typScreen);
+                    Assert.Empty(Build(objScreen));
+                    Assert.Equal(1, Get<TabControl>(objScreen, "tcMain").SelectedIndex);
+                }
+            }
+            finally
+            {
+                g_Login.Login(new CLanvatiaUser(intAdminID));
+            }
+        }
+
+        [Fact]
+        public void BuildOnTheSetupTabBuildsOnlyTheScreenShown()
+        {
+            Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
+            // Four report screens opened one after the other, as frmMain opens them; the last is shown
+            Control[] arrScreens = { new ucEmployeeTransactionList(), new ucBasicEmployeeReport(), new ucBasicEmployeeSummary(), new ucAttendanceRegister() };
+
+            Assert.Empty(Build(arrScreens[3]));
+
+            Assert.Equal(new[] { 2, 2, 2, 1 }, arrScreens.Select(x => Get<TabControl>(x, "tcMain").SelectedIndex));
+        }
+
+        [Fact]
+        public void AttendanceRegisterPrintHeaderNamesTheDepartmentAndTheEmployee()
+        {
+            ucAttendanceRegister objScreen = new ucAttendanceRegister();
+            ucPrinting objPrinting = Get<ucPrinting>(objScreen, "printReport");
+            Preview(objScreen, "ReportDatatable", Monday, Monday);
+            Dictionary<int, Dictionary<string, string>> dictHeader = Get<Dictionary<int, Dictionary<string, string>>>(objScreen, "dictUserDataKeyValues");
+            Assert.Equal(new[] { "Department Reports", "Employee All" }, dictHeader[0].Take(2).Select(x => x.Key + " " + x.Value));
+
+            using (Form frm = Host(objScreen))
+            {
+                Get<RadioButton>(objPrinting, "rbEmployee").Checked = true;
+                Pick(Get<ComboBox>(objPrinting, "cbEmployee"), "Present Employee");
+                Get<Button>(objPrinting, "btnUpdateReport").PerformClick();
+                Pump(() => !objPrinting.ShowBusy);
+            }
+            Assert.Equal(new[] { "Department All", "Employee Present Employee" }, dictHeader[0].Take(2).Select(x => x.Key + " " + x.Value));
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
@@ -426,6 +483,25 @@ namespace LANVATIA.Tests
                 Pump(() => !objPrinting.ShowBusy);
             }
             return (DataTable)objScreen.GetType().GetProperty(strTable).GetValue(objScreen, null);
+        }
+
+        /// <summary>
+        /// On the screen's Setup tab (the shared ucReportData) clicks Select, then Build Report;
+        /// returns the texts of the message boxes shown
+        /// </summary>
+        private static List<string> Build(Control objScreen)
+        {
+            ucReportData objData = ActiveScreens.ucReportData;
+            List<string> lstMessages = new List<string>();
+            using (Form frm = Host(objScreen))
+            using (System.Windows.Forms.Timer tmr = AnswerMessageBoxes(lstMessages))
+            {
+                Get<TabControl>(objScreen, "tcMain").SelectedIndex = 0;
+                Get<Button>(objData, "btnSelect").PerformClick();
+                Pump(() => !Get<System.ComponentModel.BackgroundWorker>(objData, "bgwMain").IsBusy);
+                Get<Button>(objData, "btnBuildReport").PerformClick();
+            }
+            return lstMessages;
         }
 
         private static Form Host(Control objScreen)
