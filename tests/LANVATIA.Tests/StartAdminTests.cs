@@ -122,15 +122,21 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
-        public void ProxyUserNameWithoutAPortIsRefusedAndTheLicenceServiceStillStarts()
+        public void ProxyUserNameWithoutAPortOrAddressIsRefusedAndTheLicenceServiceStillStarts()
         {
             General.frmProxySettings frm = new General.frmProxySettings();
             Get<TextBox>(frm, "txtAddress").Text = "";
             Get<TextBox>(frm, "txtPort").Text = "";
             Get<TextBox>(frm, "txtUserName").Text = "ann";
-            List<string> lstMessages = AnswerDialogs(delegate { Click(frm, "btnSave"); }, delegate(Form f) { });
+            List<string> lstMessages = AnswerDialogs(delegate
+            {
+                Click(frm, "btnSave");
+                Get<TextBox>(frm, "txtPort").Text = "8080";
+                Click(frm, "btnSave");
+            }, delegate(Form f) { });
 
             Assert.Contains("The port must be a whole number.", lstMessages);
+            Assert.Contains("The address must be filled in.", lstMessages);
             Assert.NotNull(LANVATIA.Class.Global.g_GlobalData.LicenseServer);
         }
 

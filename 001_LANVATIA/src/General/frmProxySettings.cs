@@ -34,6 +34,11 @@ namespace LANVATIA.General
                 MessageBox.Show("The port must be a whole number.", "Proxy Settings");
                 return;
             }
+            if ((txtPort.Text != "" || txtDomain.Text != "" || txtUserName.Text != "" || txtPassword.Text != "") && txtAddress.Text == "")
+            {
+                MessageBox.Show("The address must be filled in.", "Proxy Settings");
+                return;
+            }
             CSetting.SetValue("Proxy_Address", txtAddress.Text);
             CSetting.SetValue("Proxy_Port", txtPort.Text);
             CSetting.SetValue("Proxy_Domain", txtDomain.Text);
