@@ -173,6 +173,24 @@ namespace LANVATIA.Tests
             }
         }
 
+        [Fact]
+        public void UntickedAutomaticSyncStopsTheSchedule()
+        {
+            ucVIPSync uc = new ucVIPSync();
+            using (Form host = Show(uc))
+            {
+                ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpAutomaticSync");
+                ((CheckBox)Field(uc, "cbSyncOn")).Checked = true;
+                ((RadioButton)Field(uc, "rbEveryMinutes")).Checked = true;
+                ((TextBox)Field(uc, "txtSyncEveryXMinutes")).Text = "1";
+                ClickAndReadMessage((Button)Field(uc, "btnSave"));
+                Assert.True(g_GlobalData.Timer_NextUpdate.Enabled);
+                ((CheckBox)Field(uc, "cbSyncOn")).Checked = false;
+                ClickAndReadMessage((Button)Field(uc, "btnSave"));
+            }
+            Assert.False(g_GlobalData.Timer_NextUpdate.Enabled);
+        }
+
         private static CVIPPayrolCompany NewCompany(string strName)
         {
             CVIPPayrolCompany company = new CVIPPayrolCompany();

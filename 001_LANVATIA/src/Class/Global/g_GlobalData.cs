@@ -789,8 +789,8 @@ order by ClockSystemCode
 
         /// <summary>
         /// Schedules the next sync prompt from the current user's settings. With no user, or auto
-        /// sync off, AutoSync is left false. A missing sync type is read as 1. A type other than 1,
-        /// 2 or 3 sets AutoSync but schedules nothing.
+        /// sync off, AutoSync is left false; auto sync off also stops the timer. A missing sync
+        /// type is read as 1. A type other than 1, 2 or 3 sets AutoSync but schedules nothing.
         /// </summary>
         public static void ShowUpdater()
         {
@@ -801,6 +801,7 @@ order by ClockSystemCode
                 if (String.IsNullOrEmpty(CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.LanvatiaUserID)) || CSetting.GetValue("VIPSync_AutoSync", g_Login.CurrentUser.LanvatiaUserID) == "FALSE") // Auto Basis Only
                 {
                     AutoSync = false;
+                    Timer_NextUpdate.Stop();
                     return;
                 }
 
