@@ -296,6 +296,80 @@ namespace LANVATIA.Tests
             Assert.Equal("C01", new CLanvatiaEmployee(objEmployee.LanvatiaEmployeeID).PayRollComapnyID);
         }
 
+        [Fact]
+        public void BirthDateMistypedInTheGridGivesAFormatErrorAndSavesNothing()
+        {
+            new CLanvatiaDepartment { Name = "I22 Stores", DisplayName = "I22 Stores" }.Save();
+            int intEmployees = new CLanvatiaEmployeeList().Count;
+            edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+            Form frm = Show(ctrl);
+            DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
+            Get<Button>(ctrl, "btnNew").PerformClick();
+            TypeInCell(dgvFields, "Firstname", "I22 Ann");
+            TypeInCell(dgvFields, "Date_BirthDate", "31 Febr 1990");
+            int intMessages = Answering(null, delegate { Get<Button>(ctrl, "btnSave").PerformClick(); });
+            object objFirstname = dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Firstname").Cells[1].Value;
+            frm.Close();
+
+            Assert.Equal(1, intMessages);
+            Assert.Equal(intEmployees, new CLanvatiaEmployeeList().Count);
+            Assert.Equal("I22 Ann", objFirstname);
+        }
+
+        [Fact]
+        public void NewEmployeeIsRefusedBeforeAnyDepartmentExists()
+        {
+            // A new database, as before the first BioStar sync
+            string strFolder = Environment.GetEnvironmentVariable("LANVATIA_SQLDATA");
+            Directory.CreateDirectory(Path.Combine(strFolder, "i22"));
+            Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", Path.Combine(strFolder, "i22"));
+            try
+            {
+                File.WriteAllBytes(Path.Combine(strFolder, "i22", DatabaseFixture.DatabaseName + ".sqlite"), new byte[0]);
+                new CAccess().ExecuteUpdate(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BioStar.sql")));
+                General.Updates.BaseSchema.UpdateDatabase();
+                edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+                Form frm = Show(ctrl);
+                Get<Button>(ctrl, "btnNew").PerformClick();
+                TypeInCell(Get<DataGridView>(ctrl, "dgvFields"), "Firstname", "I22 Ann");
+                int intMessages = Answering(null, delegate { Get<Button>(ctrl, "btnSave").PerformClick(); });
+                frm.Close();
+
+                Assert.Equal(1, intMessages);
+                Assert.Empty(new CLanvatiaEmployeeList());
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("LANVATIA_SQLDATA", strFolder);
+            }
+        }
+
+        [Fact]
+        public void EmployeeManagementShowsTheSelectedEmployeesOwnDepartment()
+        {
+            CLanvatiaDepartment objHeadOffice = new CLanvatiaDepartment { Name = "I22 Head Office", DisplayName = "I22 Head Office" };
+            objHeadOffice.Save();
+            new CLanvatiaDepartment { Name = "I22 Workshop", DisplayName = "I22 Workshop" }.Save();
+            int[] intIDs = new[] { "7301", "7302" }.Select(x =>
+            {
+                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "I22 " + x };
+                objEmployee.Save();
+                new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objHeadOffice.LanvatiaDepartmentID, Date_From = new DateTime(2020, 1, 1) }.Save();
+                return objEmployee.LanvatiaEmployeeID;
+            }).ToArray();
+            edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+            Form frm = Show(ctrl);
+            ListBox lstEmployees = Get<ListBox>(ctrl, "lstEmployees");
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[0]);
+            Get<Button>(ctrl, "btnNew").PerformClick();
+            PickInDropDown(Get<ComboBox>(ctrl, "cbDepartment"), "I22 Workshop");
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[1]);
+            string strDepartment = Get<ComboBox>(ctrl, "cbDepartment").Text;
+            frm.Close();
+
+            Assert.Equal("I22 Head Office", strDepartment);
+        }
+
         #region Helpers
 
         /// <summary>frmMain.SyncBiostarTime: the sync on a background worker that reports its progress.</summary>
@@ -383,8 +457,12 @@ namespace LANVATIA.Tests
         /// </summary>
         private static void PickInDropDown(DataGridView dgv, string strText)
         {
+            PickInDropDown((ComboBox)dgv.EditingControl, strText);
+        }
+
+        private static void PickInDropDown(ComboBox cbx, string strText)
+        {
             BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
-            ComboBox cbx = (ComboBox)dgv.EditingControl;
             cbx.DroppedDown = true;
             Application.DoEvents();
             int intIndex = Enumerable.Range(0, cbx.Items.Count).Single(x => cbx.GetItemText(cbx.Items[x]) == strText);
@@ -397,6 +475,14 @@ namespace LANVATIA.Tests
                 intTop = (int)ctlList.GetType().GetField("top_item", bf).GetValue(ctlList);
             }
             Click(ctlList, new Point(5, (intIndex - intTop) * cbx.ItemHeight + cbx.ItemHeight / 2));
+        }
+
+        /// <summary>Types the text into the Value cell of the named field and leaves the cell.</summary>
+        private static void TypeInCell(DataGridView dgv, string strField, string strText)
+        {
+            EditCell(dgv, 1, dgv.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == strField).Index);
+            dgv.EditingControl.Text = strText;
+            ClickCell(dgv, 0, 0);
         }
 
         private static long Epoch(int intYear, int intMonth, int intDay, int intHour = 0, int intMinute = 0)

@@ -60,6 +60,8 @@ namespace LANVATIA.edit_forms
 
             // The department is chosen for a new employee only; Save does not move an existing one.
             cbDepartment.Enabled = m_objEmployee.LanvatiaEmployeeID == 0;
+            if (!cbDepartment.Enabled)
+                cbDepartment.SelectedValue = m_objEmployee.ActiveDepartmentIDAtDate(DateTime.Now);
             dgvHistory.Rows.Clear();
             foreach (CLanvatiaDepartmentLanvatiaEmployee objLink in m_objEmployee.LanvatiaDepartmentLanvatiaEmployees)
             {
@@ -80,15 +82,15 @@ namespace LANVATIA.edit_forms
         private void btnSave_Click(object sender, EventArgs e)
         {
             dgvFields.EndEdit();
-            // Every value is converted before anything is saved, so a typing mistake leaves no
-            // blank new employee behind.
+            // Every value, as typed, is converted before anything is saved, so a typing mistake
+            // leaves no blank new employee behind.
             foreach (DataGridViewRow row in dgvFields.Rows)
             {
                 PropertyInfo objProperty = row.Tag as PropertyInfo;
                 try
                 {
                     if (objProperty != null)
-                        Convert.ChangeType(Convert.ToString(row.Cells[colValue.Index].Value), objProperty.PropertyType);
+                        Convert.ChangeType(Convert.ToString(row.Cells[colValue.Index].EditedFormattedValue), objProperty.PropertyType);
                 }
                 catch (FormatException ex)
                 {
@@ -97,6 +99,11 @@ namespace LANVATIA.edit_forms
                 }
             }
             bool blnNew = m_objEmployee.LanvatiaEmployeeID == 0;
+            if (blnNew && cbDepartment.SelectedValue == null)
+            {
+                MessageBox.Show("Add a department before adding an employee.", "No Department");
+                return;
+            }
             if (blnNew)
             {
                 // The custom field rows need the employee's ID.
