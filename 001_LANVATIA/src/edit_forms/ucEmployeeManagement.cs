@@ -62,6 +62,8 @@ namespace LANVATIA.edit_forms
             cbDepartment.Enabled = m_objEmployee.LanvatiaEmployeeID == 0;
             if (!cbDepartment.Enabled)
                 cbDepartment.SelectedValue = m_objEmployee.ActiveDepartmentIDAtDate(DateTime.Now);
+            else if (cbDepartment.SelectedIndex == -1 && cbDepartment.Items.Count > 0)
+                cbDepartment.SelectedIndex = 0;
             dgvHistory.Rows.Clear();
             foreach (CLanvatiaDepartmentLanvatiaEmployee objLink in m_objEmployee.LanvatiaDepartmentLanvatiaEmployees)
             {
