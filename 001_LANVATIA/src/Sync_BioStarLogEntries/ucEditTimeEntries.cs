@@ -49,8 +49,10 @@ namespace LANVATIA.Sync_BioStarLogEntries
         /// </summary>
         private void dgvTimeEntries_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
+            if (e.ColumnIndex != colLogEntryEvent.Index)
+                return;
             CLogEntryEvent objEvent = GetLogEntryEvent(x => x.LogEntryEventID.ToString() == Convert.ToString(e.Value));
-            if (e.ColumnIndex == colLogEntryEvent.Index && objEvent != null)
+            if (objEvent != null)
             {
                 e.Value = objEvent.Description;
                 e.FormattingApplied = true;
