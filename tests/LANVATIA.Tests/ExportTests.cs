@@ -340,16 +340,7 @@ namespace LANVATIA.Tests
             CLanvatiaEmployee employee;
             CShift shift;
             CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
-            CExportBatch batch = new CExportBatch();
-            batch.BatchNo = "B9";
-            batch.MultiplyNumbersBy = 1;
-            batch.IsDelimeted = true;
-            batch.DelimeterValue = ",";
-            batch.Save();
-            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
-            batchDepartment.ExportBatchID = batch.ExportBatchID;
-            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
-            batchDepartment.Save();
+            CExportBatch batch = DelimitedBatch("B9", department);
             AddColumn(batch, "Company", 0, 2);
             AddColumn(batch, "Employee", 1, 3);
             // A shift in no group yet has no working day in the period.
@@ -372,13 +363,7 @@ namespace LANVATIA.Tests
             bonus.BonusTime_DayList = "2024/03/05\r\n";
             bonus.Save();
             string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
-            // A stopped export leaves its busy form open: close it after a while.
-            Timer timer = new Timer { Interval = 10000 };
-            timer.Tick += (s, e) => { timer.Stop(); Application.OpenForms.OfType<LANVATIA.General.frmBusy>().ToList().ForEach(x => x.Close()); };
-            timer.Start();
-
-            Export(batch, strPath);
-            timer.Stop();
+            ExportClosingAStoppedBusyForm(batch, strPath);
 
             Assert.Equal("Company,Employee,Night,Bonus,\r\n7,E042,0.00,4.00,\r\n", File.ReadAllText(strPath));
         }
@@ -389,16 +374,7 @@ namespace LANVATIA.Tests
             CLanvatiaEmployee employee;
             CShift shift;
             CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
-            CExportBatch batch = new CExportBatch();
-            batch.BatchNo = "I23";
-            batch.MultiplyNumbersBy = 1;
-            batch.IsDelimeted = true;
-            batch.DelimeterValue = ",";
-            batch.Save();
-            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
-            batchDepartment.ExportBatchID = batch.ExportBatchID;
-            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
-            batchDepartment.Save();
+            CExportBatch batch = DelimitedBatch("I23", department);
             AddColumn(batch, "Employee", 0, 3);
             CExportBatchColumn bonus = AddColumn(batch, "Bonus", 1, 8, null, true, 1);
             bonus.HasBonusTime = true;
@@ -422,14 +398,36 @@ namespace LANVATIA.Tests
             Find<Button>(screen, "btnSaveBatchColumn").PerformClick();
             form.Close();
             string strPath = Path.ChangeExtension(strList, ".csv");
+            ExportClosingAStoppedBusyForm(batch, strPath);
+
+            Assert.Equal("Employee,Bonus,\r\nE042,2.00,\r\n", File.ReadAllText(strPath));
+        }
+
+        /// <summary>A delimited batch ("," between values) for the department</summary>
+        private static CExportBatch DelimitedBatch(string strBatchNo, CLanvatiaDepartment department)
+        {
+            CExportBatch batch = new CExportBatch();
+            batch.BatchNo = strBatchNo;
+            batch.MultiplyNumbersBy = 1;
+            batch.IsDelimeted = true;
+            batch.DelimeterValue = ",";
+            batch.Save();
+            CExportBatchLanvatiaDepartment batchDepartment = new CExportBatchLanvatiaDepartment();
+            batchDepartment.ExportBatchID = batch.ExportBatchID;
+            batchDepartment.LanvatiaDepartmentID = department.LanvatiaDepartmentID;
+            batchDepartment.Save();
+            return batch;
+        }
+
+        /// <summary>Export, where a stopped export leaves its busy form open: it is closed after a while</summary>
+        private static void ExportClosingAStoppedBusyForm(CExportBatch batch, string strPath)
+        {
             Timer timer = new Timer { Interval = 10000 };
             timer.Tick += (s, e) => { timer.Stop(); Application.OpenForms.OfType<LANVATIA.General.frmBusy>().ToList().ForEach(x => x.Close()); };
             timer.Start();
 
             Export(batch, strPath);
             timer.Stop();
-
-            Assert.Equal("Employee,Bonus,\r\nE042,2.00,\r\n", File.ReadAllText(strPath));
         }
 
         private static void Export(CExportBatch batch, string strPath)

@@ -120,11 +120,7 @@ namespace LANVATIA.Tests
             ucVIPSync uc = new ucVIPSync();
             using (Form host = Show(uc))
             {
-                ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpAutomaticSync");
-                ((CheckBox)Field(uc, "cbSyncOn")).Checked = true;
-                ((RadioButton)Field(uc, "rbEveryMinutes")).Checked = true;
-                ((TextBox)Field(uc, "txtSyncEveryXMinutes")).Text = "1";
-                Assert.Equal("Settings successfully saved.", ClickAndReadMessage((Button)Field(uc, "btnSave")));
+                Assert.Equal("Settings successfully saved.", SaveAutomaticSyncEveryMinute(uc));
             }
             try
             {
@@ -179,11 +175,7 @@ namespace LANVATIA.Tests
             ucVIPSync uc = new ucVIPSync();
             using (Form host = Show(uc))
             {
-                ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpAutomaticSync");
-                ((CheckBox)Field(uc, "cbSyncOn")).Checked = true;
-                ((RadioButton)Field(uc, "rbEveryMinutes")).Checked = true;
-                ((TextBox)Field(uc, "txtSyncEveryXMinutes")).Text = "1";
-                ClickAndReadMessage((Button)Field(uc, "btnSave"));
+                SaveAutomaticSyncEveryMinute(uc);
                 Assert.True(g_GlobalData.Timer_NextUpdate.Enabled);
                 ((CheckBox)Field(uc, "cbSyncOn")).Checked = false;
                 ClickAndReadMessage((Button)Field(uc, "btnSave"));
@@ -263,6 +255,16 @@ namespace LANVATIA.Tests
         private static ComboBox Combo(ucVIPSyncFieldAllocation allocation, int intLanvatiaCustomFieldID)
         {
             return ((Dictionary<CLanvatiaCustomField, ComboBox>)Field(allocation, "m_dicFields")).Single(x => x.Key.LanvatiaCustomFieldID == intLanvatiaCustomFieldID).Value;
+        }
+
+        /// <summary>Ticks Automatic Sync every 1 minute, saves and gives the message shown.</summary>
+        private static string SaveAutomaticSyncEveryMinute(ucVIPSync uc)
+        {
+            ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpAutomaticSync");
+            ((CheckBox)Field(uc, "cbSyncOn")).Checked = true;
+            ((RadioButton)Field(uc, "rbEveryMinutes")).Checked = true;
+            ((TextBox)Field(uc, "txtSyncEveryXMinutes")).Text = "1";
+            return ClickAndReadMessage((Button)Field(uc, "btnSave"));
         }
 
         /// <summary>Clicks the button, closes the message box it shows (Mono's) and gives its text.</summary>
