@@ -923,7 +923,7 @@ namespace LANVATIA
 
         private void LoadEditTimeEntries()
         {
-            SetTitle("Sync VIP Payroll");
+            SetTitle("Time Entries");
             LANVATIA.Sync_BioStarLogEntries.ucEditTimeEntries ctrl = new LANVATIA.Sync_BioStarLogEntries.ucEditTimeEntries();
             ctrl.Dock = DockStyle.Fill;
             panContent.Controls.Clear();

@@ -241,7 +241,7 @@ namespace LANVATIA.Reports
                 sEmployee = printReport.SelectedEmployee.FirstnameAndSurname.ToString();
             }
 
-            dictUserDataKeyValues[0].Add("Department:", sDepartment);
+            dictUserDataKeyValues[0].Add("Department",  sDepartment);
             dictUserDataKeyValues[0].Add("Employee",    sEmployee);
             dictUserDataKeyValues[0].Add("Date",        printReport.DateStart.ToShortDateString() + " - " + printReport.DateEnd.ToShortDateString());
 
