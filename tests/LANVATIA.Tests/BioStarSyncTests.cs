@@ -281,6 +281,7 @@ namespace LANVATIA.Tests
             objLogEntry.LoggedTime = new DateTime(2024, 7, 1, 8, 0, 0);
             objLogEntry.LogEntryEventID = 1;
             objLogEntry.Save();
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = new DateTime(2026, 11, 16, 17, 0, 0), LogEntryEventID = 2 }.Save();
 
             ucEditTimeEntries ctrl = new ucEditTimeEntries();
             Form frm = Show(ctrl);
@@ -308,6 +309,7 @@ namespace LANVATIA.Tests
             objLogEntry.LoggedTime = new DateTime(2026, 11, 16, 8, 0, 0);
             objLogEntry.LogEntryEventID = 1;
             objLogEntry.Save();
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = new DateTime(2026, 11, 16, 17, 0, 0), LogEntryEventID = 2 }.Save();
 
             ucEditTimeEntries ctrl = new ucEditTimeEntries();
             Form frm = Show(ctrl);
@@ -317,18 +319,18 @@ namespace LANVATIA.Tests
             Click(Get<Button>(ctrl, "btnGetTimeEntries"));
             DataGridView dgvTimeEntries = Get<DataGridView>(ctrl, "dgvTimeEntries");
             Assert.Equal("Clock In", dgvTimeEntries.Rows[0].Cells[1].FormattedValue);
-            // The clock-in becomes Clock Out, and so does a new entry; the first then opens on Clock Out.
+            // The clock-out's list opens on Clock Out; the clock-in becomes Clock Out, and so does a new entry.
+            EditCell(dgvTimeEntries, 1, 1);
+            Assert.Equal("Clock Out", dgvTimeEntries.EditingControl.Text);
             EditCell(dgvTimeEntries, 1, 0);
             PickInDropDown(dgvTimeEntries, "Clock Out");
             Click(Get<Button>(ctrl, "btnAdd"));
-            EditCell(dgvTimeEntries, 1, 1);
+            EditCell(dgvTimeEntries, 1, 2);
             PickInDropDown(dgvTimeEntries, "Clock Out");
-            EditCell(dgvTimeEntries, 1, 0);
-            Assert.Equal("Clock Out", dgvTimeEntries.EditingControl.Text);
             Click(Get<Button>(ctrl, "btnSave"));
             frm.Close();
 
-            Assert.Equal(new[] { 2, 2 }, new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LogEntryEventID));
+            Assert.Equal(new[] { 2, 2, 2 }, new CLogEntryList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LogEntryEventID));
         }
 
         [Fact]
