@@ -426,6 +426,33 @@ namespace LANVATIA.Tests
             Assert.Equal("I22 Head Office", strDepartment);
         }
 
+        [Fact]
+        public void EmployeePickedAfterARefusedBirthDateIsShown()
+        {
+            int[] intIDs = new[] { "7701", "7702" }.Select(x =>
+            {
+                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "I26B " + x };
+                objEmployee.Save();
+                return objEmployee.LanvatiaEmployeeID;
+            }).ToArray();
+            edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
+            Form frm = Show(ctrl);
+            ListBox lstEmployees = Get<ListBox>(ctrl, "lstEmployees");
+            DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[0]);
+            TypeInCell(dgvFields, "Date_BirthDate", "1985/13/45");
+            int intMessages = Answering(null, delegate { Get<Button>(ctrl, "btnSave").PerformClick(); });
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[1]);
+            lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[0]);
+            object objFirstname = dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Firstname").Cells[1].Value;
+            bool blnEditing = dgvFields.IsCurrentCellInEditMode;
+            frm.Close();
+
+            Assert.Equal(1, intMessages);
+            Assert.Equal("I26B 7701", objFirstname);
+            Assert.False(blnEditing);
+        }
+
         #region Helpers
 
         /// <summary>frmMain.SyncBiostarTime: the sync on a background worker that reports its progress.</summary>

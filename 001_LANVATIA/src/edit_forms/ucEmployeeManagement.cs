@@ -49,6 +49,7 @@ namespace LANVATIA.edit_forms
         /// </summary>
         private void ShowEmployee()
         {
+            dgvFields.CancelEdit();
             dgvFields.Rows.Clear();
             foreach (DataRow dr in m_dtCustomFields.Rows)
             {
