@@ -552,6 +552,27 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LogoPickedAndNotSavedIsDroppedWhenAnotherDepartmentIsSelected()
+        {
+            Department("I26A Dispatch");
+            Department("I26A Stores");
+            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Dispatch");
+            PickLogo(screen, jpg);
+            System.IO.File.Delete(jpg);
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Stores");
+            C<TextBox>(screen, "txtComment1").Text = "I26A Stores line";
+            Click(screen, "btnSave");
+
+            Assert.Equal("", new CLanvatiaDepartmentList().Single(x => x.Name == "I26A Stores").LogoName);
+        }
+
+        [Fact]
         public void ChildKeepsTheLinesItsParentSavedInTheSameScreen()
         {
             Department("I20 Child", Department("I20 Parent"));

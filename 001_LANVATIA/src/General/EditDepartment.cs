@@ -211,6 +211,7 @@ namespace LANVATIA.General
         private void tvDepartment_AfterSelect(object sender, System.Windows.Forms.TreeViewEventArgs e)
         {
             lblMessage.Text = "";
+            sSaveImageName = "";
             m_SelectedDepartment = tvDepartment.SelectedNode.Tag as CLanvatiaDepartment;
             // The All root node has no Tag, so a null department means All. The Report Details tab
             // (index 1) stays usable to edit every department at once, while the other group boxes
@@ -331,7 +332,7 @@ namespace LANVATIA.General
                     m_SelectedDepartment.Field3 = txtComment3.Text;
                     m_SelectedDepartment.Field4 = txtComment4.Text;
                     // In the leaf case the logo name is replaced only when a new image was picked
-                    // since the last save.
+                    // since the department was selected or last saved.
                     if (sSaveImageName != "")
                         m_SelectedDepartment.LogoName = sSaveImageName + ".jpg";
                     m_SelectedDepartment.Save();
