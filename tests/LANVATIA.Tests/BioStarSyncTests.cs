@@ -592,9 +592,7 @@ namespace LANVATIA.Tests
                     }
                     else if (frm.GetType().Name == "DialogForm")
                     {
-                        object objDialog = frm.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(frm);
-                        ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objDialog)).Text = strFile;
-                        ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(objDialog)).PerformClick();
+                        FileDialogs.Answer(frm, strFile);
                     }
                 }
             };

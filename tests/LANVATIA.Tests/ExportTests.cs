@@ -146,8 +146,7 @@ namespace LANVATIA.Tests
                 {
                     if (form.Text != strTitle) continue;
                     timer.Stop();
-                    form.Controls.OfType<ComboBox>().First(x => x.DropDownStyle == ComboBoxStyle.DropDown).Text = strPath;
-                    form.Controls.OfType<Button>().First(x => x.Text == "Save" || x.Text == "Open").PerformClick();
+                    FileDialogs.Answer(form, strPath);
                 }
             };
             timer.Start();

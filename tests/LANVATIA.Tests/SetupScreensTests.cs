@@ -97,12 +97,7 @@ namespace LANVATIA.Tests
         /// <summary>Picks the picture file in the Select Logo dialog of Department Management.</summary>
         private static void PickLogo(EditDepartment screen, string jpg)
         {
-            Modal(() => Click(screen, "btnSelect"), f =>
-            {
-                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            });
+            Modal(() => Click(screen, "btnSelect"), f => FileDialogs.Answer(f, jpg));
         }
 
         /// <summary>Clicks the button, closing each message box it shows; returns how many it showed.</summary>
@@ -458,12 +453,7 @@ namespace LANVATIA.Tests
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Warehouse/Cold Room");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
-            Modal(() => Click(screen, "btnSelect"), f =>
-            {
-                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            });
+            PickLogo(screen, jpg);
             Click(screen, "btnSave");
             System.IO.File.Delete(jpg);
             string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "Cold Room").LogoName;
