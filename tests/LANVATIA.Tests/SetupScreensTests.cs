@@ -97,12 +97,7 @@ namespace LANVATIA.Tests
         /// <summary>Picks the picture file in the Select Logo dialog of Department Management.</summary>
         private static void PickLogo(EditDepartment screen, string jpg)
         {
-            Modal(() => Click(screen, "btnSelect"), f =>
-            {
-                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            });
+            Modal(() => Click(screen, "btnSelect"), f => FileDialogs.Answer(f, jpg));
         }
 
         /// <summary>Clicks the button, closing each message box it shows; returns how many it showed.</summary>
@@ -458,12 +453,7 @@ namespace LANVATIA.Tests
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Warehouse/Cold Room");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
-            Modal(() => Click(screen, "btnSelect"), f =>
-            {
-                object dialog = f.GetType().GetField("owner", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).Text = jpg;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog)).PerformClick();
-            });
+            PickLogo(screen, jpg);
             Click(screen, "btnSave");
             System.IO.File.Delete(jpg);
             string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "Cold Room").LogoName;
@@ -549,6 +539,27 @@ namespace LANVATIA.Tests
             Click(screen, "btnSave");
 
             Assert.Equal(logo, new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName);
+        }
+
+        [Fact]
+        public void LogoPickedAndNotSavedIsDroppedWhenAnotherDepartmentIsSelected()
+        {
+            Department("I26A Dispatch");
+            Department("I26A Stores");
+            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Dispatch");
+            PickLogo(screen, jpg);
+            System.IO.File.Delete(jpg);
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Stores");
+            C<TextBox>(screen, "txtComment1").Text = "I26A Stores line";
+            Click(screen, "btnSave");
+
+            Assert.Equal("", new CLanvatiaDepartmentList().Single(x => x.Name == "I26A Stores").LogoName);
         }
 
         [Fact]
