@@ -94,6 +94,15 @@ namespace LANVATIA.Tests
             return emp;
         }
 
+        /// <summary>A small picture in the temporary folder, for the Select Logo dialog.</summary>
+        private static string NewJpg()
+        {
+            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
+            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
+                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            return jpg;
+        }
+
         /// <summary>Picks the picture file in the Select Logo dialog of Department Management.</summary>
         private static void PickLogo(EditDepartment screen, string jpg)
         {
@@ -445,9 +454,7 @@ namespace LANVATIA.Tests
             NewDepartment("Warehouse", null);
             GrantEveryDepartment();
             NewDepartment("Cold Room", "Warehouse");
-            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
-            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
-                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string jpg = NewJpg();
 
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
@@ -519,9 +526,7 @@ namespace LANVATIA.Tests
         {
             Department("I20 Logo A");
             Department("I20 Logo B");
-            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
-            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
-                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string jpg = NewJpg();
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
@@ -546,9 +551,7 @@ namespace LANVATIA.Tests
         {
             Department("I26A Dispatch");
             Department("I26A Stores");
-            string jpg = System.IO.Path.Combine(System.IO.Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".jpg");
-            using (System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(40, 30))
-                bmp.Save(jpg, System.Drawing.Imaging.ImageFormat.Jpeg);
+            string jpg = NewJpg();
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
