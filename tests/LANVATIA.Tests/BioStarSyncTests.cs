@@ -281,7 +281,6 @@ namespace LANVATIA.Tests
             objLogEntry.LoggedTime = new DateTime(2024, 7, 1, 8, 0, 0);
             objLogEntry.LogEntryEventID = 1;
             objLogEntry.Save();
-            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = new DateTime(2026, 11, 16, 17, 0, 0), LogEntryEventID = 2 }.Save();
 
             ucEditTimeEntries ctrl = new ucEditTimeEntries();
             Form frm = Show(ctrl);
