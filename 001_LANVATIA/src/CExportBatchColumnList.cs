@@ -125,7 +125,7 @@ namespace LANVATIA
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
 
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CExportBatchColumn.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " DESC";
             }
@@ -284,6 +284,16 @@ namespace LANVATIA
         {
             if (base.Remove(objExportBatchColumn))
             {
+                m_dicIndex.Clear();
+
+                for (int i = 0; i < this.Count; i++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[i].ExportBatchColumnID))
+                    {
+                        m_dicIndex.Add(this[i].ExportBatchColumnID, i);
+                    }
+                }
+
                 objExportBatchColumn.Delete();
             }
         }
