@@ -54,11 +54,14 @@ namespace LANVATIA
             set
             {
                 // Takes the object's ID at assignment time, and a null value throws
-                // NullReferenceException. The getter's event handlers are not attached to an
+                // NullReferenceException. The getter's event handlers are also attached to an
                 // object set here.
                 m_intExportBatchColumnID = value.ExportBatchColumnID;
                 m_blnValuesUpdated = true;
                 m_objExportBatchColumn = value;
+                m_objExportBatchColumn.DataBaseSelected += new DataBaseEventHandler(m_objExportBatchColumn_DataBaseCommit);
+                m_objExportBatchColumn.DataBaseDeleted += new DataBaseEventHandler(m_objExportBatchColumn_Delete);
+                m_objExportBatchColumn.DataBaseSaved += new DataBaseEventHandler(m_objExportBatchColumn_DataBaseCommit);
             }
         }
 
@@ -91,6 +94,9 @@ namespace LANVATIA
                 m_intShiftID = value.ShiftID;
                 m_blnValuesUpdated = true;
                 m_objShift = value;
+                m_objShift.DataBaseSelected += new DataBaseEventHandler(m_objShift_DataBaseCommit);
+                m_objShift.DataBaseDeleted += new DataBaseEventHandler(m_objShift_Delete);
+                m_objShift.DataBaseSaved += new DataBaseEventHandler(m_objShift_DataBaseCommit);
             }
         }
 
@@ -123,6 +129,9 @@ namespace LANVATIA
                 m_intExportBatchColumnShiftTypeID = value.ExportBatchColumnShiftTypeID;
                 m_blnValuesUpdated = true;
                 m_objExportBatchColumnShiftType = value;
+                m_objExportBatchColumnShiftType.DataBaseSelected += new DataBaseEventHandler(m_objExportBatchColumnShiftType_DataBaseCommit);
+                m_objExportBatchColumnShiftType.DataBaseDeleted += new DataBaseEventHandler(m_objExportBatchColumnShiftType_Delete);
+                m_objExportBatchColumnShiftType.DataBaseSaved += new DataBaseEventHandler(m_objExportBatchColumnShiftType_DataBaseCommit);
             }
         }
 
@@ -408,7 +417,7 @@ ClearObjects();
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             // Save linked entities if it is indicated that it is necessary.
             if (blnSaveLinked)
