@@ -98,7 +98,7 @@ namespace LANVATIA
 			}
 
 			if (m_eOrderBy != 0) m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
-			if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+			if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
 		}
 
 		public void AddFilter(CExportBatchColumnShiftType.Fields objField, FieldComparer objCompareMethod)
@@ -260,7 +260,12 @@ namespace LANVATIA
 		public void Remove(CExportBatchColumnShiftType objExportBatchColumnShiftType)
 		{
 			// The database row is deleted only when the object was found in this list.
-			if (base.Remove(objExportBatchColumnShiftType)) objExportBatchColumnShiftType.Delete();
+			if (base.Remove(objExportBatchColumnShiftType))
+			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < this.Count; i++) m_dicIndex[this[i].ExportBatchColumnShiftTypeID] = i;
+				objExportBatchColumnShiftType.Delete();
+			}
 		}
 	}
 }
