@@ -119,7 +119,7 @@ namespace LANVATIA
 
             // Field enum names are used directly as column names.
             if (m_eOrderBy != CExportBatchLanvatiaDepartment.Fields.None) { m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]"; }
-            if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }
+            if (m_blnOrderDesc && m_eOrderBy != CExportBatchLanvatiaDepartment.Fields.None) { m_objAccess.SelectSQL += " DESC"; }
         }
 
         public void AddFilter(CExportBatchLanvatiaDepartment.Fields objField, FieldComparer objCompareMethod)
@@ -265,7 +265,12 @@ namespace LANVATIA
         public new void Remove(CExportBatchLanvatiaDepartment objExportBatchLanvatiaDepartment)
         {
             // The database row is deleted only if the record was in this list.
-            if (base.Remove(objExportBatchLanvatiaDepartment)) { objExportBatchLanvatiaDepartment.Delete(); }
+            if (base.Remove(objExportBatchLanvatiaDepartment))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) { m_dicIndex[this[i].ExportBatchLanvatiaDepartmentID] = i; }
+                objExportBatchLanvatiaDepartment.Delete();
+            }
         }
 
 
