@@ -117,7 +117,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc == true)
+            if (m_blnOrderDesc == true && m_eOrderBy != CExportBatchType.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -287,6 +287,11 @@ namespace LANVATIA
         {
             if (base.Remove(objExportBatchType))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                {
+                    m_dicIndex[this[i].ExportBatchTypeID] = i;
+                }
                 objExportBatchType.Delete();
             }
         }
