@@ -19,7 +19,7 @@ namespace LANVATIA
         private CExportDataType.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
 		/// <summary>
-		/// Built only by Reload. It maps each data type ID to its position at load time, and Lookup
+		/// Built by Reload and rebuilt by Remove. It maps each data type ID to its list position, and Lookup
 		/// depends on it.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<int, int> m_dicIndex; //<FieldID, List Index>
@@ -97,7 +97,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CExportDataType.Fields objField, FieldComparer objCompareMethod)
@@ -252,7 +252,12 @@ namespace LANVATIA
         public void Remove(CExportDataType objExportDataType)
         {
             // Delete runs only when the item was in this list.
-            if (base.Remove(objExportDataType)) { objExportDataType.Delete(); }
+            if (base.Remove(objExportDataType))
+            {
+                objExportDataType.Delete();
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++) m_dicIndex[this[i].ExportDataTypeID] = i;
+            }
         }
         #endregion
     }
