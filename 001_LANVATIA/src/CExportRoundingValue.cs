@@ -44,6 +44,9 @@ namespace LANVATIA {
         m_intExportDataTypeID = value.ExportDataTypeID;
         m_blnValuesUpdated = true;
         m_objExportDataType = value;
+        m_objExportDataType.DataBaseSelected += new DataBaseEventHandler( m_objExportDataType_DataBaseCommit );
+        m_objExportDataType.DataBaseDeleted += new DataBaseEventHandler( m_objExportDataType_Delete );
+        m_objExportDataType.DataBaseSaved += new DataBaseEventHandler( m_objExportDataType_DataBaseCommit );
       }
     }
 
@@ -165,7 +168,7 @@ namespace LANVATIA {
       }
       if( ExportRoundingValueID > 0 ) {
         string strSQL = "INSERT INTO tblExportRoundingValue ([ExportRoundingValueID], [ExportDataTypeID], [Description]) ";
-        strSQL += "VALUES (" + m_intExportRoundingValueID + ", " + m_objAccess.GetForeignKeyString( m_intExportDataTypeID ) + ", " + m_dDescription + ")";
+        strSQL += "VALUES (" + m_intExportRoundingValueID + ", " + m_objAccess.GetForeignKeyString( m_intExportDataTypeID ) + ", " + m_dDescription.ToString( System.Globalization.CultureInfo.InvariantCulture ) + ")";
         m_objAccess.ExecuteInsert( strSQL );
         m_blnValuesUpdated = false;
       } else {
@@ -176,7 +179,7 @@ namespace LANVATIA {
 
     protected override void Update() {
       string strSQL = "UPDATE tblExportRoundingValue ";
-      strSQL += "SET [ExportDataTypeID] = " + m_objAccess.GetForeignKeyString( m_intExportDataTypeID ) + ", [Description] = " + m_dDescription + " ";
+      strSQL += "SET [ExportDataTypeID] = " + m_objAccess.GetForeignKeyString( m_intExportDataTypeID ) + ", [Description] = " + m_dDescription.ToString( System.Globalization.CultureInfo.InvariantCulture ) + " ";
       strSQL += "WHERE ([ExportRoundingValueID] = " + ExportRoundingValueID + ")";
       m_objAccess.ExecuteUpdate( strSQL );
       m_blnValuesUpdated = false;
@@ -206,7 +209,7 @@ namespace LANVATIA {
         } else {
           Insert();
         }
-        base.Save();
+        base.Save(blnSaveLinked, blnForce);
       }
       if( blnSaveLinked ) {
         SaveRelated();
