@@ -156,7 +156,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }
+            if (m_blnOrderDesc && m_eOrderBy != CExportRoundingValue.Fields.None) { m_objAccess.SelectSQL += " DESC"; }
         }
 
         /// <summary>
@@ -345,7 +345,16 @@ namespace LANVATIA
             // Because this hides List.Remove, a call through a List<CExportRoundingValue>
             // reference skips the database delete. The row is deleted only when the item was
             // actually in this list.
-            if (base.Remove(objExportRoundingValue)) { objExportRoundingValue.Delete(); }
+            int intIndex = this.IndexOf(objExportRoundingValue);
+            if (base.Remove(objExportRoundingValue))
+            {
+                foreach (int intKey in new List<int>(m_dicIndex.Keys))
+                {
+                    if (m_dicIndex[intKey] == intIndex) { m_dicIndex.Remove(intKey); }
+                    else if (m_dicIndex[intKey] > intIndex) { m_dicIndex[intKey]--; }
+                }
+                objExportRoundingValue.Delete();
+            }
         }
 
         /// <summary>
