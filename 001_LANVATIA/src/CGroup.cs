@@ -224,13 +224,14 @@ namespace LANVATIA
         {
             get
             {
-                // Holds one date per line and is read by SpecialDays. Setting it does not refresh
-                // a SpecialDays list that is already parsed.
+                // Holds one date per line and is read by SpecialDays. Setting it empties the
+                // parsed SpecialDays list so that the next read parses it again.
                 return ENCD.Decode( m_strList_Special);
             }
             set
             {
                 m_strList_Special = value;
+                m_SpecialDays.Clear();
                 m_blnValuesUpdated = true;
             }
         }
@@ -239,13 +240,14 @@ namespace LANVATIA
         {
             get
             {
-                // Holds one date per line and is read by ExceptionDays. Setting it does not
-                // refresh an ExceptionDays list that is already parsed.
+                // Holds one date per line and is read by ExceptionDays. Setting it empties the
+                // parsed ExceptionDays list so that the next read parses it again.
                 return ENCD.Decode( m_strList_Exception);
             }
             set
             {
                 m_strList_Exception = value;
+                m_ExceptionDays.Clear();
                 m_blnValuesUpdated = true;
             }
         }
@@ -401,7 +403,9 @@ namespace LANVATIA
             m_blnDay_Saturday = false;
             m_blnDay_Sunday = false;
             m_strList_Special = "";
+            m_SpecialDays.Clear();
             m_strList_Exception = "";
+            m_ExceptionDays.Clear();
             m_blnisDisabled = false;
             m_blnWorkDay_Monday = false;
             m_blnWorkDay_Tuesday = false;
@@ -558,7 +562,7 @@ ClearObjects();
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             // Save linked entities if it is indicated that it is necessary.
             if (blnSaveLinked)
@@ -574,9 +578,9 @@ ClearObjects();
         {
             get
             {
-                // The list is parsed only while it is empty. After the first non-empty parse,
-                // later changes to List_Special are not seen, and neither Initialize nor
-                // ClearObjects empties this list. An empty List_Special is re-read on every access
+                // The list is parsed only while it is empty. Setting List_Special and Initialize
+                // empty it, so later changes are parsed again; ClearObjects does not empty this
+                // list. An empty List_Special is re-read on every access
                 // and gives an empty list.
                 if (m_SpecialDays.Count == 0)
                 {
@@ -603,8 +607,7 @@ ClearObjects();
         {
             get
             {
-                // The same rule as SpecialDays applies: the list is built once when first read
-                // non-empty and is never refreshed from later changes to List_Exception.
+                // The same rule as SpecialDays applies: the list is parsed only while it is empty.
                 if (m_ExceptionDays.Count == 0)
                 {
                     using (StringReader objReader = new StringReader(List_Exception))
