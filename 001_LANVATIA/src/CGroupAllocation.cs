@@ -83,7 +83,13 @@ namespace LANVATIA
 				return m_objHoursRequiredInterval;
 			}
 			// A null value throws here before any field is changed.
-			set { m_intHoursRequiredIntervalID = value.HoursRequiredIntervalID; m_blnValuesUpdated = true; m_objHoursRequiredInterval = value; }
+			set
+			{
+				m_intHoursRequiredIntervalID = value.HoursRequiredIntervalID; m_blnValuesUpdated = true; m_objHoursRequiredInterval = value;
+				m_objHoursRequiredInterval.DataBaseSelected += new DataBaseEventHandler(m_objHoursRequiredInterval_DataBaseCommit);
+				m_objHoursRequiredInterval.DataBaseDeleted += new DataBaseEventHandler(m_objHoursRequiredInterval_Delete);
+				m_objHoursRequiredInterval.DataBaseSaved += new DataBaseEventHandler(m_objHoursRequiredInterval_DataBaseCommit);
+			}
 		}
 
 		/// <summary>
@@ -112,7 +118,22 @@ namespace LANVATIA
 				}
 				return m_objLanvatiaDepartment;
 			}
-			set { m_intLanvatiaDepartmentID = value.LanvatiaDepartmentID; m_blnValuesUpdated = true; m_objLanvatiaDepartment = value; }
+			set
+			{
+				m_intLanvatiaDepartmentID = value.LanvatiaDepartmentID; m_blnValuesUpdated = true;
+				// CLanvatiaDepartment.GroupAllocation assigns itself here on every read, so the old
+				// object's handlers are removed first and the same department is not subscribed twice.
+				if (m_objLanvatiaDepartment != null)
+				{
+					m_objLanvatiaDepartment.DataBaseSelected -= new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+					m_objLanvatiaDepartment.DataBaseDeleted -= new DataBaseEventHandler(m_objLanvatiaDepartment_Delete);
+					m_objLanvatiaDepartment.DataBaseSaved -= new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+				}
+				m_objLanvatiaDepartment = value;
+				m_objLanvatiaDepartment.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+				m_objLanvatiaDepartment.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaDepartment_Delete);
+				m_objLanvatiaDepartment.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+			}
 		}
 
 		/// <summary>
@@ -522,7 +543,7 @@ namespace LANVATIA
 				{
 					Insert();
 				}
-				base.Save();
+				base.Save(blnSaveLinked, blnForce);
 			}
 			// Related records are saved last, after this row exists under its final
 			// GroupAllocationID.
