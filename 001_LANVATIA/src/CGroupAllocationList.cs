@@ -166,7 +166,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc == true)
+            if (m_blnOrderDesc == true && m_eOrderBy != CGroupAllocation.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -343,6 +343,11 @@ namespace LANVATIA
         {
             if (base.Remove(objGroupAllocation))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                {
+                    m_dicIndex[this[i].GroupAllocationID] = i;
+                }
                 objGroupAllocation.Delete();
             }
         }
