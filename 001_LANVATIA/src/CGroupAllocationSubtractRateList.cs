@@ -20,7 +20,7 @@ namespace LANVATIA
         private bool m_blnOrderDesc;
         /// <summary>
         /// Maps GroupAllocationSubtractRateID to the item's position in this list. Only the Reload
-        /// overloads fill it.
+        /// overloads and Remove fill it.
         /// </summary>
         private Dictionary<int, int> m_dicIndex;
         /// <summary>
@@ -157,7 +157,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
 
-            if (m_blnOrderDesc) { m_objAccess.SelectSQL += " DESC"; }
+            if (m_blnOrderDesc && m_eOrderBy != CGroupAllocationSubtractRate.Fields.None) { m_objAccess.SelectSQL += " DESC"; }
         }
 
         /// <summary>
@@ -348,7 +348,12 @@ namespace LANVATIA
             // This hides List.Remove rather than overriding it: a call through a
             // List<CGroupAllocationSubtractRate> reference removes the item without deleting the
             // row. Delete runs only if the item was in this list.
-            if (base.Remove(objGroupAllocationSubtractRate)) { objGroupAllocationSubtractRate.Delete(); }
+            if (base.Remove(objGroupAllocationSubtractRate))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++) { m_dicIndex[this[i].GroupAllocationSubtractRateID] = i; }
+                objGroupAllocationSubtractRate.Delete();
+            }
         }
 
         /// <summary>
