@@ -59,6 +59,9 @@ namespace LANVATIA
                 this.m_intGroupAllocationID = value.GroupAllocationID;
                 this.m_blnValuesUpdated = true;
                 this.m_objGroupAllocation = value;
+                m_objGroupAllocation.DataBaseSelected += new DataBaseEventHandler(this.m_objGroupAllocation_DataBaseCommit);
+                m_objGroupAllocation.DataBaseDeleted += new DataBaseEventHandler(this.m_objGroupAllocation_Delete);
+                m_objGroupAllocation.DataBaseSaved += new DataBaseEventHandler(this.m_objGroupAllocation_DataBaseCommit);
             }
         }
 
@@ -84,6 +87,9 @@ namespace LANVATIA
                 this.m_intGroupID = value.GroupID;
                 this.m_blnValuesUpdated = true;
                 this.m_objGroup = value;
+                m_objGroup.DataBaseSelected += new DataBaseEventHandler(this.m_objGroup_DataBaseCommit);
+                m_objGroup.DataBaseDeleted += new DataBaseEventHandler(this.m_objGroup_Delete);
+                m_objGroup.DataBaseSaved += new DataBaseEventHandler(this.m_objGroup_DataBaseCommit);
             }
         }
 
@@ -307,7 +313,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked) { SaveRelated(); }
         }
