@@ -144,7 +144,7 @@ public class CGroupGroupAllocationList : List<CGroupGroupAllocation> {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
       }
 
-      if (m_blnOrderDesc == true) {
+      if (m_eOrderBy != 0 && m_blnOrderDesc == true) {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
       }
    }
