@@ -106,7 +106,7 @@ public class CGroupList : List<CGroup> {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
       }
 
-      if (m_blnOrderDesc == true) {
+      if (m_blnOrderDesc == true && m_eOrderBy != 0) {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
       }
    }
@@ -270,6 +270,11 @@ public class CGroupList : List<CGroup> {
    /// </summary>
    public new void Remove(CGroup objGroup) {
          if (base.Remove(objGroup) == true) {
+            // Positions after the removed group have shifted, so the index is rebuilt.
+            m_dicIndex.Clear();
+            for (int intRow = 0; intRow < Count; intRow++) {
+               m_dicIndex[this[intRow].GroupID] = intRow;
+            }
             objGroup.Delete();
          }
     }
