@@ -19,8 +19,8 @@ namespace LANVATIA
         private CHoursRequiredInterval.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
 		/// <summary>
-		/// Built only by Reload. It maps each record ID to that record's position at load time, and
-		/// Lookup depends on it.
+		/// Built by Reload and rebuilt by Remove. It maps each record ID to that record's position
+		/// in the list, and Lookup depends on it.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<int, int> m_dicIndex; //<FieldID, List Index>
         #endregion
@@ -104,7 +104,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_eOrderBy != 0 && m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CHoursRequiredInterval.Fields objField, FieldComparer objCompareMethod)
@@ -266,6 +266,8 @@ namespace LANVATIA
             // from elsewhere deletes nothing.
             if (base.Remove(objHoursRequiredInterval))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++) m_dicIndex[this[i].HoursRequiredIntervalID] = i;
                 objHoursRequiredInterval.Delete();
             }
         }
