@@ -132,7 +132,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -269,6 +269,11 @@ namespace LANVATIA
         {
             if (base.Remove(objLanvatiaCustomFieldVIPColumn))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < this.Count; i++)
+                {
+                    m_dicIndex[this[i].LanvatiaCustomFieldVIPColumnID] = i;
+                }
                 objLanvatiaCustomFieldVIPColumn.Delete();
             }
         }
