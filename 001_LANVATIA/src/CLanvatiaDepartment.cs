@@ -121,6 +121,7 @@ namespace LANVATIA
                     else
                     {
                         m_objParentLanvatiaDepartment = new CLanvatiaDepartment();
+                        m_objParentLanvatiaDepartment.m_blnValuesUpdated = false;
                     }
 
                     // These handlers keep the parent ID in step: a select or save of the parent
@@ -520,7 +521,7 @@ namespace LANVATIA
                     this.Insert();
                 }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
