@@ -19,8 +19,8 @@ namespace LANVATIA
         private CLanvatiaDepartmentLanvatiaEmployee.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
 		/// <summary>
-		/// Built only by Reload. It maps each link ID to its position at load time, and Lookup
-		/// depends on it.
+		/// Built by Reload and rebuilt after each removal. It maps each link ID to its position in
+		/// the list, and Lookup depends on it.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<int, int> m_dicIndex; //<FieldID, List Index>
         /// <summary>
@@ -148,7 +148,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CLanvatiaDepartmentLanvatiaEmployee.Fields objField, FieldComparer objCompareMethod)
@@ -305,7 +305,16 @@ namespace LANVATIA
         public void Remove(CLanvatiaDepartmentLanvatiaEmployee objLanvatiaDepartmentLanvatiaEmployee)
         {
             // The record's Delete runs only when the item was in this list.
-            if (base.Remove(objLanvatiaDepartmentLanvatiaEmployee)) { objLanvatiaDepartmentLanvatiaEmployee.Delete(); }
+            if (base.Remove(objLanvatiaDepartmentLanvatiaEmployee)) { RebuildIndex(); objLanvatiaDepartmentLanvatiaEmployee.Delete(); }
+        }
+
+        private void RebuildIndex()
+        {
+            m_dicIndex.Clear();
+            for (int i = 0; i < this.Count; i++)
+            {
+                m_dicIndex[this[i].LanvatiaDepartmentLanvatiaEmployeeID] = i;
+            }
         }
         #endregion
     }
