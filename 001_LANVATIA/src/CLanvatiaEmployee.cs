@@ -558,7 +558,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked)
             {
@@ -601,8 +601,8 @@ namespace LANVATIA
         public bool IsActiveAtDate(DateTime dtSelected)
         {
             // A period counts when it started on or before the day and either has the 1 January
-            // 1900 end marker or ends on or after dtSelected.
-            CLanvatiaEmployeeEmployementHistory objTempObject = this.LanvatiaEmployeeEmployementHistories.FirstOrDefault(x => x.Date_FromEmployed.Date <= dtSelected.Date && (x.Date_ToEmployed.Date == new DateTime(1900, 01, 01).Date || x.Date_ToEmployed.Date >= dtSelected));
+            // 1900 end marker or ends on or after the day of dtSelected.
+            CLanvatiaEmployeeEmployementHistory objTempObject = this.LanvatiaEmployeeEmployementHistories.FirstOrDefault(x => x.Date_FromEmployed.Date <= dtSelected.Date && (x.Date_ToEmployed.Date == new DateTime(1900, 01, 01).Date || x.Date_ToEmployed.Date >= dtSelected.Date));
             if (objTempObject != null)
             {
                 return true;
@@ -617,7 +617,7 @@ namespace LANVATIA
             for (DateTime dtCurrent = dtSelected; dtCurrent.Date <= dtEnd.Date; dtCurrent = dtCurrent.AddDays(1))
             {
 
-                CLanvatiaEmployeeEmployementHistory objTempObject = this.LanvatiaEmployeeEmployementHistories.FirstOrDefault(x => x.Date_FromEmployed.Date <= dtCurrent.Date && (x.Date_ToEmployed.Date == new DateTime(1900, 01, 01).Date || x.Date_ToEmployed.Date >= dtCurrent));
+                CLanvatiaEmployeeEmployementHistory objTempObject = this.LanvatiaEmployeeEmployementHistories.FirstOrDefault(x => x.Date_FromEmployed.Date <= dtCurrent.Date && (x.Date_ToEmployed.Date == new DateTime(1900, 01, 01).Date || x.Date_ToEmployed.Date >= dtCurrent.Date));
                 if (objTempObject != null)
                 {
                     return true;
