@@ -247,7 +247,7 @@ namespace LANVATIA
 				{
 					Insert();
 				}
-				base.Save();
+				base.Save(blnSaveLinked, blnForce);
 			}
 
 			if (blnSaveLinked) SaveRelated();
@@ -287,6 +287,9 @@ namespace LANVATIA
 				m_intLanvatiaEmployeeID = value.LanvatiaEmployeeID;
 				m_blnValuesUpdated = true;
 				m_objLanvatiaEmployee = value;
+				m_objLanvatiaEmployee.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
+				m_objLanvatiaEmployee.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaEmployee_Delete);
+				m_objLanvatiaEmployee.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
 			}
 		}
 
