@@ -41,6 +41,7 @@ namespace LANVATIA
                 // new link.
                 if (m_objLanvatiaUser == null || m_objLanvatiaUser.LanvatiaUserID != LanvatiaUserID)
                 {
+                    DetachLanvatiaUserHandlers();
                     // An ID of 0 or below gives an empty, unsaved user rather than a database
                     // lookup.
                     if (LanvatiaUserID > 0)
@@ -52,8 +53,8 @@ namespace LANVATIA
                         m_objLanvatiaUser = new CLanvatiaUser();
                     }
                     // A select or a save on the user copies its ID back into this row. A delete
-                    // resets the link to 0. The handlers are attached only when a new user object
-                    // is built here.
+                    // resets the link to 0. The handlers are attached whenever a new user object
+                    // is built here or one is assigned.
                     m_objLanvatiaUser.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
                     m_objLanvatiaUser.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaUser_Delete);
                     m_objLanvatiaUser.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit); 
@@ -66,7 +67,11 @@ namespace LANVATIA
                 // value throws and leaves this row unchanged.
                 m_intLanvatiaUserID = value.LanvatiaUserID;
                 m_blnValuesUpdated = true;
+                DetachLanvatiaUserHandlers();
                 m_objLanvatiaUser = value; 
+                m_objLanvatiaUser.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                m_objLanvatiaUser.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaUser_Delete);
+                m_objLanvatiaUser.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
             }
         }
 
@@ -115,6 +120,16 @@ namespace LANVATIA
             // writes that.
             m_intLanvatiaUserID = 0;
             m_blnValuesUpdated = true; 
+        }
+
+        private void DetachLanvatiaUserHandlers()
+        {
+            if (m_objLanvatiaUser != null)
+            {
+                m_objLanvatiaUser.DataBaseSelected -= new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                m_objLanvatiaUser.DataBaseDeleted -= new DataBaseEventHandler(m_objLanvatiaUser_Delete);
+                m_objLanvatiaUser.DataBaseSaved -= new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+            }
         }
         #endregion
         
@@ -312,7 +327,7 @@ namespace LANVATIA
                     Insert();
                 }
                 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             
             // Related objects are saved after this row has been written and holds its final ID.
