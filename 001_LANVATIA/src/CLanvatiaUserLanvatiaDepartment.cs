@@ -59,6 +59,9 @@ namespace LANVATIA
                 m_intLanvatiaUserID = value.LanvatiaUserID;
                 m_blnValuesUpdated = true;
                 m_objLanvatiaUser = value;
+                m_objLanvatiaUser.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                m_objLanvatiaUser.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaUser_Delete);
+                m_objLanvatiaUser.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
             }
         }
         public CLanvatiaDepartment LanvatiaDepartment
@@ -89,6 +92,9 @@ namespace LANVATIA
                 m_intLanvatiaDepartmentID = value.LanvatiaDepartmentID;
                 m_blnValuesUpdated = true;
                 m_objLanvatiaDepartment = value;
+                m_objLanvatiaDepartment.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+                m_objLanvatiaDepartment.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaDepartment_Delete);
+                m_objLanvatiaDepartment.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
             }
         }
 
@@ -340,7 +346,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
