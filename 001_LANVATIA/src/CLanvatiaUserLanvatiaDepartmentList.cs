@@ -169,7 +169,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaUserLanvatiaDepartment.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -350,6 +350,11 @@ namespace LANVATIA
             // The database delete happens only when the object was actually in this list.
             if (base.Remove(objLanvatiaUserLanvatiaDepartment))
             {
+                m_dicIndex.Clear();
+                for (int intIndex = 0; intIndex < this.Count; intIndex++)
+                {
+                    m_dicIndex[this[intIndex].LanvatiaUserLanvatiaDepartmentID] = intIndex;
+                }
                 objLanvatiaUserLanvatiaDepartment.Delete();
             }
         }
