@@ -118,7 +118,7 @@ namespace LANVATIA
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-			if(m_blnOrderDesc)
+			if(m_blnOrderDesc && m_eOrderBy != default(CLanvatiaUser.Fields))
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
@@ -300,8 +300,20 @@ namespace LANVATIA
 		public new void Remove(CLanvatiaUser objLanvatiaUser)
 		{
 			// The record's Delete runs only when the object was actually in this list.
+			int intIndex = IndexOf(objLanvatiaUser);
 			if (base.Remove(objLanvatiaUser))
 			{
+				foreach (int intKey in new List<int>(m_dicIndex.Keys))
+				{
+					if (m_dicIndex[intKey] == intIndex)
+					{
+						m_dicIndex.Remove(intKey);
+					}
+					else if (m_dicIndex[intKey] > intIndex)
+					{
+						m_dicIndex[intKey]--;
+					}
+				}
 				objLanvatiaUser.Delete();
 			}
 		}
