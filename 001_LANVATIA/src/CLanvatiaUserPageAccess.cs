@@ -58,7 +58,16 @@ namespace LANVATIA
                 // zero before its first save.
                 m_intLanvatiaUserID = value.LanvatiaUserID;
                 m_blnValuesUpdated = true;
+                if (m_objLanvatiaUser != null)
+                {
+                    m_objLanvatiaUser.DataBaseSelected -= new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                    m_objLanvatiaUser.DataBaseDeleted -= new DataBaseEventHandler(m_objLanvatiaUser_Delete);
+                    m_objLanvatiaUser.DataBaseSaved -= new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                }
                 m_objLanvatiaUser = value;
+                m_objLanvatiaUser.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
+                m_objLanvatiaUser.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaUser_Delete);
+                m_objLanvatiaUser.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaUser_DataBaseCommit);
             }
         }
         public CPageAccess PageAccess
@@ -316,7 +325,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
