@@ -500,13 +500,13 @@ namespace LANVATIA
                 // Each cell that comes back null falls back to the same default Initialize uses.
                 // The casts unbox, so a non-null cell must already hold exactly the type it is
                 // cast to, or an InvalidCastException is thrown. The two bit columns go through
-                // Convert.ToBoolean instead.
+                // Convert.ToBoolean instead, and DaysTaken goes through Convert.ToInt32.
                 this.m_intLeaveID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveID") ?? 0);
                 this.m_strLeaveLineNr = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveLineNr") ?? "");
                 this.m_intLeaveTypeID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveTypeID") ?? 0);
                 this.m_dtLeaveTakenFrom = (DateTime)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveTakenFrom") ?? new DateTime());
                 this.m_dtLeaveTakenTo = (DateTime)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveTakenTo") ?? new DateTime());
-                this.m_intDaysTaken = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "DaysTaken") ?? 0);
+                this.m_intDaysTaken = Convert.ToInt32(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "DaysTaken") ?? 0);
                 this.m_intReasonCodeID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "ReasonCodeID") ?? 0);
                 this.m_strLeaveReason = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LeaveReason") ?? "");
                 this.m_strDoctorName = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "DoctorName") ?? "");
@@ -628,7 +628,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked)
             {
