@@ -19,7 +19,7 @@ public class CLeaveList : System.Collections.Generic.List<CLeave>
     private CLeave.Fields m_eOrderBy;     //The field you wish to order by.
     private Boolean m_blnOrderDesc;       //True if you want to order by descending.
     /// <summary>
-    /// Built only by the Reload methods.
+    /// Built by the Reload methods and rebuilt after an item is removed.
     /// </summary>
     private System.Collections.Generic.Dictionary<int, int> m_dicIndex;  //Dictionary pointing LeaveID values to item indexes for faster searching
     private System.Int32 m_intID;                 //The requested ID from the constructor (not part of any SQL filters)
@@ -157,7 +157,7 @@ public class CLeaveList : System.Collections.Generic.List<CLeave>
         {
             m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
         }
-        if (this.m_blnOrderDesc == true)
+        if (this.m_blnOrderDesc == true && this.m_eOrderBy != CLeave.Fields.None)
         {
             m_objAccess.SelectSQL += " DESC";
         }
@@ -344,6 +344,9 @@ public class CLeaveList : System.Collections.Generic.List<CLeave>
         // The delete only runs for an item this list actually held.
         if (base.Remove(objLeave))
         {
+            m_dicIndex.Clear();
+            for (Int32 iLoop = 0; iLoop < this.Count; iLoop++)
+                m_dicIndex[this[iLoop].LeaveID] = iLoop;
             objLeave.Delete();
         }
     }
