@@ -125,7 +125,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + this.OrderBy + "]";
             }
 
-            if (this.OrderByDescending == true)
+            if (this.OrderByDescending == true && this.OrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -326,8 +326,20 @@ namespace LANVATIA
         public new void Remove(CLeaveType objLeaveType)
         {
             // The database row is deleted only if the item was actually in this list.
+            int iIndex = IndexOf(objLeaveType);
             if (base.Remove(objLeaveType))
             {
+                foreach (int iKey in new List<int>(m_dicIndex.Keys))
+                {
+                    if (m_dicIndex[iKey] == iIndex)
+                    {
+                        m_dicIndex.Remove(iKey);
+                    }
+                    else if (m_dicIndex[iKey] > iIndex)
+                    {
+                        m_dicIndex[iKey] = m_dicIndex[iKey] - 1;
+                    }
+                }
                 objLeaveType.Delete();
             }
         }
