@@ -88,7 +88,7 @@ namespace LANVATIA
             }
 
             // " DESC" is appended last, so it follows the ORDER BY column when one is set.
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != CLogEntryEvent.Fields.None) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CLogEntryEvent.Fields objField, FieldComparer objCompareMethod)
@@ -275,6 +275,11 @@ namespace LANVATIA
         {
             if (base.Remove(objLogEntryEvent))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++)
+                {
+                    m_dicIndex[this[i].LogEntryEventID] = i;
+                }
                 objLogEntryEvent.Delete();
             }
         }
