@@ -149,7 +149,7 @@ public class CLogEntryList : List<CLogEntry> {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
       }
 
-      if (m_blnOrderDesc == true) {
+      if (m_blnOrderDesc == true && m_eOrderBy != 0) {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
       }
    }
@@ -316,6 +316,10 @@ public class CLogEntryList : List<CLogEntry> {
    /// </summary>
    public new void Remove(CLogEntry objLogEntry) {
          if (base.Remove(objLogEntry) == true) {
+            m_dicIndex.Clear();
+            for (int intRow = 0; intRow < Count; intRow++) {
+               m_dicIndex[this[intRow].LogEntryID] = intRow;
+            }
             objLogEntry.Delete();
          }
     }
