@@ -125,7 +125,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + this.OrderBy + "]";
             }
 
-            if (this.OrderByDescending == true)
+            if (this.OrderByDescending == true && this.OrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -329,6 +329,11 @@ namespace LANVATIA
             if (base.Remove(objPageAccess))
             {
                 objPageAccess.Delete();
+                m_dicIndex.Clear();
+                for (int iCounter = 0; iCounter < Count; iCounter++)
+                {
+                    m_dicIndex[this[iCounter].PageAccessID] = iCounter;
+                }
             }
         }
 
