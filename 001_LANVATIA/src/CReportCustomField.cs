@@ -52,6 +52,9 @@ namespace LANVATIA
 					m_intLanvatiaReportFieldID = value.LanvatiaReportFieldID;
 					m_blnValuesUpdated = true;
 					m_objLanvatiaReportField = value;
+					m_objLanvatiaReportField.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaReportField_DataBaseCommit);
+					m_objLanvatiaReportField.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaReportField_Delete);
+					m_objLanvatiaReportField.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaReportField_DataBaseCommit);
 				}
 			}
 			public CLanvatiaCustomField LanvatiaCustomField
@@ -78,6 +81,9 @@ namespace LANVATIA
 					m_intLanvatiaCustomFieldID = value.LanvatiaCustomFieldID;
 					m_blnValuesUpdated = true;
 					m_objLanvatiaCustomField = value;
+					m_objLanvatiaCustomField.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
+					m_objLanvatiaCustomField.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaCustomField_Delete);
+					m_objLanvatiaCustomField.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
 				}
 			}
 
@@ -311,7 +317,7 @@ namespace LANVATIA
 					{
 						Insert();
 					}
-					base.Save();
+					base.Save(blnSaveLinked, blnForce);
 				}
 
 				// Related rows are saved only after this row has been written.
