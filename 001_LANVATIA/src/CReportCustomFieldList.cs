@@ -157,7 +157,7 @@ public class CReportCustomFieldList : System.Collections.Generic.List<CReportCus
         {
             m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
         }
-        if (this.m_blnOrderDesc == true)
+        if (this.m_blnOrderDesc == true && this.m_eOrderBy != CReportCustomField.Fields.None)
         {
             m_objAccess.SelectSQL += " DESC";
         }
@@ -318,7 +318,7 @@ public class CReportCustomFieldList : System.Collections.Generic.List<CReportCus
     /// </summary>
     public CReportCustomField Lookup(int iID)
     {
-        // The positions are recorded by the Reload methods. An unknown ID returns a new unsaved
+        // The positions are recorded by the Reload and Remove methods. An unknown ID returns a new unsaved
         // object instead of null, so check its ID to detect a miss.
         if (m_dicIndex.ContainsKey(iID))
             return this[m_dicIndex[iID]];
@@ -351,6 +351,9 @@ public class CReportCustomFieldList : System.Collections.Generic.List<CReportCus
         // is left untouched.
         if (base.Remove(objReportCustomField))
         {
+            m_dicIndex.Clear();
+            for (Int32 iLoop = 0; iLoop < this.Count; iLoop++)
+                m_dicIndex[this[iLoop].ReportCustomFieldID] = iLoop;
             objReportCustomField.Delete();
         }
     }
