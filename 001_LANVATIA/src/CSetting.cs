@@ -101,8 +101,9 @@ namespace LANVATIA
 
                 // Null cells become 0 or "", so a row with no user gives LanvatiaUserID 0.
                 m_intSettingID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "SettingID") ?? 0);
-                m_strSettingKey = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "SettingKey") ?? "");
-                m_strValue = (string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "Value") ?? "");
+                // Insert and Update store each quote doubled, so the doubling is undone here.
+                m_strSettingKey = ((string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "SettingKey") ?? "")).Replace("''", "'");
+                m_strValue = ((string)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "Value") ?? "")).Replace("''", "'");
                 m_intLanvatiaUserID = (int)(m_objAccess.GetCellValueObject(dtDataSource, intIndex, "LanvatiaUserID") ?? 0);
 
                 m_blnValuesUpdated = false;
@@ -189,7 +190,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
@@ -365,6 +366,9 @@ namespace LANVATIA
                 this.m_intLanvatiaUserID = value.LanvatiaUserID;
                 this.m_blnValuesUpdated = true;
                 this.m_objLanvatiaUser = value;
+                this.m_objLanvatiaUser.DataBaseSelected += new DataBaseEventHandler(this.m_objLanvatiaUser_DataBaseCommit);
+                this.m_objLanvatiaUser.DataBaseDeleted += new DataBaseEventHandler(this.m_objLanvatiaUser_Delete);
+                this.m_objLanvatiaUser.DataBaseSaved += new DataBaseEventHandler(this.m_objLanvatiaUser_DataBaseCommit);
             }
         }
 
