@@ -149,7 +149,7 @@ public class CSettingList : List<CSetting> {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " ORDER BY [" + m_eOrderBy + "]";
       }
 
-      if (m_blnOrderDesc == true) {
+      if (m_blnOrderDesc == true && m_eOrderBy != 0) {
          m_objAccess.SelectSQL = m_objAccess.SelectSQL + " DESC";
       }
    }
@@ -313,6 +313,10 @@ public class CSettingList : List<CSetting> {
    /// </summary>
    public new void Remove(CSetting objSetting) {
          if (base.Remove(objSetting) == true) {
+            m_dicIndex.Clear();
+            for (int intPos = 0; intPos < Count; intPos++) {
+               m_dicIndex[this[intPos].SettingID] = intPos;
+            }
             objSetting.Delete();
          }
     }
