@@ -56,6 +56,9 @@ namespace LANVATIA
                 m_intShiftID = value.ShiftID;
                 m_blnValuesUpdated = true;
                 m_objShift = value;
+                m_objShift.DataBaseSelected += new DataBaseEventHandler(m_objShift_DataBaseCommit);
+                m_objShift.DataBaseDeleted += new DataBaseEventHandler(m_objShift_Delete);
+                m_objShift.DataBaseSaved += new DataBaseEventHandler(m_objShift_DataBaseCommit);
             }
         }
 
@@ -85,6 +88,9 @@ namespace LANVATIA
                 m_intGroupID = value.GroupID;
                 m_blnValuesUpdated = true;
                 m_objGroup = value;
+                m_objGroup.DataBaseSelected += new DataBaseEventHandler(m_objGroup_DataBaseCommit);
+                m_objGroup.DataBaseDeleted += new DataBaseEventHandler(m_objGroup_Delete);
+                m_objGroup.DataBaseSaved += new DataBaseEventHandler(m_objGroup_DataBaseCommit);
             }
         }
 
@@ -322,7 +328,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked == true)
