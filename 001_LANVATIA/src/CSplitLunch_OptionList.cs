@@ -120,7 +120,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
             
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -305,6 +305,14 @@ namespace LANVATIA
             // Delete runs only if the option was found in this list.
             if (base.Remove(objSplitLunch_Option))
             {
+                m_dicIndex.Clear();
+                for (int intI = 0; intI < this.Count; intI++)
+                {
+                    if (!m_dicIndex.ContainsKey(this[intI].SplitLunch_OptionID))
+                    {
+                        m_dicIndex.Add(this[intI].SplitLunch_OptionID, intI);
+                    }
+                }
                 objSplitLunch_Option.Delete();
             }
         }
