@@ -112,7 +112,7 @@ namespace LANVATIA
 					// the table's columns.
 					m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 				}
-				if(m_blnOrderDesc == true)
+				if(m_blnOrderDesc == true && m_eOrderBy != CTnAEventCode.Fields.None)
 				{
 					m_objAccess.SelectSQL += " DESC";
 				}
@@ -270,7 +270,20 @@ namespace LANVATIA
 		{
 			// The database row is deleted only if the item was actually in this list.
 			if(base.Remove(objTnAEventCode))
+			{
+				RebuildIndex();
 				objTnAEventCode.Delete();
+			}
+		}
+
+		private void RebuildIndex()
+		{
+			m_dicIndex.Clear();
+			for (int i = 0; i < Count; i++)
+			{
+				if(!m_dicIndex.ContainsKey(this[i].TnAEventCode))
+					m_dicIndex.Add(this[i].TnAEventCode, i);
+			}
 		}
 		#endregion
 	}
