@@ -162,7 +162,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
             
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -347,6 +347,11 @@ namespace LANVATIA
             // The database delete runs only for an item that was in this list.
             if (base.Remove(objVIPColumn))
             {
+                m_dicIndex.Clear();
+                for (int intI = 0; intI < this.Count; intI++)
+                {
+                    m_dicIndex[this[intI].VIPColumnID] = intI;
+                }
                 objVIPColumn.Delete();
             }
         }
