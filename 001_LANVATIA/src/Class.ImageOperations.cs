@@ -19,8 +19,8 @@ public static class CImageOperations
     /// <returns>Updated Bitmap</returns>
     public static Bitmap ResizeImage(Size sMaxSize, Bitmap objOriginal, bool blnFitAll)
     {
-        // NewDimensions ignores blnFitAll, so both branches scale by the same factor and differ
-        // only in the crop.
+        // NewDimensions fits the whole image when blnFitAll is set and otherwise fills sMaxSize,
+        // leaving the overflow to the crop.
         Size sNewSize = NewDimensions(sMaxSize, objOriginal.Size, blnFitAll);
 
         if (blnFitAll)
@@ -57,10 +57,11 @@ public static class CImageOperations
         fltScaleX = fltMaxWidth / intWidth;
         fltScaleY = fltMaxHeight / intHeight;
 
-        // The smaller ratio keeps both sides within sMaxSize. For example, 400x200 into 100x100
+        // With blnFitAll the smaller ratio keeps both sides within sMaxSize; otherwise the larger
+        // ratio fills it. For example, 400x200 into 100x100
         // gives ratios 0.25 and 0.5, so the scale is 0.25 and the result 100x50. Small images are
         // enlarged: 50x25 gives a scale of 2 and 100x50.
-        if (fltScaleY < fltScaleX)
+        if ((fltScaleY < fltScaleX) == blnFitAll)
         {
             fltScale = fltScaleY;
         }
@@ -89,7 +90,7 @@ public static class CImageOperations
         Int32 intWidth;
         Int32 intHeight;
 
-        // For sizes from NewDimensions these differences are zero or negative.
+        // For sizes from NewDimensions fitting the whole image these differences are zero or negative.
         int intWidthDifference = sNewSize.Width - sMaxSize.Width;
         int intHeightDifference = sNewSize.Height - sMaxSize.Height;
 
