@@ -146,7 +146,7 @@ SELECT  table_name=sysobjects.name,
     JOIN syscolumns ON sysobjects.id = syscolumns.id
     JOIN systypes ON syscolumns.xtype=systypes.xtype
    WHERE sysobjects.xtype='U' and (sysobjects.name like '%tbl%' 
-or sysobjects.name like '%TB_USER'
+or sysobjects.name like '%TB_USER%'
 or sysobjects.name like '%TB_EVENT_LOG%' 
 or sysobjects.name like '%TB_EVENT_LOG_MODIFY%'
 )
