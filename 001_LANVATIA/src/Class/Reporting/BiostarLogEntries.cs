@@ -502,7 +502,7 @@ namespace LANVATIA.Class.Reporting
 
             // The trailing "and" joins the filter to the date conditions in the query.
             if (strSqlUserDept != "") { strSqlUserDept += "  and "; }
-            // Each log entry appears once per department link that passes the filters. nTNAEvent
+            // Each log entry appears once if any department link passes the filters. nTNAEvent
             // is the event ID minus 1. A Date_To of 1900/1/1 means open-ended. Times are cut to
             // the minute, and "between" includes both ends. The sort order is what the pairing
             // depends on.
@@ -526,15 +526,20 @@ ReaderName,
 tblLogEntry.LogEntryID
 from tblLogEntry
 inner join tblLanvatiaEmployee on tblLogEntry.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID
-inner join tblLanvatiaDepartmentLanvatiaEmployee on tblLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID
-inner join tblLanvatiaDepartment on tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = tblLanvatiaDepartment.LanvatiaDepartmentID
 inner join tblLogEntryEvent on tblLogEntry.LogEntryEventID = tblLogEntryEvent.LogEntryEventID
 where
+exists
+(
+select tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee
+inner join tblLanvatiaDepartment on tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = tblLanvatiaDepartment.LanvatiaDepartmentID
+where tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID
+and
 "+strSqlUserDept + @"
     (
         tblLanvatiaDepartmentLanvatiaEmployee.Date_From <= '" + Global.g_GlobalData.CorrectDateTime(dtEnd) + " " + dtEnd.Hour + ":" + dtEnd.Minute + @"' 
         and (tblLanvatiaDepartmentLanvatiaEmployee.Date_To = '1900/1/1' or tblLanvatiaDepartmentLanvatiaEmployee.Date_To >= '" + Global.g_GlobalData.CorrectDateTime(dtStart) + " " + dtStart.Hour + ":" + dtStart.Minute + @"')
     )
+)
 and
 	exists 
 	(
