@@ -460,7 +460,7 @@ namespace LANVATIA.Class.Reporting
                 {
                     dictExportOvertimeValues.Add(registryObj.Shift.SalaryMultiplier, 0);
                 }
-                dictExportOvertimeValues[registryObj.Shift.SalaryMultiplier] = dictExportOvertimeValues[registryObj.Shift.SalaryMultiplier] + registryObj.TotalMinutes;
+                dictExportOvertimeValues[registryObj.Shift.SalaryMultiplier] = dictExportOvertimeValues[registryObj.Shift.SalaryMultiplier] + logValue.NormalDuration;
                 logValue.CumulativeDuration = registryObj.TotalMinutes;
 
                 //Validate if need to add fixed lunch hours.
