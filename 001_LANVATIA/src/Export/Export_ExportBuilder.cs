@@ -221,6 +221,7 @@ namespace LANVATIA.Export
                             decimal Rate = 0;
                             double TotalShiftMinutes = 0;
                             CShift sh = null;
+                            bool bBonusAdded = false;
                             // Company and employee code columns are written to the row here. They
                             // are skipped at formatting time so the code is not overwritten.
                             if (ebc.ExportBatchColumnShifts.FirstOrDefault(x => x.ExportBatchColumnShiftTypeID == 2) != null)
@@ -348,10 +349,11 @@ namespace LANVATIA.Export
                                             dLocalTotal = dLocalTotal + res;
                                         }
                                     }
-                                    // Runs inside the per-shift loop, once for each type-1 entry
-                                    // of the column.
-                                    if (ebc.HasBonusTime)
+                                    // Runs inside the per-shift loop, but only for the first
+                                    // type-1 entry of the column.
+                                    if (ebc.HasBonusTime && !bBonusAdded)
                                     {
+                                        bBonusAdded = true;
                                         double dd = 0;
                                         List<string> list = new List<string>();
                                         foreach (LogValue value in user.AllValues)
@@ -508,8 +510,8 @@ namespace LANVATIA.Export
 
                                         // If the overtime value fits within the shortfall, all of
                                         // it moves and the column drops to 0. Otherwise only the
-                                        // shortfall moves and the rest is divided by the column's
-                                        // rate. Example with MultiplyOvertimeByMultiplierFirst:
+                                        // shortfall moves, and a multiplied rest is divided by the
+                                        // rate again. Example with MultiplyOvertimeByMultiplierFirst:
                                         // shortfall 4, two normal columns, 6 h at rate 1.5 gives
                                         // dCalc 9; each normal column gains 2 and the column keeps
                                         // (9-4)/1.5 = 3.33.
@@ -536,7 +538,7 @@ namespace LANVATIA.Export
                                                 dr.DecimalCalculatedValue += dPer;
                                             }
                                             dCalc = dCalc - toshiftoshaaf;
-                                            ecv.DecimalCalculatedValue = dCalc / Convert.ToDouble(ecv.Rate);
+                                            ecv.DecimalCalculatedValue = srate.GroupAllocation.MultiplyOvertimeByMultiplierFirst ? dCalc / Convert.ToDouble(ecv.Rate) : dCalc;
                                             toshiftoshaaf = 0;
                                         }
                                     }
@@ -622,7 +624,7 @@ namespace LANVATIA.Export
                                     // 4 and 176, required 170, excess 10. The first column goes to
                                     // 0 and ov gains 4; then 6 comes from the second column,
                                     // leaving 170.
-                                    while (totalcal > totalhourrequired)
+                                    while (totalcal > totalhourrequired && toshiftoshaaf > 0)
                                     {
                                         ExportColumnValue ecv = user.ExportColumnValues.Where(x => x.Rate == 1 && x.DecimalCalculatedValue > 0).FirstOrDefault();
                                         if (ecv.DecimalCalculatedValue >= toshiftoshaaf && toshiftoshaaf > 0)
