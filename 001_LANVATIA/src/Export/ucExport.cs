@@ -432,7 +432,7 @@ namespace LANVATIA.Export {
         private void btnPageNext_Click_1(object sender, EventArgs e) {
             ppcPreview.StartPage += 1;
 
-            lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+            lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + (objRepLib == null ? "" : objRepLib.TotalPages.ToString());
         }
 
         private void btnPagePrevious_Click_1(object sender, EventArgs e) {
@@ -440,7 +440,7 @@ namespace LANVATIA.Export {
             if(ppcPreview.StartPage > 0) {
                 ppcPreview.StartPage -= 1;
 
-                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + (objRepLib == null ? "" : objRepLib.TotalPages.ToString());
             }
         }
 
@@ -450,7 +450,9 @@ namespace LANVATIA.Export {
         }
 
         private void btnZoomOut_Click_1(object sender, EventArgs e) {
-            ppcPreview.Zoom -= 0.1;
+            if(ppcPreview.Zoom - 0.1 > 0.001) {
+                ppcPreview.Zoom -= 0.1;
+            }
             lblZoom.Text = (ppcPreview.Zoom * 100.0) + "%";
         }
 
@@ -599,7 +601,7 @@ namespace LANVATIA.Export {
                     DepartmentGlobal = LANVATIA.Class.Global.g_GlobalData.LanvatiaDepartmentList.SingleOrDefault(x => x.LanvatiaDepartmentID == ExportBatchDepartmentList.FirstOrDefault().LanvatiaDepartmentID);
                 }
 
-                if(DepartmentGlobal == null || ExportBatchDepartmentList.Count > 0) {
+                if(DepartmentGlobal == null || ExportBatchDepartmentList.Count != 1) {
                     lblWorkingDays.Text = "N/A";
                     lblHoursRequired.Text = "N/A";
                 } else {
@@ -686,7 +688,7 @@ inner join TB_User on TB_USER_CUSTOMINFO.nUserIdn = TB_User.nUserIdn
 
                 for(int row = 0; row < dtPrintDataTable.Rows.Count; row++) {
                     // Let's find the name that matches the UID
-                    int Matchrow = 0;
+                    int Matchrow = -1;
 
                     // This compares strings, so the table value must equal the stored field text
                     // exactly: "0042" does not match "42". The user rows are scanned once for each
@@ -698,7 +700,7 @@ inner join TB_User on TB_USER_CUSTOMINFO.nUserIdn = TB_User.nUserIdn
                         }
                     }
 
-                    dtPrintDataTable.Rows[row]["Name"] = userInfo.GetCellValue(Matchrow, "sUserName");
+                    dtPrintDataTable.Rows[row]["Name"] = Matchrow < 0 ? "" : userInfo.GetCellValue(Matchrow, "sUserName");
                 }
             }
         }
