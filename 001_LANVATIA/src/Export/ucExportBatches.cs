@@ -305,7 +305,7 @@ namespace LANVATIA.Export
             foreach (CExportBatchColumnShift s in CurrentExportBatchColumn.ExportBatchColumnShifts)
             {
                 isBasicTime = s.UseNormalRate;
-                currentRate = isBasicTime ? s.Shift.SalaryMultiplier : s.Shift.SalaryMultiplier_Overtime;
+                currentRate = s.Shift == null ? 0 : (isBasicTime ? s.Shift.SalaryMultiplier : s.Shift.SalaryMultiplier_Overtime);
                 break;
             }
             int i = 0;
@@ -461,7 +461,7 @@ namespace LANVATIA.Export
                         {
                             SaveExportBatchColumnShift(ucSS);
                         }
-                        else if (CurrentExportBatchColumn != null && CurrentExportBatchColumn.ExportBatchColumnShifts.Where(x => x.Shift == null && (
+                        else if (CurrentExportBatchColumn != null && ucSS.SelectedExportBatchColumn.Shift == null && CurrentExportBatchColumn.ExportBatchColumnShifts.Where(x => x.Shift == null && (
                             (x.ExportBatchColumnShiftTypeID == 4 && ucSS.SelectedExportBatchColumn.CurrentItemType == ExportBatchColumnShiftItem.ItemType.AnnualLeave)
                             || (x.ExportBatchColumnShiftTypeID == 5 && ucSS.SelectedExportBatchColumn.CurrentItemType == ExportBatchColumnShiftItem.ItemType.SickLeave)
                             || (x.ExportBatchColumnShiftTypeID == 6 && ucSS.SelectedExportBatchColumn.CurrentItemType == ExportBatchColumnShiftItem.ItemType.FamilyLeave)
@@ -721,8 +721,9 @@ namespace LANVATIA.Export
             // Index 2 is the Batch Columns page, because the Departments page was added second and
             // sits at index 1.
             tcExportBatch.SelectedIndex = 2;
-            // Reloads so that ExportBatchLanvatiaDepartments reflects the rows just written.
-            CurrentExportBatch = new CExportBatch(CurrentExportBatch.ExportBatchID);
+            // Drops the cached lists so that ExportBatchLanvatiaDepartments reflects the rows just
+            // written, while the text boxes stay bound to this batch.
+            CurrentExportBatch.ClearObjects();
         }
 
         private void ClearAllDepartmentSelections()
