@@ -96,7 +96,7 @@ namespace LANVATIA.Export
         /// </summary>
         void bw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // The cancel and error paths close busy without a message. An exception thrown in
+            // The cancel path closes busy without a message; the error path reports it. An exception thrown in
             // bw_DoWork shows up only as e.Error here.
             if (e.Cancelled==true)
             {
@@ -111,6 +111,8 @@ namespace LANVATIA.Export
                 gbLoading.Enabled = false;
                 gbLoading.Visible = false;
                 busy.Close();
+                string sMsg = isImport ? "The import stopped before finishing. Time entries processed before the error remain saved.\n" + e.Error.Message : e.Error.Message;
+                MessageBox.Show(sMsg, "Operation Failed Because");
             }
             else{ //Load the loaded items if not cancelled or error has occured
                 if (isImport == false)
@@ -138,6 +140,12 @@ namespace LANVATIA.Export
             // busy is shown with ShowDialog only after RunWorkerAsync, so the worker must be
             // started first. ShowDialog then blocks this handler until bw_RunWorkerCompleted
             // closes it.
+            if (bwSync.IsBusy)
+            {
+                MessageBox.Show("An operation is still running. Please wait for it to finish.", "Operation In Progress");
+                return;
+            }
+
             busy = new frmBusy();
 
             isImport = false;
