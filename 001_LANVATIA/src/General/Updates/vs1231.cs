@@ -1135,7 +1135,7 @@ ALTER TABLE tblLeaveType
     ADD MethodNr nvarchar(1) NULL
 ");
 
-            g_DataBaseUpdate.AddColumnsQuery("tblLeave", "AutoCalculateDays", @"
+            g_DataBaseUpdate.AddColumnsQuery("tblLeaveType", "LeaveLineNr", @"
 ALTER TABLE tblLeaveType 
     ADD LeaveLineNr int NULL
 ");
@@ -1877,8 +1877,6 @@ update tblLanvatiaCustomField set DisplayIndex = 1 where LanvatiaCustomFieldID =
             AddFieldsToDictionary(tblReportCustomField, 6, new string[] { "6", "", "null", "null" });
             AddFieldsToDictionary(tblReportCustomField, 7, new string[] { "7", "", "null", "null" });
 
-            g_DataBaseUpdate.AddInsertStatements(tblLanvatiaReportField, "tblLanvatiaReportField", "LanvatiaReportFieldID");
-            g_DataBaseUpdate.AddInsertStatements(tblReportCustomField, "tblReportCustomField", "ReportCustomFieldID");
             g_DataBaseUpdate.AddInsertStatements(tblLogEntryEvent, "tblLogEntryEvent", "LogEntryEventID");
             g_DataBaseUpdate.AddInsertStatements(tblSplitLunch_Option, "tblSplitLunch_Option", "SplitLunch_OptionID");
             g_DataBaseUpdate.AddInsertStatements(ExportBatchTypeValues, "tblExportBatchType", "ExportBatchTypeID");
@@ -1896,6 +1894,8 @@ update tblLanvatiaCustomField set DisplayIndex = 1 where LanvatiaCustomFieldID =
             g_DataBaseUpdate.AddInsertStatements(LogEntryEvent, "tblTnAEventCode", "TnAEventCode");
             g_DataBaseUpdate.AddInsertStatements(tblBioStarField, "tblBioStarField", "BioStarFieldID");
             g_DataBaseUpdate.AddInsertStatements(tblLanvatiaCustomField, "tblLanvatiaCustomField", "LanvatiaCustomFieldID");
+            g_DataBaseUpdate.AddInsertStatements(tblLanvatiaReportField, "tblLanvatiaReportField", "LanvatiaReportFieldID");
+            g_DataBaseUpdate.AddInsertStatements(tblReportCustomField, "tblReportCustomField", "ReportCustomFieldID");
 
             // Runs after the tblPageAccess seed is queued, since the admin's page grants come from
             // that list.
