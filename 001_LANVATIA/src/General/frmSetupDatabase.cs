@@ -70,7 +70,7 @@ namespace LANVATIA.General
 
             for(int i = 0; i < ServersDataTable.Rows.Count; i++)
             {
-                cbAvailableServers.Items.Add(ServersDataTable.Rows[i]["ServerName"]);
+                cbAvailableServers.Items.Add(ServersDataTable.Rows[i]["ServerName"].ToString() + (ServersDataTable.Rows[i]["InstanceName"].ToString() != "" ? "\\" + ServersDataTable.Rows[i]["InstanceName"].ToString() : ""));
             }
             pbBusy.Visible = false;
 
@@ -111,7 +111,7 @@ namespace LANVATIA.General
         private void bwTestConnection_DoWork(object sender, DoWorkEventArgs e)
         {
             Success = false;
-            SetTestSettings();
+            this.Invoke((MethodInvoker)SetTestSettings);
 
             bwTestConnection.ReportProgress(0, 1);
 
