@@ -180,7 +180,7 @@ order by loggedtime
                 DataRow dr = dtReport.NewRow();
                 dr[0] = employee.ClockSystemCode;
                 dr[1] = employee.FirstnameAndSurname;
-                dr[2] = employee.ActiveDepartmentAtDate(dtUse).Name;
+                dr[2] = employee.ActiveDepartmentAtDate(dtTo).Name;
                 // Reset for each employee so that day column 3 is always dtFrom.
                 dtUse = dtFrom;
                 icol = 3;
