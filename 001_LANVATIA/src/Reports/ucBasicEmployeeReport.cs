@@ -41,8 +41,8 @@ namespace LANVATIA.Reports
 		private BackgroundWorker bw_BuildForPrinting = new BackgroundWorker();
 
 		/// <summary>
-		/// Chooses preview or print in DisplayReport. The Build Report path does not set it, so it
-		/// keeps the value from the last preview or print.
+		/// Chooses preview or print in DisplayReport. The Build Report path sets it to preview
+		/// before building.
 		/// </summary>
 		bool PREVIEW = true;
 
@@ -73,6 +73,7 @@ namespace LANVATIA.Reports
             {
                 try
                 {
+                    PREVIEW = true;
                     BuildReport();
                     dgvExportView.DataBindings.Clear();
                     dgvExportView.DataBindings.Add(new Binding("DataSource", this, "ReportDatatable"));
@@ -221,6 +222,8 @@ namespace LANVATIA.Reports
 
 		private void btnExport_Click(object sender, EventArgs e)
 		{
+			if (m_objReport == null)
+				return;
 			ExportDataTable.ExportFile(ReportDataTable);
 		}
 
