@@ -68,6 +68,7 @@ namespace LANVATIA.Reports
                     try
                     {
 
+                        PREVIEW = true;
                         BuildReport();
 
                         dgvExportView.DataBindings.Clear();
@@ -256,6 +257,8 @@ namespace LANVATIA.Reports
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (m_objReport == null)
+                return;
             LANVATIA.Class.Reporting.ExportDataTable.ExportFile(this.ReportDataTable);
         }
 
