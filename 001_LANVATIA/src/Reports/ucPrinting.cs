@@ -1321,7 +1321,7 @@ namespace LANVATIA.Reports
                 }
                 // In department mode, a department with a logo name supplies the logo and lines.
                 // Otherwise the company logo is used when configured, else the built-in logo.
-                if (SelectedDepartment != null && SelectedDepartment.LogoName != "")
+                else if (SelectedDepartment != null && SelectedDepartment.LogoName != "")
                 {
                     objReportLibrary.ReportLogo = SelectedDepartment.GetLogo();
                     objReportLibrary.Line1 = SelectedDepartment.Field1;
@@ -1440,6 +1440,8 @@ namespace LANVATIA.Reports
 
         private void btnPageNext_Click_1(object sender, EventArgs e)
         {
+            if (objRepLib == null)
+                return;
             // The control's StartPage getter clamps to the last page, so repeated clicks stay on
             // the last page.
             ppcPreview.StartPage += 1;
