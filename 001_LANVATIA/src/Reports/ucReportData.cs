@@ -193,6 +193,15 @@ namespace LANVATIA.Reports
         #region Event Handlers
         void bgwMain_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null || logEntries == null)
+            {
+                if (e.Error != null)
+                    MessageBox.Show(e.Error.Message);
+                lblBusy.Visible = false;
+                pbMain.Visible = false;
+                btnCancel.Visible = false;
+                return;
+            }
             dgvResults.DataBindings.Clear();
             dgvResults.DataBindings.Add(new Binding("DataSource", logEntries, "GetDataTable"));
             dgvResults.DataBindingComplete +=new DataGridViewBindingCompleteEventHandler(dgvResults_DataBindingComplete);
@@ -392,11 +401,8 @@ namespace LANVATIA.Reports
             // This runs after bgwMain_RunWorkerCompleted, because that handler was attached first
             // in the constructor. The grid and warnings are therefore already filled when
             // SelectDataCompleted fires.
-            bgwMain.RunWorkerCompleted += ((s, e) =>
-            {
-                if (SelectDataCompleted != null)
-                    SelectDataCompleted();
-            });
+            bgwMain.RunWorkerCompleted -= bgwMain_SelectDataCompleted;
+            bgwMain.RunWorkerCompleted += bgwMain_SelectDataCompleted;
             // RunWorkerAsync throws while the worker is still busy, so a second Select during a
             // load does nothing.
             try
@@ -407,6 +413,15 @@ namespace LANVATIA.Reports
             }//select data
 
                 public event Action SelectDataCompleted;
+
+                private void bgwMain_SelectDataCompleted(object sender, RunWorkerCompletedEventArgs e)
+                {
+                    // A failed load has no data to build from; bgwMain_RunWorkerCompleted shows the error.
+                    if (e.Error != null || logEntries == null)
+                        return;
+                    if (SelectDataCompleted != null)
+                        SelectDataCompleted();
+                }
 
                 private void bgwMain_DoWork_1(object sender, DoWorkEventArgs e)
                 {
