@@ -35,6 +35,12 @@ SELECT * from DESC_PAYPOINT", conn);
                     {
                         dt.Columns.Add(dr.GetName(i));
                     }
+                    DataRow firstDataRow = dt.NewRow();
+                    for (int i = 0; i < dr.FieldCount; i++)
+                    {
+                        firstDataRow[i] = dr[i].ToString();
+                    }
+                    dt.Rows.Add(firstDataRow);
                     break;
                 }
 
@@ -47,7 +53,7 @@ SELECT * from DESC_PAYPOINT", conn);
 
                     for (int i = 0; i < dr.FieldCount; i++)
                     {
-                        newDataRow[dr.GetName(i)] = dr.GetName(i).ToString();
+                        newDataRow[dr.GetName(i)] = dr[i].ToString();
                     }
                     dt.Rows.Add(newDataRow);
                     break;
