@@ -63,15 +63,18 @@ namespace LANVATIA.Sync
 
                 foreach (var company in lstCompanies)
                 {
-                    //Tab Page
-                    TabPage tp = new TabPage(company.Name);
-                    tp.BackColor = Color.White;
+                    Invoke((MethodInvoker)delegate
+                    {
+                        //Tab Page
+                        TabPage tp = new TabPage(company.Name);
+                        tp.BackColor = Color.White;
 
-                    ucVIPSyncFieldAllocation ucAllocation = new ucVIPSyncFieldAllocation(company,bwLoadCompanyFieldAllocations);
-                    tp.Controls.Add(ucAllocation);
+                        ucVIPSyncFieldAllocation ucAllocation = new ucVIPSyncFieldAllocation(company,bwLoadCompanyFieldAllocations);
+                        tp.Controls.Add(ucAllocation);
 
-                    // Add to list of tabs
-                    lstTabPages.Add(tp);
+                        // Add to list of tabs
+                        lstTabPages.Add(tp);
+                    });
                 }
 
                 // -1 switches the busy form to "Building Interface..."; values of 0 and above show
