@@ -266,7 +266,7 @@ protected override void Insert()
 	//First make sure the composite primary key is above 0...
 	if (ExportBatchID > 0) {
 		string strSQL = "INSERT INTO tblExportBatch ([ExportBatchID], [BatchNo], [CompanyNo], [MultiplyNumbersBy], [IsDelimeted], [DelimeterValue], [MinCompanyNoLength], [BatchName], [ExportBatchTypeID]) ";
-strSQL += "VALUES (" + m_intExportBatchID + ", '" + ENCD.Encode(m_strBatchNo) + "', '" + ENCD.Encode(m_strCompanyNo) + "', " + m_dMultiplyNumbersBy + ", " + CAccess.GetBooleanString(m_blnIsDelimeted) + ", '" + ENCD.Encode(m_strDelimeterValue) + "', " + m_intMinCompanyNoLength + ", '" + ENCD.Encode(m_strBatchName) + "', " + m_intExportBatchTypeID + ")";
+strSQL += "VALUES (" + m_intExportBatchID + ", '" + ENCD.Encode(m_strBatchNo) + "', '" + ENCD.Encode(m_strCompanyNo) + "', " + m_dMultiplyNumbersBy.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", " + CAccess.GetBooleanString(m_blnIsDelimeted) + ", '" + ENCD.Encode(m_strDelimeterValue) + "', " + m_intMinCompanyNoLength + ", '" + ENCD.Encode(m_strBatchName) + "', " + m_intExportBatchTypeID + ")";
 		m_objAccess.ExecuteInsert(strSQL);
 		m_blnValuesUpdated = false;
 	} else {
@@ -276,7 +276,7 @@ strSQL += "VALUES (" + m_intExportBatchID + ", '" + ENCD.Encode(m_strBatchNo) + 
 }
 protected override void Update()
 {
-	string strSQL = "UPDATE tblExportBatch SET [BatchNo] = '" + ENCD.Encode(m_strBatchNo) + "', [CompanyNo] = '" + ENCD.Encode(m_strCompanyNo) + "', [MultiplyNumbersBy] = " + m_dMultiplyNumbersBy + ", [IsDelimeted] = " + CAccess.GetBooleanString(m_blnIsDelimeted) + ", [DelimeterValue] = '" + ENCD.Encode(m_strDelimeterValue) + "', [MinCompanyNoLength] = " + m_intMinCompanyNoLength + ", [BatchName] = '" + ENCD.Encode(m_strBatchName) + "', [ExportBatchTypeID] = " + m_intExportBatchTypeID + " WHERE ([ExportBatchID] = " + ExportBatchID + ")";
+	string strSQL = "UPDATE tblExportBatch SET [BatchNo] = '" + ENCD.Encode(m_strBatchNo) + "', [CompanyNo] = '" + ENCD.Encode(m_strCompanyNo) + "', [MultiplyNumbersBy] = " + m_dMultiplyNumbersBy.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", [IsDelimeted] = " + CAccess.GetBooleanString(m_blnIsDelimeted) + ", [DelimeterValue] = '" + ENCD.Encode(m_strDelimeterValue) + "', [MinCompanyNoLength] = " + m_intMinCompanyNoLength + ", [BatchName] = '" + ENCD.Encode(m_strBatchName) + "', [ExportBatchTypeID] = " + m_intExportBatchTypeID + " WHERE ([ExportBatchID] = " + ExportBatchID + ")";
 	m_objAccess.ExecuteUpdate(strSQL);
 	m_blnValuesUpdated = false;
 	base.Update();
@@ -301,7 +301,7 @@ public override void Save(bool blnSaveLinked, bool blnForce)
 		} else {
 			Insert();
 		}
-		base.Save();
+		base.Save(blnSaveLinked, blnForce);
 	}
 	if (blnSaveLinked) SaveRelated();
 }
