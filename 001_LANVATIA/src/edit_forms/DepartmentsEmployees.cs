@@ -430,7 +430,7 @@ namespace LANVATIA.edit_forms
         }
 
         /// <summary>
-        /// Copies hours, interval and missing-hour handling to child and replaces the child's
+        /// Copies hours, interval, missing-hour and overtime handling to child and replaces the child's
         /// subtract rates. Group access is merged by GroupID: existing links are updated and
         /// missing ones created. Groups absent from the parent are left as they are.
         /// </summary>
@@ -442,6 +442,10 @@ namespace LANVATIA.edit_forms
             child.TakeHoursFromOvertime = parent.TakeHoursFromOvertime;
             child.TakeFromLargest = parent.TakeFromLargest;
             child.TakeFromSmallest = parent.TakeFromSmallest;
+            child.SubtractShortTimeFromNormalHours = parent.SubtractShortTimeFromNormalHours;
+            child.AddNormalTimeToOvertime = parent.AddNormalTimeToOvertime;
+            child.MultiplyOvertimeByMultiplierFirst = parent.MultiplyOvertimeByMultiplierFirst;
+            child.NoOvertime = parent.NoOvertime;
             
             for (int i = child.GroupAllocationSubtractRates.Count - 1; i >=0; i--)
             {
