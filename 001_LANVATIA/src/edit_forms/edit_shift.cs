@@ -237,7 +237,7 @@ namespace LANVATIA.edit_forms
 
             if (cbMovePPHRateToShift.SelectedItem != null)
             {
-                this.m_Shift.MoveFixedHolidayHoursToShiftID = (cbMovePPHRateToShift.SelectedItem as CShift).MoveFixedHolidayHoursToShiftID;
+                this.m_Shift.MoveFixedHolidayHoursToShiftID = (cbMovePPHRateToShift.SelectedItem as CShift).ShiftID;
                 this.m_Shift.MoveFixedHolidayHoursToShift = (cbMovePPHRateToShift.SelectedItem as CShift);
             }
 
