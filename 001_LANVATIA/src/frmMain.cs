@@ -28,6 +28,7 @@ namespace LANVATIA
         int m_BiostarTimeSyncTotalEntriesRemaining = 0;
         int m_BiostarTimeSyncTotalEntries = 0;
         int m_BiostarTimeSyncStatus = 0, m_BiostarDepartments = 0, m_BiostarEmployees = 0;
+        bool m_BiostarSyncRunning = false;
 
         public frmMain()
         {
@@ -191,6 +192,7 @@ namespace LANVATIA
             if (frm.SUCCESS == false)
             {
                 Application.Exit();
+                return;
             }
 
             try
@@ -217,6 +219,11 @@ namespace LANVATIA
 
         private void SyncBiostarTime()
         {
+            if (m_BiostarSyncRunning)
+            {
+                return;
+            }
+            m_BiostarSyncRunning = true;
             // Stopping first means a tick cannot start a second, overlapping sync while this one
             // is still running. The completion handler restarts the timer.
             tmrRefreshFromBiostar.Stop();
@@ -234,6 +241,7 @@ namespace LANVATIA
             bwBiostarTimeSync.RunWorkerCompleted += new RunWorkerCompletedEventHandler((s, ee) =>
             {
                 ucSyncBiostarTimeProgress.Visible = false;
+                m_BiostarSyncRunning = false;
                 tmrRefreshFromBiostar.Start();
             });
             // The worker itself is passed in so that SyncBiostar can call ReportProgress, which
