@@ -179,7 +179,9 @@ namespace LANVATIA.lists
                     {
                         if (MessageBox.Show("Selected Leave Type is in use , Do you want to disable it instead ?", "Disable Confirm", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
                         {
-                            this.ChangeLeaveTypeStatus(LeaveType);
+                            LeaveType.IsDisabled = true;
+                            LeaveType.Save();
+                            this.Refresh();
                         }
                     }
                     else
@@ -331,6 +333,10 @@ namespace LANVATIA.lists
 
         private void lvLeaveTypes_SelectedIndexChanged(object sender, EventArgs e)
         {
+            if (this.lvLeaveTypes.FocusedItem == null)
+            {
+                return;
+            }
             // Relies on the Enabled or Disabled text written by Refresh. The caption offers the
             // opposite action.
             if (this.lvLeaveTypes.Items[this.lvLeaveTypes.FocusedItem.Index].SubItems[1].Text == "Enabled")
