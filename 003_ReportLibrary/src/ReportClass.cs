@@ -630,8 +630,8 @@ namespace ReportLibrary
         /// <summary>
         /// Called once per printed page; state lives in fields between calls, so ReportRowCount,
         /// PageCount and ReportTableCount carry the position. ReportRowCount and PageCount return
-        /// to 0 only when a table's rows run out or the last page ends, and ReportTableCount is
-        /// never reset here.
+        /// to 0 only when a table's rows run out or the last page ends, and ReportTableCount
+        /// returns to 1 when the last table of a set ends.
         /// </summary>
         public void PrintReport(object sender, PrintPageEventArgs e)
         {
@@ -646,11 +646,10 @@ namespace ReportLibrary
                 // cell drawn on this page.
                 int numCells = numCols * numRows + numCols;
 
-                // Totals are reset only on the first page of a run. ReDim keeps old values up to
-                // the new length, so totals from an earlier table or run can carry into the next
-                // one.
-                if ((PageCount == 0))
-                    ReDim(ref TotCol, numCols);
+                // Totals start from zero at the first row of each table and are sized to its
+                // columns.
+                if ((ReportRowCount == 0))
+                    TotCol = new decimal[numCols];
 
                 // A zero width means fill the printable area. The value then sticks for later
                 // pages and later runs.
@@ -907,7 +906,18 @@ namespace ReportLibrary
                             ReportTableCount++;
                         }
                         else
+                        {
                             e.HasMorePages = false;
+                            if (ReportTableCount > 1)
+                            {
+                                foreach (KeyValuePair<int, DataTable> pair in ds)
+                                {
+                                    this.dt = pair.Value;
+                                    break;
+                                }
+                                ReportTableCount = 1;
+                            }
+                        }
                         // Rows count from zero again so the next table starts at its first row on
                         // the next page.
                         ReportRowCount = 0;
@@ -929,7 +939,8 @@ namespace ReportLibrary
                             strFormat.Alignment = saReportNumericAlignment;
                             // Running column total kept across pages. It is summed only while
                             // every cell so far in the column parsed as a decimal.
-                            TotCol[c] = TotCol[c] + Convert.ToDecimal(Row.ItemArray[c]);
+                            if ((TotCol[c] != new decimal(-1)))
+                                TotCol[c] = TotCol[c] + Convert.ToDecimal(Row.ItemArray[c]);
                         }
                         else {
                             strFormat.LineAlignment = StringAlignment.Near;
@@ -952,7 +963,7 @@ namespace ReportLibrary
                     iBottomPrintMargin = y;
                     q++;
                     ReportRowCount += 1;
-                    if ((ReportRowCount < dt.Rows.Count)) {
+                    if ((ReportRowCount < dt.Rows.Count) || bReportShowTotals || ds.Keys.Count > ReportTableCount) {
                         e.HasMorePages = true;
                     }
                 }
