@@ -125,7 +125,7 @@ namespace LANVATIA
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
 
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CExportBatchColumnShift.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " DESC";
             }
@@ -284,6 +284,8 @@ namespace LANVATIA
         {
             if (base.Remove(objExportBatchColumnShift))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) m_dicIndex[this[i].ExportBatchColumnShiftID] = i;
                 objExportBatchColumnShift.Delete();
             }
         }
