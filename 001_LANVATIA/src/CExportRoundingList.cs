@@ -19,8 +19,8 @@ namespace LANVATIA
         private CExportRounding.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
 		/// <summary>
-		/// Built only by Reload. It maps each rounding ID to its position at load time, and Lookup
-		/// depends on it.
+		/// Built by Reload and rebuilt by Remove. It maps each rounding ID to its list position, and
+		/// Lookup depends on it.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<int, int> m_dicIndex; //<FieldID, List Index>
         #endregion
@@ -97,7 +97,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CExportRounding.Fields objField, FieldComparer objCompareMethod)
@@ -252,7 +252,12 @@ namespace LANVATIA
         public void Remove(CExportRounding objExportRounding)
         {
             // Delete runs only when the item was in this list.
-            if (base.Remove(objExportRounding)) { objExportRounding.Delete(); }
+            if (base.Remove(objExportRounding))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) m_dicIndex[this[i].ExportRoundingID] = i;
+                objExportRounding.Delete();
+            }
         }
         #endregion
     }
