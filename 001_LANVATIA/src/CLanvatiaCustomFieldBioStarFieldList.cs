@@ -153,7 +153,7 @@ public class CLanvatiaCustomFieldBioStarFieldList : System.Collections.Generic.L
         {
             m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
         }
-        if (this.m_blnOrderDesc == true)
+        if (this.m_blnOrderDesc == true && this.m_eOrderBy != CLanvatiaCustomFieldBioStarField.Fields.None)
         {
             m_objAccess.SelectSQL += " DESC";
         }
