@@ -153,7 +153,7 @@ public class CLanvatiaEmployeeCustomFieldList : System.Collections.Generic.List<
         {
             m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
         }
-        if (this.m_blnOrderDesc == true)
+        if (this.m_blnOrderDesc == true && this.m_eOrderBy != CLanvatiaEmployeeCustomField.Fields.None)
         {
             m_objAccess.SelectSQL += " DESC";
         }
