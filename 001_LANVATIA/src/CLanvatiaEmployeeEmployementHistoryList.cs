@@ -19,8 +19,8 @@ namespace LANVATIA
         private CLanvatiaEmployeeEmployementHistory.Fields m_eOrderBy;
         private bool m_blnOrderDesc;
 		/// <summary>
-		/// Built only by Reload. It maps each history ID to its position at load time, and Lookup
-		/// depends on it.
+		/// Built by Reload and rebuilt by Remove. It maps each history ID to its list position, and
+		/// Lookup depends on it.
 		/// </summary>
 		private System.Collections.Generic.Dictionary<int, int> m_dicIndex; //<FieldID, List Index>
         /// <summary>
@@ -147,7 +147,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc) m_objAccess.SelectSQL += " DESC";
+            if (m_blnOrderDesc && m_eOrderBy != 0) m_objAccess.SelectSQL += " DESC";
         }
 
         public void AddFilter(CLanvatiaEmployeeEmployementHistory.Fields objField, FieldComparer objCompareMethod)
@@ -304,7 +304,12 @@ namespace LANVATIA
         public void Remove(CLanvatiaEmployeeEmployementHistory objLanvatiaEmployeeEmployementHistory)
         {
             // The record's Delete runs only when the item was in this list.
-            if (base.Remove(objLanvatiaEmployeeEmployementHistory)) { objLanvatiaEmployeeEmployementHistory.Delete(); }
+            if (base.Remove(objLanvatiaEmployeeEmployementHistory))
+            {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) m_dicIndex[this[i].LanvatiaEmployeeEmployementHistoryID] = i;
+                objLanvatiaEmployeeEmployementHistory.Delete();
+            }
         }
         #endregion
     }
