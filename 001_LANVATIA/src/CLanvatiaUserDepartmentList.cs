@@ -167,7 +167,7 @@ namespace LANVATIA
             {
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
             }
-            if (m_blnOrderDesc)
+            if (m_blnOrderDesc && m_eOrderBy != CLanvatiaUserDepartment.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -348,6 +348,8 @@ namespace LANVATIA
             // The database delete happens only when the object was actually in this list.
             if (base.Remove(objLanvatiaUserDepartment))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) m_dicIndex[this[i].LanvatiaUserDepartmentID] = i;
                 objLanvatiaUserDepartment.Delete();
             }
         }
