@@ -137,7 +137,7 @@ namespace LANVATIA
                 CAccess access = this.m_objAccess;
                 access.SelectSQL = access.SelectSQL + " ORDER BY [" + this.m_eOrderBy + "]";
             }
-            if (this.m_blnOrderDesc)
+            if (this.m_blnOrderDesc && this.m_eOrderBy != CLanvatiaUserPageAccess.Fields.None)
             {
                 this.m_objAccess.SelectSQL = this.m_objAccess.SelectSQL + " DESC";
             }
