@@ -125,7 +125,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + this.OrderBy + "]";
             }
 
-            if (this.OrderByDescending == true)
+            if (this.OrderByDescending == true && this.OrderBy != 0)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
@@ -328,6 +328,8 @@ namespace LANVATIA
             // The database row is deleted only if the item was actually in this list.
             if (base.Remove(objReasonCode))
             {
+                m_dicIndex.Clear();
+                for (int i = 0; i < Count; i++) m_dicIndex[this[i].ReasonCodeID] = i;
                 objReasonCode.Delete();
             }
         }
