@@ -145,7 +145,7 @@ namespace LANVATIA
                 m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy.ToString() + "]";
                 
             }
-            if(m_blnOrderDesc)
+            if(m_blnOrderDesc && m_eOrderBy != CShiftGroup.Fields.None)
             {
                 m_objAccess.SelectSQL += " DESC";
             }
