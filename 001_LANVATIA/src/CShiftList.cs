@@ -159,7 +159,7 @@ namespace LANVATIA
 					// columns.
 					m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 				}
-				if(m_blnOrderDesc == true)
+				if(m_blnOrderDesc == true && m_eOrderBy != CShift.Fields.None)
 				{
 					m_objAccess.SelectSQL += " DESC";
 				}
@@ -315,7 +315,11 @@ namespace LANVATIA
 		{
 			// The database row is deleted only if the item was in this list.
 			if(base.Remove(objShift))
+			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; i++) m_dicIndex[this[i].ShiftID] = i;
 				objShift.Delete();
+			}
 		}
 		#endregion
 		
