@@ -118,7 +118,7 @@ namespace LANVATIA
 			{
 				m_objAccess.SelectSQL += " ORDER BY [" + m_eOrderBy + "]";
 			}
-			if(m_blnOrderDesc)
+			if(m_blnOrderDesc && m_eOrderBy != default(CVIPPayrolCompany.Fields))
 			{
 				m_objAccess.SelectSQL += " DESC";
 			}
@@ -302,6 +302,8 @@ namespace LANVATIA
 			// The record's Delete runs only when the object was actually in this list.
 			if (base.Remove(objVIPPayrolCompany))
 			{
+				m_dicIndex.Clear();
+				for (int i = 0; i < Count; i++) m_dicIndex[this[i].VIPPayrolCompanyID] = i;
 				objVIPPayrolCompany.Delete();
 			}
 		}
