@@ -308,9 +308,15 @@ namespace LANVATIA
             }
             return m_objExportBatch;
         }
-        // value must not be null, since its ID is read first. The object is kept as given;
-        // handlers are attached only to objects this getter creates.
-        set { m_intExportBatchID = value.ExportBatchID; m_blnValuesUpdated = true; m_objExportBatch = value;}
+        // value must not be null, since its ID is read first. The object is kept as given,
+        // and the getter's handlers are attached to it too.
+        set
+        {
+            m_intExportBatchID = value.ExportBatchID; m_blnValuesUpdated = true; m_objExportBatch = value;
+            m_objExportBatch.DataBaseSelected += new DataBaseEventHandler(m_objExportBatch_DataBaseCommit);
+            m_objExportBatch.DataBaseDeleted += new DataBaseEventHandler(m_objExportBatch_Delete);
+            m_objExportBatch.DataBaseSaved += new DataBaseEventHandler(m_objExportBatch_DataBaseCommit);
+        }
     }
 
     private CExportDataType m_objExportDataType;
@@ -330,7 +336,13 @@ namespace LANVATIA
             }
             return m_objExportDataType;
         }
-        set { m_intExportDataTypeID = value.ExportDataTypeID; m_blnValuesUpdated = true; m_objExportDataType = value;}
+        set
+        {
+            m_intExportDataTypeID = value.ExportDataTypeID; m_blnValuesUpdated = true; m_objExportDataType = value;
+            m_objExportDataType.DataBaseSelected += new DataBaseEventHandler(m_objExportDataType_DataBaseCommit);
+            m_objExportDataType.DataBaseDeleted += new DataBaseEventHandler(m_objExportDataType_Delete);
+            m_objExportDataType.DataBaseSaved += new DataBaseEventHandler(m_objExportDataType_DataBaseCommit);
+        }
     }
 
     private CExportRounding m_objExportRounding;
@@ -348,7 +360,13 @@ namespace LANVATIA
             }
             return m_objExportRounding;
         }
-        set { m_intExportRoundingID = value.ExportRoundingID; m_blnValuesUpdated = true; m_objExportRounding = value;}
+        set
+        {
+            m_intExportRoundingID = value.ExportRoundingID; m_blnValuesUpdated = true; m_objExportRounding = value;
+            m_objExportRounding.DataBaseSelected += new DataBaseEventHandler(m_objExportRounding_DataBaseCommit);
+            m_objExportRounding.DataBaseDeleted += new DataBaseEventHandler(m_objExportRounding_Delete);
+            m_objExportRounding.DataBaseSaved += new DataBaseEventHandler(m_objExportRounding_DataBaseCommit);
+        }
     }
 
     private CExportRoundingValue m_objExportRoundingValue;
@@ -366,7 +384,13 @@ namespace LANVATIA
             }
             return m_objExportRoundingValue;
         }
-        set { m_intExportRoundingValueID = value.ExportRoundingValueID; m_blnValuesUpdated = true; m_objExportRoundingValue = value;}
+        set
+        {
+            m_intExportRoundingValueID = value.ExportRoundingValueID; m_blnValuesUpdated = true; m_objExportRoundingValue = value;
+            m_objExportRoundingValue.DataBaseSelected += new DataBaseEventHandler(m_objExportRoundingValue_DataBaseCommit);
+            m_objExportRoundingValue.DataBaseDeleted += new DataBaseEventHandler(m_objExportRoundingValue_Delete);
+            m_objExportRoundingValue.DataBaseSaved += new DataBaseEventHandler(m_objExportRoundingValue_DataBaseCommit);
+        }
     }
 
     private CExportBatchColumnShiftList m_objExportBatchColumnShifts;
@@ -568,7 +592,7 @@ namespace LANVATIA
             {
                 Insert();
             }
-            base.Save();
+            base.Save(blnSaveLinked, blnForce);
         }
         // Runs only after this row's own write, and runs even when there were no changes and
         // nothing was written.
