@@ -277,7 +277,7 @@ namespace LANVATIA
                 {
                     Insert();
                 }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
