@@ -249,7 +249,7 @@ namespace LANVATIA
                     Insert();
                 }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
