@@ -200,7 +200,7 @@ namespace LANVATIA
 				{
 					Insert();
 				}
-				base.Save();
+				base.Save(blnSaveLinked, blnForce);
 			}
 
 			if (blnSaveLinked) SaveRelated();
@@ -240,6 +240,9 @@ namespace LANVATIA
 				m_intGroupAllocationID = value.GroupAllocationID;
 				m_blnValuesUpdated = true;
 				m_objGroupAllocation = value;
+				m_objGroupAllocation.DataBaseSelected += new DataBaseEventHandler(m_objGroupAllocation_DataBaseCommit);
+				m_objGroupAllocation.DataBaseDeleted += new DataBaseEventHandler(m_objGroupAllocation_Delete);
+				m_objGroupAllocation.DataBaseSaved += new DataBaseEventHandler(m_objGroupAllocation_DataBaseCommit);
 			}
 		}
 
