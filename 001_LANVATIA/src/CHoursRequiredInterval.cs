@@ -231,7 +231,7 @@ namespace LANVATIA
 					Insert();
 				}
                 //raise the saved event
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             //now go check the entities for this class
             if (blnSaveLinked)
