@@ -187,7 +187,7 @@ namespace LANVATIA
                 // Both columns form the key, so an existing row needs no change and a missing one
                 // is inserted.
                 if (m_objAccess.RowCount > 0) { Update(); } else { Insert(); }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked) { SaveRelated(); }
         }
@@ -226,6 +226,9 @@ namespace LANVATIA
                 m_intLanvatiaCustomFieldID = value.LanvatiaCustomFieldID;
                 m_blnValuesUpdated = true;
                 m_objLanvatiaCustomField = value;
+                m_objLanvatiaCustomField.DataBaseSelected +=new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
+                m_objLanvatiaCustomField.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaCustomField_Delete);
+                m_objLanvatiaCustomField.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
             }
         }
 
@@ -257,6 +260,9 @@ namespace LANVATIA
                 m_intBioStarFieldID = value.BioStarFieldID;
                 m_blnValuesUpdated = true;
                 m_objBioStarField = value;
+                m_objBioStarField.DataBaseSelected +=new DataBaseEventHandler(m_objBioStarField_DataBaseCommit);
+                m_objBioStarField.DataBaseDeleted += new DataBaseEventHandler(m_objBioStarField_Delete);
+                m_objBioStarField.DataBaseSaved += new DataBaseEventHandler(m_objBioStarField_DataBaseCommit);
             }
         }
 
