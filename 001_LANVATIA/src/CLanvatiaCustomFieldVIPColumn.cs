@@ -191,7 +191,7 @@ namespace LANVATIA
                     this.Insert();
                 }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
@@ -232,6 +232,9 @@ namespace LANVATIA
                 m_intVIPPayrolCompanyID = value.VIPPayrolCompanyID;
                 m_blnValuesUpdated = true;
                 m_objVIPPayrolCompany = value;
+                m_objVIPPayrolCompany.DataBaseSelected += new DataBaseEventHandler(m_objVIPPayrolCompany_DataBaseCommit);
+                m_objVIPPayrolCompany.DataBaseDeleted += new DataBaseEventHandler(m_objVIPPayrolCompany_Delete);
+                m_objVIPPayrolCompany.DataBaseSaved += new DataBaseEventHandler(m_objVIPPayrolCompany_DataBaseCommit);
             }
         }
         public CVIPColumn VIPColumn
@@ -262,6 +265,9 @@ namespace LANVATIA
                 m_intVIPColumnID = value.VIPColumnID;
                 m_blnValuesUpdated = true;
                 m_objVIPColumn = value;
+                m_objVIPColumn.DataBaseSelected += new DataBaseEventHandler(m_objVIPColumn_DataBaseCommit);
+                m_objVIPColumn.DataBaseDeleted += new DataBaseEventHandler(m_objVIPColumn_Delete);
+                m_objVIPColumn.DataBaseSaved += new DataBaseEventHandler(m_objVIPColumn_DataBaseCommit);
             }
         }
         public CLanvatiaCustomField LanvatiaCustomField
@@ -292,6 +298,9 @@ namespace LANVATIA
                 m_intLanvatiaCustomFieldID = value.LanvatiaCustomFieldID;
                 m_blnValuesUpdated = true;
                 m_objLanvatiaCustomField = value;
+                m_objLanvatiaCustomField.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
+                m_objLanvatiaCustomField.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaCustomField_Delete);
+                m_objLanvatiaCustomField.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaCustomField_DataBaseCommit);
             }
         }
         public override void ClearObjects()
