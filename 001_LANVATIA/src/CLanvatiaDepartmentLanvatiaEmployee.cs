@@ -292,7 +292,7 @@ namespace LANVATIA
 					Insert();
 				}
                 //raise the saved event
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             //now go check the entities for this class
             if (blnSaveLinked)
@@ -312,8 +312,8 @@ namespace LANVATIA
         public CLanvatiaDepartment LanvatiaDepartment
         {
             // The ID is copied at once, and the flag is set even if it is unchanged. A null value
-            // throws before any field is touched. Handlers are attached only when the getter
-            // builds the object itself.
+            // throws before any field is touched. The getter's handlers are attached to the
+            // object set here too.
             set
             {
                 //update the primary key value
@@ -322,6 +322,9 @@ namespace LANVATIA
                 m_blnValuesUpdated = true;
                 //pass in the reference to the values
                 m_objLanvatiaDepartment = value;
+                m_objLanvatiaDepartment.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
+                m_objLanvatiaDepartment.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaDepartment_Delete);
+                m_objLanvatiaDepartment.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaDepartment_DataBaseCommit);
             }
             // The cached object is rebuilt whenever its ID no longer matches the foreign key. For
             // example, after LanvatiaDepartmentID changes from 5 to 7, a fresh
@@ -374,6 +377,9 @@ namespace LANVATIA
                 m_blnValuesUpdated = true;
                 //pass in the reference to the values
                 m_objLanvatiaEmployee = value;
+                m_objLanvatiaEmployee.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
+                m_objLanvatiaEmployee.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaEmployee_Delete);
+                m_objLanvatiaEmployee.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
             }
             get
             {
