@@ -187,7 +187,7 @@ namespace LANVATIA
                     Update();
                 else
                     Insert();
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked)
             {
