@@ -205,7 +205,7 @@ namespace LANVATIA {
                 else
                     Insert();
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked) SaveRelated();
