@@ -289,7 +289,7 @@ namespace LANVATIA
 					{
 						Insert();
 					}
-					base.Save();
+					base.Save(blnSaveLinked, blnForce);
 				}
 
 				if(blnSaveLinked)
