@@ -246,7 +246,7 @@ namespace LANVATIA {
                 else
                     Insert();
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked) SaveRelated();
@@ -274,6 +274,9 @@ namespace LANVATIA {
                 m_blnValuesUpdated = true;
 
                 m_objChildLogEntry = value;
+                m_objChildLogEntry.DataBaseSelected += new DataBaseEventHandler(m_objChildLogEntry_DataBaseCommit);
+                m_objChildLogEntry.DataBaseDeleted += new DataBaseEventHandler(m_objChildLogEntry_Delete);
+                m_objChildLogEntry.DataBaseSaved += new DataBaseEventHandler(m_objChildLogEntry_DataBaseCommit);
             }
         }
 
@@ -297,6 +300,9 @@ namespace LANVATIA {
                 m_blnValuesUpdated = true;
 
                 m_objLogEntryEvent = value;
+                m_objLogEntryEvent.DataBaseSelected += new DataBaseEventHandler(m_objLogEntryEvent_DataBaseCommit);
+                m_objLogEntryEvent.DataBaseDeleted += new DataBaseEventHandler(m_objLogEntryEvent_Delete);
+                m_objLogEntryEvent.DataBaseSaved += new DataBaseEventHandler(m_objLogEntryEvent_DataBaseCommit);
             }
         }
 
@@ -320,6 +326,9 @@ namespace LANVATIA {
                 m_blnValuesUpdated = true;
 
                 m_objLanvatiaEmployee = value;
+                m_objLanvatiaEmployee.DataBaseSelected += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
+                m_objLanvatiaEmployee.DataBaseDeleted += new DataBaseEventHandler(m_objLanvatiaEmployee_Delete);
+                m_objLanvatiaEmployee.DataBaseSaved += new DataBaseEventHandler(m_objLanvatiaEmployee_DataBaseCommit);
             }
         }
 
