@@ -111,7 +111,7 @@ namespace LANVATIA {
         } else {
           Insert();
         }
-        base.Save();
+        base.Save(blnSaveLinked, blnForce);
       }
       if( blnSaveLinked ) {
         SaveRelated();
