@@ -219,7 +219,7 @@ namespace LANVATIA
                     Update();
                 else
                     Insert();
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked)
             {
