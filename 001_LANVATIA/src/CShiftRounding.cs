@@ -201,7 +201,7 @@ namespace LANVATIA
 				{
 					Insert();
 				}
-				base.Save();
+				base.Save(blnSaveLinked, blnForce);
 			}
 
 			if (blnSaveLinked)
