@@ -126,7 +126,7 @@ namespace LANVATIA {
             if (m_blnValuesUpdated || blnForce) {
                 m_objAccess.ExecuteSelect("SELECT * FROM tblSplitLunch_Option WHERE ([SplitLunch_OptionID] = " + this.SplitLunch_OptionID + ")");
                 if (m_objAccess.RowCount > 0) { this.Update(); } else { this.Insert(); }
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked == true) { this.SaveRelated(); }
