@@ -134,7 +134,7 @@ namespace LANVATIA
                     this.Update();
                 else
                     this.Insert();
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
             if (blnSaveLinked)
                 SaveRelated();
