@@ -78,6 +78,9 @@ namespace LANVATIA
                 this.m_intVIPColumnTypeID = value.VIPColumnTypeID;
                 m_blnValuesUpdated = true;
                 m_objVIPColumnType = value;
+                m_objVIPColumnType.DataBaseSelected += new DataBaseEventHandler(m_objVIPColumnType_DataBaseCommit);
+                m_objVIPColumnType.DataBaseDeleted += new DataBaseEventHandler(m_objVIPColumnType_Delete);
+                m_objVIPColumnType.DataBaseSaved += new DataBaseEventHandler(m_objVIPColumnType_DataBaseCommit);
             }
         }
 
@@ -311,7 +314,7 @@ namespace LANVATIA
                 if (m_objAccess.RowCount > 0) { Update(); }
                 else { Insert(); }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked) { SaveRelated(); }
