@@ -266,7 +266,7 @@ namespace LANVATIA
                 if (m_objAccess.RowCount > 0) { Update(); }
                 else { Insert(); }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked) { SaveRelated(); }
