@@ -402,6 +402,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void AttendanceRegisterCountsTheLastDayOfEmployment()
+        {
+            // Employed until Monday 5 August 2024, on which day the employee clocks 08:00-17:00
+            DateTime dtDay = new DateTime(2024, 8, 5);
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "M29C Last Day", DisplayName = "M29C Last Day" };
+            objDepartment.Save();
+            CShift objShift = new CShift { Name = "M29C Last Day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
+                SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1) };
+            objShift.Save();
+            CGroup objGroup = new CGroup { Name = "M29C Last Day", Day_Monday = true, WorkDay_Monday = true };
+            objGroup.Save();
+            new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
+            CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            objAllocation.Save();
+            new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "M29C1", ClockSystemID = "7900", FirstnameAndSurname = "M29C Leaver" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = dtDay }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = dtDay.AddHours(8), LogEntryEventID = 1, ReaderName = "Door" }.Save();
+            new CLogEntry { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LoggedTime = dtDay.AddHours(17), LogEntryEventID = 2, ReaderName = "Door" }.Save();
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+
+            DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", dtDay, dtDay, objDepartment: objDepartment);
+
+            Assert.Equal("9:00", dt.Select("[User ID] = 'M29C1'")[0].ItemArray.Last());
+        }
+
+        [Fact]
         public void NewUsersFirstBuildOnTheSetupTabTakesThePrintTabsDefaults()
         {
             // The admin's preview leaves the shared Setup tab on Reports, Monday; then a user who
