@@ -211,6 +211,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void BatchSavedUnderADecimalCommaCultureKeepsItsFractionalMultiplier()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            SeedEmployeeWithClockings(out employee, out shift);
+            Form form = new Form();
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<Button>(screen, "btnNewExportBatch").PerformClick();
+            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
+            txtBatchNo.Text = "M29C B1";
+            txtBatchNo.DataBindings[0].WriteValue();
+            System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                TextBox txtMultiplyNumbersBy = Find<TextBox>(screen, "txtMultiplyNumbersBy");
+                txtMultiplyNumbersBy.Text = "1,5";
+                txtMultiplyNumbersBy.DataBindings[0].WriteValue();
+                Find<Button>(screen, "btnSave").PerformClick();
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = objCulture;
+                form.Close();
+            }
+
+            Assert.Equal(1.5m, new CExportBatchList().Last(x => x.BatchNo == "M29C B1").MultiplyNumbersBy);
+        }
+
+        [Fact]
         public void ReopenedBatchKeepsAllDepartmentsAndGainsANewColumnBesideItsOwn()
         {
             CLanvatiaEmployee employee;
