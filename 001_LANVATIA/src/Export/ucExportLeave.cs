@@ -282,7 +282,7 @@ namespace LANVATIA.Export
         {
             ppcPreview.StartPage += 1;
             // StartPage is zero-based, so page 0 shows "1 of n".
-            lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+            lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + (objRepLib == null ? "" : objRepLib.TotalPages.ToString());
         }
 
         private void btnPagePrevious_Click_1(object sender, EventArgs e)
@@ -291,7 +291,7 @@ namespace LANVATIA.Export
             if (ppcPreview.StartPage > 0)
             {
                 ppcPreview.StartPage -= 1;
-                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + objRepLib.TotalPages;
+                lblCurrentPage.Text = (ppcPreview.StartPage + 1).ToString() + " of " + (objRepLib == null ? "" : objRepLib.TotalPages.ToString());
             }
         }
 
@@ -304,7 +304,8 @@ namespace LANVATIA.Export
 
         private void btnZoomOut_Click_1(object sender, EventArgs e)
         {
-            ppcPreview.Zoom -= 0.1;
+            if (ppcPreview.Zoom - 0.1 > 0.001)
+                ppcPreview.Zoom -= 0.1;
             lblZoom.Text = (ppcPreview.Zoom * 100).ToString() + "%";
         }
 
