@@ -479,6 +479,135 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void ExportMovesNormalTimeAboveTheRequiredHoursToOvertimeAndCountsBonusOnce()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            // 7.8 h required: 17.83 h normal time less the 10.03 h excess is a hair above 7.8 in doubles.
+            CGroupAllocation allocation = department.GroupAllocation;
+            allocation.AddNormalTimeToOvertime = true;
+            allocation.HoursRequiredIntervalID = 4;
+            allocation.HoursRequired = 7.8m;
+            allocation.Save();
+            CShift night = new CShift();
+            night.Name = "M29D Night";
+            night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
+            night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
+            night.SalaryMultiplier = 1;
+            night.Date_ActiveFrom = new DateTime(2024, 1, 1);
+            night.Date_ActiveTo = new DateTime(1900, 1, 1);
+            night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
+            night.Save();
+            g_GlobalData.LoadAllLists();
+            CExportBatch batch = DelimitedBatch("M29D Over", department);
+            AddColumn(batch, "Employee", 0, 3);
+            // Day and Night normal time, with 2 h bonus (07:00-09:00 on the Monday).
+            CExportBatchColumn normal = AddColumn(batch, "Normal", 1, 1, shift, true, 1);
+            CExportBatchColumnShift nightShift = new CExportBatchColumnShift();
+            nightShift.ExportBatchColumnID = normal.ExportBatchColumnID;
+            nightShift.ExportBatchColumnShiftTypeID = 1;
+            nightShift.ShiftID = night.ShiftID;
+            nightShift.UseNormalRate = true;
+            nightShift.Save();
+            normal.HasBonusTime = true;
+            normal.BonusTime_FromHour = 7;
+            normal.BonusTime_ToHour = 9;
+            normal.BonusTime_Monday = true;
+            normal.Save();
+            AddColumn(batch, "Overtime", 2, 1, shift, false, 1);
+            string strPath = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".csv");
+
+            ExportWithin(30, batch, strPath);
+
+            // 15.83 h + 2 h bonus = 17.83 h normal; 7.8 stay, 1.17 h + 10.03 h is overtime.
+            Assert.Equal("Employee,Normal,Overtime,\r\nE042,7.80,11.20,\r\n", File.ReadAllText(strPath));
+        }
+
+        [Fact]
+        public void SelectedDataWarnsOfNoMissingEndTimeForAnEmployeeLinkedToTheDepartmentTwice()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            SeedEmployeeWithClockings(out employee, out shift);
+            employee.ClockSystemCode = "7950";
+            employee.Save();
+            // A second link from the Tuesday, as a move back into the department leaves it.
+            CLanvatiaDepartmentLanvatiaEmployee link = new CLanvatiaDepartmentLanvatiaEmployee();
+            link.LanvatiaDepartmentID = employee.LanvatiaDepartmentLanvatiaEmployees[0].LanvatiaDepartmentID;
+            link.LanvatiaEmployeeID = employee.LanvatiaEmployeeID;
+            link.Date_From = Day1.AddDays(1);
+            link.Date_To = new DateTime(1900, 1, 1);
+            link.Save();
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Form form = new Form();
+            LANVATIA.Reports.ucReportData data = new LANVATIA.Reports.ucReportData();
+            form.Controls.Add(data);
+            form.Show();
+            Find<DateTimePicker>(data, "dtpStart").Value = Day1;
+            Find<DateTimePicker>(data, "dtpEnd").Value = Day1.AddDays(2);
+            Find<Button>(data, "btnSelect").PerformClick();
+            DateTime dtGiveUp = DateTime.Now.AddSeconds(60);
+            while (Find<Label>(data, "lblBusy").Visible && DateTime.Now < dtGiveUp)
+            {
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(20);
+            }
+            string strWarnings = Find<Label>(data, "lblWarning").Text;
+            form.Close();
+
+            Assert.DoesNotContain(": 7950 - ", strWarnings);
+        }
+
+        [Fact]
+        public void BatchNameEditedAfterSavingDepartmentsIsSaved()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            Form form = new Form();
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<Button>(screen, "btnNewExportBatch").PerformClick();
+            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
+            txtBatchNo.Text = "M29D B1";
+            txtBatchNo.DataBindings[0].WriteValue();
+            Find<Button>(screen, "btnSave").PerformClick();
+            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
+            Find<Button>(screen, "btnSaveDepartments").PerformClick();
+            Find<TabControl>(screen, "tcExportBatch").SelectedIndex = 0;
+            TextBox txtBatchName = Find<TextBox>(screen, "txtBatchName");
+            txtBatchName.Text = "M29D Wages";
+            txtBatchName.DataBindings[0].WriteValue();
+            Find<Button>(screen, "btnSave").PerformClick();
+            form.Close();
+
+            Assert.Equal("M29D Wages", new CExportBatchList().Last(x => x.BatchNo == "M29D B1").BatchName);
+        }
+
+        /// <summary>Export, failing the test if it has not finished within the seconds given</summary>
+        private static void ExportWithin(int intSeconds, CExportBatch batch, string strPath)
+        {
+            System.Threading.Thread thread = System.Threading.Thread.CurrentThread;
+            bool blnStopped = false;
+            using (new System.Threading.Timer(x => { blnStopped = true; thread.Abort(); }, null, intSeconds * 1000, System.Threading.Timeout.Infinite))
+            {
+                try
+                {
+                    ExportClosingAStoppedBusyForm(batch, strPath);
+                }
+                catch (System.Threading.ThreadAbortException)
+                {
+                    System.Threading.Thread.ResetAbort();
+                }
+            }
+            Application.OpenForms.Cast<Form>().ToList().ForEach(x => x.Close());
+            Assert.False(blnStopped, "The export did not finish within " + intSeconds + " s");
+        }
+
+        [Fact]
         public void LeaveExportWritesTheLeaveRecordInItsFixedLayout()
         {
             CLanvatiaEmployee employee;
