@@ -555,18 +555,20 @@ namespace LANVATIA.Reports
 
             // Only log entries inside the window are loaded. The employee's department membership
             // and employment must both cover the window, and a '1900/1/1' end date is accepted as
-            // open-ended. sWhere adds the department filter.
+            // open-ended. sWhere adds the department filter. Each entry appears once however many
+            // department links pass.
             string sqlAllEmployees = @"
 select * from tblLogEntry
 inner join tblLanvatiaEmployee on tblLogEntry.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID
-inner join tblLanvatiaDepartmentLanvatiaEmployee on tblLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID 
-inner join tblLanvatiaDepartment on tblLanvatiaDepartment.LanvatiaDepartmentID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID 
 inner join tblLanvatiaEmployeeEmployementHistory on tblLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaEmployeeEmployementHistory.LanvatiaEmployeeID
 Where 
-(tblLanvatiaDepartmentLanvatiaEmployee.Date_From <= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeBefore) + " " + dtTimeBefore.Hour + ":" + dtTimeBefore.Minute + @"' and (Date_To = '1900/1/1' or Date_To >= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeEnd) + @" 23:59')) and
+exists (select tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee
+inner join tblLanvatiaDepartment on tblLanvatiaDepartment.LanvatiaDepartmentID = tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID 
+where tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID and
+(tblLanvatiaDepartmentLanvatiaEmployee.Date_From <= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeBefore) + " " + dtTimeBefore.Hour + ":" + dtTimeBefore.Minute + @"' and (Date_To = '1900/1/1' or Date_To >= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeEnd) + @" 23:59'))
+" + sWhere + @") and
 (Date_FromEmployed <= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeBefore) + " " + dtTimeBefore.Hour + ":" + dtTimeBefore.Minute + @"' and (Date_ToEmployed = '1900/1/1' or Date_ToEmployed >= '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeEnd) + @" 23:59')) and
 LoggedTime between '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeBefore) + " " + dtTimeBefore.Hour + ":" + dtTimeBefore.Minute + "' and '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTimeEnd) + @" 23:59'
-" + sWhere + @"
 ";
 
             Dictionary<int, DateTime> dictUsers = new Dictionary<int, DateTime>();
