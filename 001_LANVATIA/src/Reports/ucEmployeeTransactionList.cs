@@ -52,6 +52,7 @@ namespace LANVATIA.Reports
             {
                 try
                 {
+                    PREVIEW = true;
                     BuildReport();
                     dgvExportView.DataBindings.Clear();
                     dgvExportView.DataBindings.Add(new Binding ("DataSource", this, "ReportDatatable"));
@@ -270,6 +271,8 @@ namespace LANVATIA.Reports
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (m_objReport == null)
+                return;
             LANVATIA.Class.Reporting.ExportDataTable.ExportFile(ReportDataTable);
         }
 
