@@ -370,6 +370,8 @@ namespace LANVATIA.Reports
 
         private void btnExport_Click(object sender, EventArgs e)
         {
+            if (m_objReport == null)
+                return;
             ExportDataTable.ExportFile(this.ReportDataTable);
         }
 
