@@ -490,6 +490,22 @@ namespace LANVATIA.Tests
             Assert.Equal(new[] { "Department All", "Employee Present Employee" }, dictHeader[0].Take(2).Select(x => x.Key + " " + x.Value));
         }
 
+        [Fact]
+        public void NextPageAndExportBeforeAnyBuildDoNothing()
+        {
+            ucBasicEmployeeSummary objScreen = new ucBasicEmployeeSummary();
+            TabControl tc = Get<TabControl>(objScreen, "tcMain");
+            using (Form frm = Host(objScreen))
+            {
+                tc.SelectedIndex = 2;
+                Application.DoEvents();
+                Get<Button>(Get<ucPrinting>(objScreen, "printReport"), "btnPageNext").PerformClick();
+                tc.SelectedIndex = 1;
+                Application.DoEvents();
+                Get<Button>(objScreen, "btnExport").PerformClick();
+            }
+        }
+
         /// <summary>
         /// Sets the screen's print tab to the department, dates and times, clicks Preview (or the given
         /// button) and waits until the preview has been laid out; returns the screen's report table
