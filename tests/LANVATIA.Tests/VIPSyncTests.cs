@@ -106,6 +106,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void PaypointTableShowsEveryRowWithItsValues()
+        {
+            // Company 001 on the stand-in, as the AB section of odbc.ini with its own file.
+            string strIni = Path.Combine(m_strDir, "odbc.ini");
+            string strText = File.ReadAllText(strIni);
+            if (!strText.Contains("[VIP_Company001]"))
+                File.AppendAllText(strIni, Environment.NewLine + strText.Substring(strText.IndexOf("[VIP_CompanyAB]")).Replace("CompanyAB", "Company001"));
+            using (OdbcConnection conn = new OdbcConnection("DSN=VIP_Company001"))
+            {
+                conn.Open();
+                foreach (string strSQL in new[] { "DROP TABLE IF EXISTS DESC_PAYPOINT", "CREATE TABLE DESC_PAYPOINT (Code varchar(10))", "INSERT INTO DESC_PAYPOINT VALUES ('M29F A'), ('M29F B'), ('M29F C')" })
+                    new OdbcCommand(strSQL, conn).ExecuteNonQuery();
+            }
+
+            string[] strRows = null;
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
+            tmr.Tick += (s, e) =>
+            {
+                frmShowDataTable frm = Application.OpenForms.OfType<frmShowDataTable>().FirstOrDefault(x => x.Visible);
+                if (frm != null && strRows == null)
+                {
+                    strRows = ((DataGridView)Field(frm, "dgvData")).Rows.Cast<DataGridViewRow>().Where(x => !x.IsNewRow).Select(x => x.Cells[0].Value.ToString()).ToArray();
+                    frm.Close();
+                }
+            };
+            tmr.Start();
+            new mySync().Retrieve();
+            tmr.Dispose();
+            Assert.Equal(new[] { "M29F A", "M29F B", "M29F C" }, strRows);
+        }
+
+        [Fact]
         public void RefusedCompanyConnectionIsListedNotSwallowed()
         {
             // The SQLite driver checks no password, so the refusal comes from a company whose DSN
