@@ -35,6 +35,23 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void CancelledLoginAfterLogoutLoadsNoHomeScreen()
+        {
+            using (frmMain main = new frmMain())
+            {
+                g_Login.Logout();
+                try
+                {
+                    AnswerDialogs(delegate { main.ShowLogin(); }, delegate(Form frm) { frm.Close(); });
+                    // Takes the quit message that Application.Exit posts, so later dialogs still run.
+                    Application.DoEvents();
+                    Assert.Empty(Get<Panel>(main, "panContent").Controls);
+                }
+                finally { g_Login.Login(new CLanvatiaUser(1)); }
+            }
+        }
+
+        [Fact]
         public void ChangedPasswordLogsInAndTheOldOneDoesNot()
         {
             CLanvatiaUser clerk = NewUser("clerk1", "old pass");
