@@ -320,6 +320,26 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void InUseDisabledLeaveTypeStaysDisabledWhenDeletedAndDisablingIsChosen()
+        {
+            CSetting.SetValue("Entry_Alpha", "100");
+            CLeaveType type = new CLeaveType { Name = "M29F Unpaid", IsDisabled = true };
+            type.Save();
+            CReasonCode reason = new CReasonCode { Code = "M29F" };
+            reason.Save();
+            new CLeave { LeaveTypeID = type.LeaveTypeID, ReasonCodeID = reason.ReasonCodeID, LanvatiaEmployeeID = Employee("M29F Ann", null).LanvatiaEmployeeID, LeaveTakenFrom = new DateTime(2024, 5, 6), LeaveTakenTo = new DateTime(2024, 5, 6), DaysTaken = 1 }.Save();
+            leavetype_list screen = Show(new leavetype_list());
+            Select(C<ListView>(screen, "lvLeaveTypes"), "M29F Unpaid");
+            // Are you sure, then in use: disable instead; both answered Yes. The refresh that
+            // follows clears the selected row.
+            Action<Form> yes = f => f.Controls.OfType<Button>().Single(x => x.Text.Replace("&", "") == "Yes").PerformClick();
+            Modal(() => Click(screen, "btnDelete"), yes, yes);
+
+            Assert.True(new CLeaveType(type.LeaveTypeID).IsDisabled);
+            Assert.Equal("Disabled", C<ListView>(screen, "lvLeaveTypes").Items.Cast<ListViewItem>().Single(x => x.Text == "M29F Unpaid").SubItems[1].Text);
+        }
+
+        [Fact]
         public void LeaveRecordIsCapturedForAnEmployee()
         {
             CLanvatiaEmployee emp = Employee("Bob Ndlovu", Department("Transport"));
