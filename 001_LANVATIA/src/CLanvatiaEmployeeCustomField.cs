@@ -143,7 +143,7 @@ namespace LANVATIA
                     Insert();
                 }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked){SaveRelated();}
