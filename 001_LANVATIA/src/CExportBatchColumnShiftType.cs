@@ -247,7 +247,7 @@ namespace LANVATIA
                     Insert();
                 }
 
-                base.Save();
+                base.Save(blnSaveLinked, blnForce);
             }
 
             if (blnSaveLinked)
