@@ -175,7 +175,7 @@ namespace LANVATIA
                     {
                         Insert();
                     }
-                    base.Save();
+                    base.Save(blnSaveLinked, blnForce);
                 }
                 if (blnSaveLinked)
                 {
