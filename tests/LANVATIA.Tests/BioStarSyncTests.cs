@@ -188,7 +188,7 @@ namespace LANVATIA.Tests
         public void LeaveImportShowsAndImportsABusinessTripOnTheFirstOpen()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("7441");
-            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7441, '7441', 'I23 Bo', 0, 0, 0)");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7441, '7441', 'Import Bo', 0, 0, 0)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 16) + ", 7441, 1, 1, 6)");
 
             Answering("", delegate
@@ -356,13 +356,13 @@ namespace LANVATIA.Tests
         [Fact]
         public void BirthDateMistypedInTheGridGivesAFormatErrorAndSavesNothing()
         {
-            new CLanvatiaDepartment { Name = "I22 Stores", DisplayName = "I22 Stores" }.Save();
+            new CLanvatiaDepartment { Name = "Staff Stores", DisplayName = "Staff Stores" }.Save();
             int intEmployees = new CLanvatiaEmployeeList().Count;
             edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
             Form frm = Show(ctrl);
             DataGridView dgvFields = Get<DataGridView>(ctrl, "dgvFields");
             Get<Button>(ctrl, "btnNew").PerformClick();
-            TypeInCell(dgvFields, "Firstname", "I22 Ann");
+            TypeInCell(dgvFields, "Firstname", "Staff Ann");
             TypeInCell(dgvFields, "Date_BirthDate", "31 Febr 1990");
             int intMessages = Answering(null, delegate { Get<Button>(ctrl, "btnSave").PerformClick(); });
             object objFirstname = dgvFields.Rows.Cast<DataGridViewRow>().Single(x => x.Cells[0].Value.ToString() == "Firstname").Cells[1].Value;
@@ -370,7 +370,7 @@ namespace LANVATIA.Tests
 
             Assert.Equal(1, intMessages);
             Assert.Equal(intEmployees, new CLanvatiaEmployeeList().Count);
-            Assert.Equal("I22 Ann", objFirstname);
+            Assert.Equal("Staff Ann", objFirstname);
         }
 
         [Fact]
@@ -388,7 +388,7 @@ namespace LANVATIA.Tests
                 edit_forms.ucEmployeeManagement ctrl = new edit_forms.ucEmployeeManagement();
                 Form frm = Show(ctrl);
                 Get<Button>(ctrl, "btnNew").PerformClick();
-                TypeInCell(Get<DataGridView>(ctrl, "dgvFields"), "Firstname", "I22 Ann");
+                TypeInCell(Get<DataGridView>(ctrl, "dgvFields"), "Firstname", "Staff Ann");
                 int intMessages = Answering(null, delegate { Get<Button>(ctrl, "btnSave").PerformClick(); });
                 frm.Close();
 
@@ -404,12 +404,12 @@ namespace LANVATIA.Tests
         [Fact]
         public void EmployeeManagementShowsTheSelectedEmployeesOwnDepartment()
         {
-            CLanvatiaDepartment objHeadOffice = new CLanvatiaDepartment { Name = "I22 Head Office", DisplayName = "I22 Head Office" };
+            CLanvatiaDepartment objHeadOffice = new CLanvatiaDepartment { Name = "Staff Head Office", DisplayName = "Staff Head Office" };
             objHeadOffice.Save();
-            new CLanvatiaDepartment { Name = "I22 Workshop", DisplayName = "I22 Workshop" }.Save();
+            new CLanvatiaDepartment { Name = "Staff Workshop", DisplayName = "Staff Workshop" }.Save();
             int[] intIDs = new[] { "7301", "7302" }.Select(x =>
             {
-                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "I22 " + x };
+                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "Staff " + x };
                 objEmployee.Save();
                 new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objHeadOffice.LanvatiaDepartmentID, Date_From = new DateTime(2020, 1, 1) }.Save();
                 return objEmployee.LanvatiaEmployeeID;
@@ -419,12 +419,12 @@ namespace LANVATIA.Tests
             ListBox lstEmployees = Get<ListBox>(ctrl, "lstEmployees");
             lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[0]);
             Get<Button>(ctrl, "btnNew").PerformClick();
-            PickInDropDown(Get<ComboBox>(ctrl, "cbDepartment"), "I22 Workshop");
+            PickInDropDown(Get<ComboBox>(ctrl, "cbDepartment"), "Staff Workshop");
             lstEmployees.SelectedIndex = lstEmployees.Items.Cast<CLanvatiaEmployee>().ToList().FindIndex(x => x.LanvatiaEmployeeID == intIDs[1]);
             string strDepartment = Get<ComboBox>(ctrl, "cbDepartment").Text;
             frm.Close();
 
-            Assert.Equal("I22 Head Office", strDepartment);
+            Assert.Equal("Staff Head Office", strDepartment);
         }
 
         [Fact]
@@ -432,7 +432,7 @@ namespace LANVATIA.Tests
         {
             int[] intIDs = new[] { "7701", "7702" }.Select(x =>
             {
-                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "I26B " + x };
+                CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemID = x, Firstname = "Refused " + x };
                 objEmployee.Save();
                 return objEmployee.LanvatiaEmployeeID;
             }).ToArray();
@@ -450,7 +450,7 @@ namespace LANVATIA.Tests
             frm.Close();
 
             Assert.Equal(1, intMessages);
-            Assert.Equal("I26B 7701", objFirstname);
+            Assert.Equal("Refused 7701", objFirstname);
             Assert.False(blnEditing);
         }
 

@@ -222,7 +222,7 @@ namespace LANVATIA.Tests
             form.Show();
             Find<Button>(screen, "btnNewExportBatch").PerformClick();
             TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
-            txtBatchNo.Text = "M29C B1";
+            txtBatchNo.Text = "Final B1";
             txtBatchNo.DataBindings[0].WriteValue();
             System.Globalization.CultureInfo objCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
@@ -239,7 +239,7 @@ namespace LANVATIA.Tests
                 form.Close();
             }
 
-            Assert.Equal(1.5m, new CExportBatchList().Last(x => x.BatchNo == "M29C B1").MultiplyNumbersBy);
+            Assert.Equal(1.5m, new CExportBatchList().Last(x => x.BatchNo == "Final B1").MultiplyNumbersBy);
         }
 
         [Fact]
@@ -405,7 +405,7 @@ namespace LANVATIA.Tests
             CLanvatiaEmployee employee;
             CShift shift;
             CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
-            CExportBatch batch = DelimitedBatch("I23", department);
+            CExportBatch batch = DelimitedBatch("Import", department);
             AddColumn(batch, "Employee", 0, 3);
             CExportBatchColumn bonus = AddColumn(batch, "Bonus", 1, 8, null, true, 1);
             bonus.HasBonusTime = true;
@@ -491,7 +491,7 @@ namespace LANVATIA.Tests
             allocation.HoursRequired = 7.8m;
             allocation.Save();
             CShift night = new CShift();
-            night.Name = "M29D Night";
+            night.Name = "Bonus Night";
             night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
             night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
             night.SalaryMultiplier = 1;
@@ -500,7 +500,7 @@ namespace LANVATIA.Tests
             night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
             night.Save();
             g_GlobalData.LoadAllLists();
-            CExportBatch batch = DelimitedBatch("M29D Over", department);
+            CExportBatch batch = DelimitedBatch("Bonus Over", department);
             AddColumn(batch, "Employee", 0, 3);
             // Day and Night normal time, with 2 h bonus (07:00-09:00 on the Monday).
             CExportBatchColumn normal = AddColumn(batch, "Normal", 1, 1, shift, true, 1);
@@ -571,7 +571,7 @@ namespace LANVATIA.Tests
             form.Show();
             Find<Button>(screen, "btnNewExportBatch").PerformClick();
             TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
-            txtBatchNo.Text = "M29D B1";
+            txtBatchNo.Text = "Bonus B1";
             txtBatchNo.DataBindings[0].WriteValue();
             Find<Button>(screen, "btnSave").PerformClick();
             CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
@@ -579,12 +579,12 @@ namespace LANVATIA.Tests
             Find<Button>(screen, "btnSaveDepartments").PerformClick();
             Find<TabControl>(screen, "tcExportBatch").SelectedIndex = 0;
             TextBox txtBatchName = Find<TextBox>(screen, "txtBatchName");
-            txtBatchName.Text = "M29D Wages";
+            txtBatchName.Text = "Bonus Wages";
             txtBatchName.DataBindings[0].WriteValue();
             Find<Button>(screen, "btnSave").PerformClick();
             form.Close();
 
-            Assert.Equal("M29D Wages", new CExportBatchList().Last(x => x.BatchNo == "M29D B1").BatchName);
+            Assert.Equal("Bonus Wages", new CExportBatchList().Last(x => x.BatchNo == "Bonus B1").BatchName);
         }
 
         /// <summary>Export, failing the test if it has not finished within the seconds given</summary>

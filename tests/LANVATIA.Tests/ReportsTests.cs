@@ -73,14 +73,14 @@ namespace LANVATIA.Tests
             // 9-hour shift and 1:10 overtime
             CLanvatiaDepartment objDepartment = SeedRules();
             DateTime dtDay = new DateTime(2024, 4, 25);
-            Clock(dtDay.AddHours(7), dtDay.AddMinutes(16 * 60 + 40), "I21B1");
-            Clock(dtDay.AddMinutes(16 * 60 + 50), dtDay.AddMinutes(17 * 60 + 50), "I21B1");
+            Clock(dtDay.AddHours(7), dtDay.AddMinutes(16 * 60 + 40), "Pairs1");
+            Clock(dtDay.AddMinutes(16 * 60 + 50), dtDay.AddMinutes(17 * 60 + 50), "Pairs1");
             ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
             foreach (string strOption in new[] { "cbShowGrandTotals", "cbShowShfitColumns", "cbShowOvertimeColumns" })
                 Get<CheckBox>(Get<ucPrinting>(objReport, "printReport"), strOption).Checked = true;
-            DataRow dr = Preview(objReport, "ReportDataTable", dtDay, dtDay, objDepartment: objDepartment).Select("Code = 'I21B1' and Name = 'Grand Total:'")[0];
+            DataRow dr = Preview(objReport, "ReportDataTable", dtDay, dtDay, objDepartment: objDepartment).Select("Code = 'Pairs1' and Name = 'Grand Total:'")[0];
 
-            Assert.Equal("09:00", dr["I21B day"]);
+            Assert.Equal("09:00", dr["Pairs day"]);
             Assert.Equal("01:10", dr["O/Time 1.50"]);
         }
 
@@ -166,13 +166,13 @@ namespace LANVATIA.Tests
             // 16:00 before the sync
             DateTime dtDay = new DateTime(2024, 4, 18);
             long lngDay = (long)(dtDay - new DateTime(1970, 1, 1)).TotalSeconds;
-            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7201, '7201', 'I21B Costing', 0, 0, 0)");
+            new CAccess().ExecuteInsert("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7201, '7201', 'Pairs Costing', 0, 0, 0)");
             new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7201, " + (lngDay + 8 * 3600) + ", 1, 7201, 0)");
             new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent) VALUES (7202, " + (lngDay + 17 * 3600) + ", 1, 7201, 1)");
             new CAccess().ExecuteInsert("INSERT INTO TB_EVENT_LOG_MODIFY (nEventLogIdn, nDateTime, nReaderIdn, nUserID, nTNAEvent, nFlag) VALUES (7202, " + (lngDay + 16 * 3600) + ", 1, 7201, 1, 1)");
             SyncBioStar();
 
-            Assert.Equal(new[] { "7201 I21B Costing Clock In 8:00" }, JobCosting(dtDay, "7201"));
+            Assert.Equal(new[] { "7201 Pairs Costing Clock In 8:00" }, JobCosting(dtDay, "7201"));
         }
 
         [Fact]
@@ -259,7 +259,7 @@ namespace LANVATIA.Tests
                 Get<Button>(objScreen, "btnBuild").PerformClick();
 
             DataTable dt = (DataTable)Get<DataGridView>(objScreen, "dgvStats").DataSource;
-            Assert.Equal("40:00", dt.Select("Code = 'I21B1'")[0]["Hours Required"]);
+            Assert.Equal("40:00", dt.Select("Code = 'Pairs1'")[0]["Hours Required"]);
         }
 
         [Fact]
@@ -373,18 +373,18 @@ namespace LANVATIA.Tests
         public void RoundUpLeavesAClockOutAlreadyOnAStep()
         {
             // Shift 08:00-17:00 whose end rounds up to 15 minutes: in at 07:45, out at 17:00
-            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "I20 Round Up", DisplayName = "I20 Round Up" };
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "Setup Round Up", DisplayName = "Setup Round Up" };
             objDepartment.Save();
-            CShift objShift = new CShift { Name = "I20 Round Up", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
+            CShift objShift = new CShift { Name = "Setup Round Up", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
                 To_ShiftRoundingID = 2, To_ShiftRoundingMinutes = 15, SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1) };
             objShift.Save();
-            CGroup objGroup = new CGroup { Name = "I20 Round Up", Day_Monday = true, WorkDay_Monday = true };
+            CGroup objGroup = new CGroup { Name = "Setup Round Up", Day_Monday = true, WorkDay_Monday = true };
             objGroup.Save();
             new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
             CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
             objAllocation.Save();
             new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
-            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "I20R", ClockSystemID = "7001", FirstnameAndSurname = "I20 Rounded" };
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "SetupR", ClockSystemID = "7001", FirstnameAndSurname = "Setup Rounded" };
             objEmployee.Save();
             new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
@@ -398,7 +398,7 @@ namespace LANVATIA.Tests
 
             DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", dtDay, dtDay, objDepartment: objDepartment);
 
-            Assert.Equal("9:15", dt.Select("[User ID] = 'I20R'")[0].ItemArray.Last());
+            Assert.Equal("9:15", dt.Select("[User ID] = 'SetupR'")[0].ItemArray.Last());
         }
 
         [Fact]
@@ -406,18 +406,18 @@ namespace LANVATIA.Tests
         {
             // Employed until Monday 5 August 2024, on which day the employee clocks 08:00-17:00
             DateTime dtDay = new DateTime(2024, 8, 5);
-            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "M29C Last Day", DisplayName = "M29C Last Day" };
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "Final Last Day", DisplayName = "Final Last Day" };
             objDepartment.Save();
-            CShift objShift = new CShift { Name = "M29C Last Day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
+            CShift objShift = new CShift { Name = "Final Last Day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0), Include_IfMinutesBeforeStart = 30,
                 SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1) };
             objShift.Save();
-            CGroup objGroup = new CGroup { Name = "M29C Last Day", Day_Monday = true, WorkDay_Monday = true };
+            CGroup objGroup = new CGroup { Name = "Final Last Day", Day_Monday = true, WorkDay_Monday = true };
             objGroup.Save();
             new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
             CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
             objAllocation.Save();
             new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = true }.Save();
-            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "M29C1", ClockSystemID = "7900", FirstnameAndSurname = "M29C Leaver" };
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "Final1", ClockSystemID = "7900", FirstnameAndSurname = "Final Leaver" };
             objEmployee.Save();
             new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = dtDay }.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
@@ -430,7 +430,7 @@ namespace LANVATIA.Tests
 
             DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", dtDay, dtDay, objDepartment: objDepartment);
 
-            Assert.Equal("9:00", dt.Select("[User ID] = 'M29C1'")[0].ItemArray.Last());
+            Assert.Equal("9:00", dt.Select("[User ID] = 'Final1'")[0].ItemArray.Last());
         }
 
         [Fact]
@@ -439,7 +439,7 @@ namespace LANVATIA.Tests
             // The admin's preview leaves the shared Setup tab on Reports, Monday; then a user who
             // never pressed Preview (no Print_ setting saved) logs in
             Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
-            CLanvatiaUser objUser = new CLanvatiaUser { Username = "I21A New User" };
+            CLanvatiaUser objUser = new CLanvatiaUser { Username = "Defaults New User" };
             objUser.Save();
             new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = objUser.LanvatiaUserID, LanvatiaDepartmentID = s_objDepartment.LanvatiaDepartmentID }.Save();
             int intAdminID = g_Login.CurrentUser.LanvatiaUserID;
@@ -713,7 +713,7 @@ namespace LANVATIA.Tests
         }
 
         /// <summary>
-        /// Department I21B Rules with employee I21B1: the 08:00-17:00 shift (clock-in from 07:00, 30
+        /// Department Pairs Rules with employee Pairs1: the 08:00-17:00 shift (clock-in from 07:00, 30
         /// minutes fixed lunch, overtime 1.5) in a Monday-Friday group ticked in its rule, which
         /// requires 8 hours a day, and a Saturday group left unticked
         /// </summary>
@@ -721,13 +721,13 @@ namespace LANVATIA.Tests
         {
             if (s_objRules != null)
                 return s_objRules;
-            s_objRules = new CLanvatiaDepartment { Name = "I21B Rules", DisplayName = "I21B Rules" };
+            s_objRules = new CLanvatiaDepartment { Name = "Pairs Rules", DisplayName = "Pairs Rules" };
             s_objRules.Save();
             new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID }.Save();
             g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
             CShift objShift = new CShift
             {
-                Name = "I21B day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0),
+                Name = "Pairs day", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 17, 0, 0),
                 Time_LunchStart = new DateTime(1900, 1, 1, 12, 0, 0), Time_LunchEnd = new DateTime(1900, 1, 1, 12, 30, 0),
                 Include_IfMinutesBeforeStart = 60, isFixedLunch = true, FixedLunch_Minutes = 30, IncludeFixedLunchIfLessThanMinutes = 240,
                 SalaryMultiplier = 1, SalaryMultiplier_Overtime = 1.5m, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1)
@@ -736,15 +736,15 @@ namespace LANVATIA.Tests
             CGroupAllocation objAllocation = new CGroupAllocation { LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
             objAllocation.Save();
             foreach (CGroup objGroup in new[] {
-                new CGroup { Name = "I21B weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
+                new CGroup { Name = "Pairs weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true,
                     WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true },
-                new CGroup { Name = "I21B Saturday", Day_Saturday = true, WorkDay_Saturday = true } })
+                new CGroup { Name = "Pairs Saturday", Day_Saturday = true, WorkDay_Saturday = true } })
             {
                 objGroup.Save();
                 new CShiftGroup(objShift.ShiftID, objGroup.GroupID) { isEnabled = true }.Save();
                 new CGroupGroupAllocation(objAllocation.GroupAllocationID, objGroup.GroupID) { isActive = objGroup.Day_Monday }.Save();
             }
-            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "I21B1", ClockSystemID = "7250", FirstnameAndSurname = "I21B Worker" };
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "Pairs1", ClockSystemID = "7250", FirstnameAndSurname = "Pairs Worker" };
             objEmployee.Save();
             new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = s_objRules.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();

@@ -323,20 +323,20 @@ namespace LANVATIA.Tests
         public void InUseDisabledLeaveTypeStaysDisabledWhenDeletedAndDisablingIsChosen()
         {
             CSetting.SetValue("Entry_Alpha", "100");
-            CLeaveType type = new CLeaveType { Name = "M29F Unpaid", IsDisabled = true };
+            CLeaveType type = new CLeaveType { Name = "Kept Unpaid", IsDisabled = true };
             type.Save();
-            CReasonCode reason = new CReasonCode { Code = "M29F" };
+            CReasonCode reason = new CReasonCode { Code = "Kept" };
             reason.Save();
-            new CLeave { LeaveTypeID = type.LeaveTypeID, ReasonCodeID = reason.ReasonCodeID, LanvatiaEmployeeID = Employee("M29F Ann", null).LanvatiaEmployeeID, LeaveTakenFrom = new DateTime(2024, 5, 6), LeaveTakenTo = new DateTime(2024, 5, 6), DaysTaken = 1 }.Save();
+            new CLeave { LeaveTypeID = type.LeaveTypeID, ReasonCodeID = reason.ReasonCodeID, LanvatiaEmployeeID = Employee("Kept Ann", null).LanvatiaEmployeeID, LeaveTakenFrom = new DateTime(2024, 5, 6), LeaveTakenTo = new DateTime(2024, 5, 6), DaysTaken = 1 }.Save();
             leavetype_list screen = Show(new leavetype_list());
-            Select(C<ListView>(screen, "lvLeaveTypes"), "M29F Unpaid");
+            Select(C<ListView>(screen, "lvLeaveTypes"), "Kept Unpaid");
             // Are you sure, then in use: disable instead; both answered Yes. The refresh that
             // follows clears the selected row.
             Action<Form> yes = f => f.Controls.OfType<Button>().Single(x => x.Text.Replace("&", "") == "Yes").PerformClick();
             Modal(() => Click(screen, "btnDelete"), yes, yes);
 
             Assert.True(new CLeaveType(type.LeaveTypeID).IsDisabled);
-            Assert.Equal("Disabled", C<ListView>(screen, "lvLeaveTypes").Items.Cast<ListViewItem>().Single(x => x.Text == "M29F Unpaid").SubItems[1].Text);
+            Assert.Equal("Disabled", C<ListView>(screen, "lvLeaveTypes").Items.Cast<ListViewItem>().Single(x => x.Text == "Kept Unpaid").SubItems[1].Text);
         }
 
         [Fact]
@@ -529,13 +529,13 @@ namespace LANVATIA.Tests
         [Fact]
         public void FutureLinkWithNoEndDateIsSavedUnchangedFromTheEmployeesTab()
         {
-            CLanvatiaDepartment dep = Department("I20 Future");
-            CLanvatiaEmployee emp = new CLanvatiaEmployee { FirstnameAndSurname = "I20 Next Month" };
+            CLanvatiaDepartment dep = Department("Setup Future");
+            CLanvatiaEmployee emp = new CLanvatiaEmployee { FirstnameAndSurname = "Setup Next Month" };
             emp.Save();
             new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaDepartmentID = dep.LanvatiaDepartmentID, LanvatiaEmployeeID = emp.LanvatiaEmployeeID, Date_From = DateTime.Today.AddMonths(1), Date_To = new DateTime(1900, 1, 1) }.Save();
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 Future");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup Future");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 2;
 
             Assert.Equal(0, MessageBoxes(screen, "btnSaveEmployee"));
@@ -544,79 +544,79 @@ namespace LANVATIA.Tests
         [Fact]
         public void LogoPickedForOneDepartmentIsNotSavedForTheNextOne()
         {
-            Department("I20 Logo A");
-            Department("I20 Logo B");
+            Department("Setup Logo A");
+            Department("Setup Logo B");
             string jpg = NewJpg();
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
-            foreach (string name in new[] { "I20 Logo B", "I20 Logo A" })
+            foreach (string name in new[] { "Setup Logo B", "Setup Logo A" })
             {
                 tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == name);
                 PickLogo(screen, jpg);
                 Click(screen, "btnSave");
             }
             System.IO.File.Delete(jpg);
-            string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName;
+            string logo = new CLanvatiaDepartmentList().Single(x => x.Name == "Setup Logo B").LogoName;
 
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 Logo B");
-            C<TextBox>(screen, "txtComment1").Text = "I20 B line";
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup Logo B");
+            C<TextBox>(screen, "txtComment1").Text = "Setup B line";
             Click(screen, "btnSave");
 
-            Assert.Equal(logo, new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Logo B").LogoName);
+            Assert.Equal(logo, new CLanvatiaDepartmentList().Single(x => x.Name == "Setup Logo B").LogoName);
         }
 
         [Fact]
         public void LogoPickedAndNotSavedIsDroppedWhenAnotherDepartmentIsSelected()
         {
-            Department("I26A Dispatch");
-            Department("I26A Stores");
+            Department("Logo Dispatch");
+            Department("Logo Stores");
             string jpg = NewJpg();
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Dispatch");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Logo Dispatch");
             PickLogo(screen, jpg);
             System.IO.File.Delete(jpg);
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I26A Stores");
-            C<TextBox>(screen, "txtComment1").Text = "I26A Stores line";
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Logo Stores");
+            C<TextBox>(screen, "txtComment1").Text = "Logo Stores line";
             Click(screen, "btnSave");
 
-            Assert.Equal("", new CLanvatiaDepartmentList().Single(x => x.Name == "I26A Stores").LogoName);
+            Assert.Equal("", new CLanvatiaDepartmentList().Single(x => x.Name == "Logo Stores").LogoName);
         }
 
         [Fact]
         public void ChildKeepsTheLinesItsParentSavedInTheSameScreen()
         {
-            Department("I20 Child", Department("I20 Parent"));
+            Department("Setup Child", Department("Setup Parent"));
             EditDepartment screen = Show(new EditDepartment());
             TreeView tree = C<TreeView>(screen, "tvDepartment");
             C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 1;
-            foreach (string name in new[] { "I20 Child", "I20 Parent", "I20 Child" })
+            foreach (string name in new[] { "Setup Child", "Setup Parent", "Setup Child" })
             {
                 tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == name);
-                C<TextBox>(screen, name == "I20 Parent" ? "txtComment1" : "txtComment4").Text = name + " line";
+                C<TextBox>(screen, name == "Setup Parent" ? "txtComment1" : "txtComment4").Text = name + " line";
                 Click(screen, "btnSave");
             }
 
-            Assert.Equal("I20 Parent line", new CLanvatiaDepartmentList().Single(x => x.Name == "I20 Child").Field1);
+            Assert.Equal("Setup Parent line", new CLanvatiaDepartmentList().Single(x => x.Name == "Setup Child").Field1);
         }
 
         [Fact]
         public void DepartmentRuleOfAChildStoresOnlyTheRatesShownAfterItsParentWasAppliedTwice()
         {
-            new CShift { Name = "I20 Rates", SalaryMultiplier = 1.25m, SalaryMultiplier_Overtime = 2, Date_ActiveFrom = DateTime.Today, Date_ActiveTo = new DateTime(1900, 1, 1) }.Save();
-            CLanvatiaDepartment child = Department("I20 P", Department("I20 F"));
+            new CShift { Name = "Setup Rates", SalaryMultiplier = 1.25m, SalaryMultiplier_Overtime = 2, Date_ActiveFrom = DateTime.Today, Date_ActiveTo = new DateTime(1900, 1, 1) }.Save();
+            CLanvatiaDepartment child = Department("Setup P", Department("Setup F"));
             DepartmentsEmployees screen = Show(new DepartmentsEmployees());
             TreeView tree = C<TreeView>(screen, "tvUsers");
             Func<string, CheckBox> rate = text => C<FlowLayoutPanel>(screen, "flpSubtractFrom").Controls.Cast<CheckBox>().Single(x => x.Text == text);
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 F");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup F");
             C<RadioButton>(screen, "rbTakeFrom").Checked = true;
             rate("2.00").Checked = true;
             Click(screen, "btnApply");
             C<TextBox>(screen, "txtRequiredHours").Text = "8.5";
             Click(screen, "btnApply");
-            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "I20 P");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup P");
             rate("2.00").Checked = false;
             rate("1.25").Checked = true;
             Click(screen, "btnApply");

@@ -116,7 +116,7 @@ namespace LANVATIA.Tests
             using (OdbcConnection conn = new OdbcConnection("DSN=VIP_Company001"))
             {
                 conn.Open();
-                foreach (string strSQL in new[] { "DROP TABLE IF EXISTS DESC_PAYPOINT", "CREATE TABLE DESC_PAYPOINT (Code varchar(10))", "INSERT INTO DESC_PAYPOINT VALUES ('M29F A'), ('M29F B'), ('M29F C')" })
+                foreach (string strSQL in new[] { "DROP TABLE IF EXISTS DESC_PAYPOINT", "CREATE TABLE DESC_PAYPOINT (Code varchar(10))", "INSERT INTO DESC_PAYPOINT VALUES ('Kept A'), ('Kept B'), ('Kept C')" })
                     new OdbcCommand(strSQL, conn).ExecuteNonQuery();
             }
 
@@ -134,7 +134,7 @@ namespace LANVATIA.Tests
             tmr.Start();
             new mySync().Retrieve();
             tmr.Dispose();
-            Assert.Equal(new[] { "M29F A", "M29F B", "M29F C" }, strRows);
+            Assert.Equal(new[] { "Kept A", "Kept B", "Kept C" }, strRows);
         }
 
         [Fact]
