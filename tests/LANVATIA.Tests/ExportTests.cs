@@ -173,17 +173,8 @@ namespace LANVATIA.Tests
             CShift shift;
             CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
             Form form = new Form();
-            ucExportBatches screen = new ucExportBatches();
-            form.Controls.Add(screen);
-            form.Show();
-            Find<Button>(screen, "btnNewExportBatch").PerformClick();
-            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
-            txtBatchNo.Text = "B7";
-            txtBatchNo.DataBindings[0].WriteValue();
-            Find<Button>(screen, "btnSave").PerformClick();
-            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
-            cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
-            Find<Button>(screen, "btnSaveDepartments").PerformClick();
+            ucExportBatches screen = NewBatch(form, "B7");
+            SaveDepartment(screen, department);
             Find<Button>(screen, "btnNewBatchColumn").PerformClick();
             TextBox txtColumnName = Find<TextBox>(screen, "txtColumnName");
             txtColumnName.Text = "Overtime";
@@ -199,7 +190,7 @@ namespace LANVATIA.Tests
             form.Show();
             ListBox lbExportBatches = Find<ListBox>(screen, "lbExportBatches");
             lbExportBatches.SelectedItem = lbExportBatches.Items.Cast<CExportBatch>().Last(x => x.BatchNo == "B7");
-            cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
             Assert.Equal(new[] { department.LanvatiaDepartmentID }, cblDepartments.CheckedItems.Cast<CLanvatiaDepartment>().Select(x => x.LanvatiaDepartmentID));
             ListBox lbExportBatchColumn = Find<ListBox>(screen, "lbExportBatchColumn");
             Assert.Equal(new[] { "Company", "Employee", "Overtime" }, lbExportBatchColumn.Items.Cast<CExportBatchColumn>().Select(x => x.ColumnName));
@@ -261,14 +252,7 @@ namespace LANVATIA.Tests
                 g_Login.CurrentUser.LanvatiaUserLanvatiaDepartments.Add(access);
             }
             Form form = new Form();
-            ucExportBatches screen = new ucExportBatches();
-            form.Controls.Add(screen);
-            form.Show();
-            Find<Button>(screen, "btnNewExportBatch").PerformClick();
-            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
-            txtBatchNo.Text = "B8";
-            txtBatchNo.DataBindings[0].WriteValue();
-            Find<Button>(screen, "btnSave").PerformClick();
+            ucExportBatches screen = NewBatch(form, "B8");
             CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
             Assert.Equal("All", cblDepartments.Items[0]);
             cblDepartments.SetItemChecked(0, true);
@@ -566,17 +550,8 @@ namespace LANVATIA.Tests
             CShift shift;
             CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
             Form form = new Form();
-            ucExportBatches screen = new ucExportBatches();
-            form.Controls.Add(screen);
-            form.Show();
-            Find<Button>(screen, "btnNewExportBatch").PerformClick();
-            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
-            txtBatchNo.Text = "Bonus B1";
-            txtBatchNo.DataBindings[0].WriteValue();
-            Find<Button>(screen, "btnSave").PerformClick();
-            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
-            cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
-            Find<Button>(screen, "btnSaveDepartments").PerformClick();
+            ucExportBatches screen = NewBatch(form, "Bonus B1");
+            SaveDepartment(screen, department);
             Find<TabControl>(screen, "tcExportBatch").SelectedIndex = 0;
             TextBox txtBatchName = Find<TextBox>(screen, "txtBatchName");
             txtBatchName.Text = "Bonus Wages";
@@ -585,6 +560,28 @@ namespace LANVATIA.Tests
             form.Close();
 
             Assert.Equal("Bonus Wages", new CExportBatchList().Last(x => x.BatchNo == "Bonus B1").BatchName);
+        }
+
+        /// <summary>The Export Batches screen, shown on the form, with a new batch of this number saved</summary>
+        private static ucExportBatches NewBatch(Form form, string strBatchNo)
+        {
+            ucExportBatches screen = new ucExportBatches();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<Button>(screen, "btnNewExportBatch").PerformClick();
+            TextBox txtBatchNo = Find<TextBox>(screen, "txtBatchNo");
+            txtBatchNo.Text = strBatchNo;
+            txtBatchNo.DataBindings[0].WriteValue();
+            Find<Button>(screen, "btnSave").PerformClick();
+            return screen;
+        }
+
+        /// <summary>Ticks the department on the batch's department list and saves the list</summary>
+        private static void SaveDepartment(ucExportBatches screen, CLanvatiaDepartment department)
+        {
+            CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
+            cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
+            Find<Button>(screen, "btnSaveDepartments").PerformClick();
         }
 
         /// <summary>Export, failing the test if it has not finished within the seconds given</summary>
