@@ -359,15 +359,7 @@ namespace LANVATIA.Tests
             AddColumn(batch, "Company", 0, 2);
             AddColumn(batch, "Employee", 1, 3);
             // A shift in no group yet has no working day in the period.
-            CShift night = new CShift();
-            night.Name = "Night";
-            night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
-            night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
-            night.SalaryMultiplier = 1;
-            night.Date_ActiveFrom = new DateTime(2024, 1, 1);
-            night.Date_ActiveTo = new DateTime(1900, 1, 1);
-            night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
-            night.Save();
+            CShift night = NightShift("Night");
             AddColumn(batch, "Night", 2, 1, night, true, 1, 2, 4);
             // 07:00-09:00 on Mondays and on the listed Tuesday 2024/03/05, as Browse loads the list.
             CExportBatchColumn bonus = AddColumn(batch, "Bonus", 3, 8, null, true, 1);
@@ -474,15 +466,7 @@ namespace LANVATIA.Tests
             allocation.HoursRequiredIntervalID = 4;
             allocation.HoursRequired = 7.8m;
             allocation.Save();
-            CShift night = new CShift();
-            night.Name = "Bonus Night";
-            night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
-            night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
-            night.SalaryMultiplier = 1;
-            night.Date_ActiveFrom = new DateTime(2024, 1, 1);
-            night.Date_ActiveTo = new DateTime(1900, 1, 1);
-            night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
-            night.Save();
+            CShift night = NightShift("Bonus Night");
             g_GlobalData.LoadAllLists();
             CExportBatch batch = DelimitedBatch("Bonus Over", department);
             AddColumn(batch, "Employee", 0, 3);
@@ -582,6 +566,21 @@ namespace LANVATIA.Tests
             CheckedListBox cblDepartments = Find<CheckedListBox>(screen, "cblDepartments");
             cblDepartments.SetItemChecked(cblDepartments.Items.IndexOf(cblDepartments.Items.OfType<CLanvatiaDepartment>().Single(x => x.LanvatiaDepartmentID == department.LanvatiaDepartmentID)), true);
             Find<Button>(screen, "btnSaveDepartments").PerformClick();
+        }
+
+        /// <summary>A saved 22:00-06:00 shift, active from 2024, in no group</summary>
+        private static CShift NightShift(string strName)
+        {
+            CShift night = new CShift();
+            night.Name = strName;
+            night.Time_ShiftStart = new DateTime(1900, 1, 1, 22, 0, 0);
+            night.Time_ShiftEnd = new DateTime(1900, 1, 1, 6, 0, 0);
+            night.SalaryMultiplier = 1;
+            night.Date_ActiveFrom = new DateTime(2024, 1, 1);
+            night.Date_ActiveTo = new DateTime(1900, 1, 1);
+            night.From_ShiftRoundingID = night.To_ShiftRoundingID = night.From_LunchRoundingID = night.To_LunchRoundingID = 1;
+            night.Save();
+            return night;
         }
 
         /// <summary>Export, failing the test if it has not finished within the seconds given</summary>
