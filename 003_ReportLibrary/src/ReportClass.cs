@@ -566,24 +566,6 @@ namespace ReportLibrary
         }
 
         /// <summary>
-        /// Resizes the array while keeping the leading elements. New slots are zero, and extra ones
-        /// are dropped when shrinking.
-        /// </summary>
-        private void ReDim(ref decimal[] arr, int length)
-        {
-            decimal[] b = new Decimal[length];
-
-            if (length > arr.Length) {
-                Array.Copy(arr, 0, b, 0, arr.Length);
-                arr = b;
-            }
-            else {
-                Array.Copy(arr, 0, b, 0, length);
-                arr = b;
-            }
-        }
-
-        /// <summary>
         /// A value counts as numeric when Decimal.Parse accepts it under the current culture. Empty
         /// or null text counts as non-numeric.
         /// </summary>
