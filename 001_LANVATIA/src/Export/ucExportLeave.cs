@@ -128,8 +128,17 @@ namespace LANVATIA.Export
         {
             ExportBuilder exp = new ExportBuilder();
 
+            // The file holds one line per leave record, so only a Record load can be written; a
+            // Summary load, or none yet, has no leave dates.
+            DataTable dt = dgvExport.DataSource as DataTable;
+            if (dt == null || !dt.Columns.Contains("LeaveTakenFrom"))
+            {
+                MessageBox.Show("The export file is built from leave records. Choose Record Report and click Preview Export first.", "Export File");
+                return;
+            }
+
             // The file is written at once, with no busy form.
-            ExportBatchFile((DataTable)dgvExport.DataSource);
+            ExportBatchFile(dt);
         }
 
         #endregion
