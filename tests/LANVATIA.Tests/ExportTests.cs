@@ -604,6 +604,38 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveExportAfterASummaryAsksForTheRecordReport()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            SeedEmployeeWithClockings(out employee, out shift);
+            string strMessage = null;
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.GetType().Name == "MessageBoxForm");
+                if (box == null) return;
+                timer.Stop();
+                strMessage = box.Text;
+                box.Close();
+            };
+
+            Form form = new Form();
+            ucExportLeave screen = new ucExportLeave();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<DateTimePicker>(screen, "dtpStart").Value = Day1;
+            Find<DateTimePicker>(screen, "dtpEnd").Value = Day1.AddDays(2);
+            Find<RadioButton>(screen, "radSummary").PerformClick();
+            Find<Button>(screen, "btnBuild").PerformClick();
+            timer.Start();
+            Find<Button>(screen, "btnExportFile").PerformClick();
+            form.Close();
+
+            Assert.Equal("Export File", strMessage);
+        }
+
+        [Fact]
         public void LeaveExportWritesTheLeaveRecordInItsFixedLayout()
         {
             CLanvatiaEmployee employee;
