@@ -267,6 +267,15 @@ namespace LANVATIA.Reports
             bwMain.RunWorkerCompleted -= new RunWorkerCompletedEventHandler(bwBuildReport_RunWorkerCompletedForPrinting);
 
             iCount = 0;
+            // A failed load leaves a partial table: it is not shown, and the preview or print
+            // handlers of this run stop on e.Error as well.
+            if (e.Error != null)
+            {
+                MessageBox.Show(e.Error.Message);
+                gbProgress.Visible = false;
+                printReport.ShowBusy = false;
+                return;
+            }
             dgvExportView.DataBindings.Clear();
             dgvExportView.DataBindings.Add("DataSource", this, "ReportDatatable");
             gbProgress.Visible = false;
@@ -390,6 +399,9 @@ namespace LANVATIA.Reports
 
         void bwBuildReport_RunWorkerCompletedForPrintingPreview(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                return;
+
             dgvExportView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvExportView_DataBindingComplete);
 
             dgvExportView.DataBindings.Clear();
@@ -405,6 +417,9 @@ namespace LANVATIA.Reports
 
         void bwBuildReport_RunWorkerCompletedForPrinting(object sender, RunWorkerCompletedEventArgs e)
         {
+            if (e.Error != null)
+                return;
+
             dgvExportView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(dgvExportView_DataBindingComplete);
 
             dgvExportView.DataBindings.Clear();
