@@ -670,8 +670,9 @@ LoggedTime between '" + LANVATIA.Class.Global.g_GlobalData.CorrectDateTime(dtTim
                     ". " +
                     lstAllEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key).FirstnameAndSurname;
 
-                // The department shown is the one active on the chosen date.
-                dr["Department"] = lstAllEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key).ActiveDepartmentAtDate(dtpStart.Value).Name;
+                // The department shown is the one active on the chosen date, or, for an employee
+                // whose department ended the day before, the one active at the window's start.
+                dr["Department"] = (lstAllEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key).ActiveDepartmentAtDate(dtpStart.Value) ?? lstAllEmployees.FirstOrDefault(x => x.LanvatiaEmployeeID == kvUser.Key).ActiveDepartmentAtDate(dtTimeBefore)).Name;
 
                 if (dictUsers.ContainsKey(kvUser.Key))
                 {
