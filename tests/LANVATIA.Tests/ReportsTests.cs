@@ -51,6 +51,27 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void DailyRegisterAtMidnightListsAnEmployeeWhoseDepartmentEndedTheDayBefore()
+        {
+            CLanvatiaDepartment objDepartment = new CLanvatiaDepartment { Name = "Daily Leavers", DisplayName = "Daily Leavers" };
+            objDepartment.Save();
+            new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+            g_Login.Login(new CLanvatiaUser(g_Login.CurrentUser.LanvatiaUserID));
+            CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = "DL1", ClockSystemID = "DL1", FirstnameAndSurname = "Leaving Employee" };
+            objEmployee.Save();
+            new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = Monday }.Save();
+            new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = Monday }.Save();
+            g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+            g_GlobalData.LoadAllLists();
+
+            DataTable dt;
+            using (AnswerMessageBoxes(new List<string>()))
+                dt = Preview(new ucDailyAttendanceRegister(), "ReportDataTable", Monday.AddDays(1), Monday.AddDays(1), objDepartment: objDepartment);
+
+            Assert.Equal("Daily Leavers", dt.Select("Employee = 'DL1. Leaving Employee'")[0]["Department"]);
+        }
+
+        [Fact]
         public void EmployeeReportAndSummaryTotalTheSameShiftAndOvertimeHours()
         {
             ucEmployeeTransactionList objReport = new ucEmployeeTransactionList();
