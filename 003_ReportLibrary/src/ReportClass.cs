@@ -740,7 +740,7 @@ namespace ReportLibrary
 
                         // Picks the title dictionary for the table being printed, meaning the
                         // entry at index ReportTableCount-1 in ds order. ReportTitleSet needs a
-                        // key for each table visited, or a KeyNotFoundException ends the page.
+                        // key for each table visited, or a KeyNotFoundException ends the print.
                         foreach (KeyValuePair<int, DataTable> pair in ds)
                         {
                             TitleDict = ReportTitleSet[pair.Key];
@@ -968,6 +968,9 @@ namespace ReportLibrary
             }
             catch (Exception exc) {
                 ErrMsg += exc.Message + " - ";
+                // The error goes on to whoever printed the document (a preview control shows it),
+                // so a failed page is not printed blank as if nothing went wrong.
+                throw;
             }
             finally {
                 // PrintingCompleted is raised after every page, not only after the last one.
