@@ -46,6 +46,16 @@ namespace LANVATIA.Tests
             Assert.Equal(intFirst, PrintedPages(objReport));
         }
 
+        [Fact]
+        public void PageThatFailsToDrawStopsThePrintWithItsError()
+        {
+            // The second table has no header values
+            ReportClass objReport = SetOf(Table(3, "Employee", "Hours"), Table(3, "Employee", "Hours"));
+            objReport.ReportTitleSet.Remove(1);
+
+            Assert.Throws<KeyNotFoundException>(() => PrintedPages(objReport));
+        }
+
         private static DataTable Table(int intRows, params string[] arrColumns)
         {
             DataTable dt = new DataTable();
