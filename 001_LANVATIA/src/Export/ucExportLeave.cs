@@ -489,6 +489,11 @@ namespace LANVATIA.Export
                     break;
 
                 case LoadType.Summary:
+                    // Counts the same leave as the Record load, not the leave of every date.
+                    LeaveGlobal.AddFilter(CLeave.Fields.LeaveTakenFrom, FieldComparer.GreaterOrEqual, from);
+                    LeaveGlobal.AddFilter(CLeave.Fields.LeaveTakenTo, FieldComparer.SmallerOrEqual, To);
+                    LeaveGlobal.Reload();
+
                     DataTable dt = new DataTable();
 
                     DataRow drTable = null;
