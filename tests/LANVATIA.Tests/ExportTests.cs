@@ -604,6 +604,45 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveSummaryCountsOnlyTheLeaveInsideItsDates()
+        {
+            CLanvatiaEmployee employee;
+            CShift shift;
+            CLanvatiaDepartment department = SeedEmployeeWithClockings(out employee, out shift);
+            employee.FirstnameAndSurname = "Leave " + department.Name;
+            employee.Save();
+            // Leave days count the hours of the department's holiday shift: 8 on a weekday
+            CShift holiday = new CShift { Name = "Leave", Time_ShiftStart = new DateTime(1900, 1, 1, 8, 0, 0), Time_ShiftEnd = new DateTime(1900, 1, 1, 16, 0, 0), IsHolidayShift = true, SalaryMultiplier = 1, Date_ActiveFrom = new DateTime(2024, 1, 1), Date_ActiveTo = new DateTime(1900, 1, 1) };
+            holiday.From_ShiftRoundingID = holiday.To_ShiftRoundingID = holiday.From_LunchRoundingID = holiday.To_LunchRoundingID = 1;
+            holiday.Save();
+            CGroup group = new CGroup { Name = "Weekdays", Day_Monday = true, Day_Tuesday = true, Day_Wednesday = true, Day_Thursday = true, Day_Friday = true, WorkDay_Monday = true, WorkDay_Tuesday = true, WorkDay_Wednesday = true, WorkDay_Thursday = true, WorkDay_Friday = true };
+            group.Save();
+            new CShiftGroup(holiday.ShiftID, group.GroupID) { isEnabled = true }.Save();
+            CGroupAllocation allocation = new CGroupAllocation { LanvatiaDepartmentID = department.LanvatiaDepartmentID, HoursRequiredIntervalID = 1, HoursRequired = 8 };
+            allocation.Save();
+            new CGroupGroupAllocation(allocation.GroupAllocationID, group.GroupID) { isActive = true }.Save();
+            g_GlobalData.LoadAllLists();
+            CReasonCode reason = new CReasonCode { Code = "SCK" };
+            reason.Save();
+            // A Monday a week before the dates and a Monday inside them
+            foreach (DateTime day in new[] { Day1.AddDays(7), Day1.AddDays(14) })
+                new CLeave { ReasonCodeID = reason.ReasonCodeID, LanvatiaEmployeeID = employee.LanvatiaEmployeeID, LeaveTypeID = 2, LeaveTakenFrom = day, LeaveTakenTo = day, DaysTaken = 1 }.Save();
+
+            Form form = new Form();
+            ucExportLeave screen = new ucExportLeave();
+            form.Controls.Add(screen);
+            form.Show();
+            Find<DateTimePicker>(screen, "dtpStart").Value = Day1.AddDays(14);
+            Find<DateTimePicker>(screen, "dtpEnd").Value = Day1.AddDays(16);
+            Find<RadioButton>(screen, "radSummary").PerformClick();
+            Find<Button>(screen, "btnBuild").PerformClick();
+            System.Data.DataTable dt = (System.Data.DataTable)Find<DataGridView>(screen, "dgvExport").DataSource;
+            form.Close();
+
+            Assert.Equal("8.00", dt.Select("Employee = '" + employee.FirstnameAndSurname + "'")[0][new CLeaveType(2).Name]);
+        }
+
+        [Fact]
         public void LeaveExportAfterASummaryAsksForTheRecordReport()
         {
             CLanvatiaEmployee employee;
