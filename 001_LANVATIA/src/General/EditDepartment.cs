@@ -685,7 +685,8 @@ namespace LANVATIA.General
             this.ddlDepartments.SelectedItem = null;
             if (tvDepartment.SelectedNode.Text != "All")
             {
-                this.ddlDepartments.SelectedItem = ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).ParentLanvatiaDepartment;
+                // A top-level department shows the "No Parent" entry, which the save code reads.
+                this.ddlDepartments.SelectedItem = ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).ParentLanvatiaDepartmentID == 0 ? (object)"No Parent" : ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).ParentLanvatiaDepartment;
                 this.txtDepartmentName.Text = ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).Name;
                 this.txtDisplayName.Text = ((CLanvatiaDepartment)tvDepartment.SelectedNode.Tag).DisplayName;
             }
