@@ -278,6 +278,13 @@ namespace LANVATIA.General
         /// </summary>
         private void Save()
         {
+            // After New Department, or once a detail save has rebuilt the tree, no department is
+            // selected until one is picked in the tree.
+            if (tvDepartment.SelectedNode == null || (m_SelectedDepartment == null && tvDepartment.SelectedNode.Text != "All"))
+            {
+                MessageBox.Show("Please select a department in the tree first.", "No Department Selected");
+                return;
+            }
             // Matched by node text, so any node whose display name is All takes this branch.
             if (tvDepartment.SelectedNode.Text == "All")
             {
@@ -699,8 +706,13 @@ namespace LANVATIA.General
         /// </summary>
         private void btnSaveLink_Click(object sender, EventArgs e)
         {
-          
-     
+            // After New Department no department is selected until one is picked in the tree.
+            if (m_SelectedDepartment == null)
+            {
+                MessageBox.Show("Please select a department in the tree first.", "No Department Selected");
+                return;
+            }
+
             for (int i = 0; i < dgvLinkEmployees.RowCount; i++)
             {
                 // Convert.ToBoolean returns false for the null an unticked new row holds.
