@@ -262,6 +262,54 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void TopLevelDepartmentIsRenamedOnTheDetailsTab()
+        {
+            Department("Setup Top");
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup Top");
+            C<TabControl>(screen, "tcDepartmentDetails").SelectedIndex = 0;
+            C<TextBox>(screen, "txtDisplayName").Text = "Setup Top Renamed";
+            Click(screen, "btnSaveDetail");
+
+            CLanvatiaDepartment dep = new CLanvatiaDepartmentList().Single(x => x.Name == "Setup Top");
+            Assert.Equal("Setup Top Renamed", dep.DisplayName);
+            Assert.Equal(0, dep.ParentLanvatiaDepartmentID);
+        }
+
+        [Fact]
+        public void AfterNewDepartmentTheLinkAndReportSavesAskForADepartment()
+        {
+            CLanvatiaDepartment dep = Department("Setup Shown");
+            Employee("Setup Linked", null);
+            EditDepartment screen = Show(new EditDepartment());
+            TreeView tree = C<TreeView>(screen, "tvDepartment");
+            TabControl tabs = C<TabControl>(screen, "tcDepartmentDetails");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup Shown");
+            tabs.SelectedIndex = 0;
+            Click(screen, "btnNew");
+            tabs.SelectedIndex = 3;
+            C<TextBox>(screen, "txtFilter").Text = "Setup Linked";
+            DataGridView link = C<DataGridView>(screen, "dgvLinkEmployees");
+            ClickCell(link, 0, 0);
+            link.EndEdit();
+            Assert.Equal(1, MessageBoxes(screen, "btnSaveLink"));
+            tabs.SelectedIndex = 1;
+            C<TextBox>(screen, "txtComment1").Text = "Setup Shown line";
+            Assert.Equal(1, MessageBoxes(screen, "btnSave"));
+            // The new department saved: the rebuilt tree has no department selected.
+            tabs.SelectedIndex = 0;
+            C<TextBox>(screen, "txtDepartmentName").Text = "Setup Added";
+            C<TextBox>(screen, "txtDisplayName").Text = "Setup Added";
+            Click(screen, "btnSaveDetail");
+            tabs.SelectedIndex = 1;
+            Assert.Equal(1, MessageBoxes(screen, "btnSave"));
+
+            Assert.Empty(new CLanvatiaDepartment(dep.LanvatiaDepartmentID).LanvatiaDepartmentLanvatiaEmployees);
+            Assert.Equal("", new CLanvatiaDepartment(dep.LanvatiaDepartmentID).Field1);
+        }
+
+        [Fact]
         public void DepartmentRuleAllocatesAGroupWithItsRequiredHours()
         {
             CLanvatiaDepartment dep = Department("Workshop");
