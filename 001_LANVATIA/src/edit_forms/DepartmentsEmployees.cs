@@ -297,6 +297,15 @@ namespace LANVATIA.edit_forms
 
         private void btnApply_Click(object sender, EventArgs e)
         {
+            // Checked before either branch, as the All branch deletes every department's settings
+            // before it reads the box.
+            decimal dHoursRequired;
+            if (!decimal.TryParse(txtRequiredHours.Text, out dHoursRequired))
+            {
+                MessageBox.Show("The required hours must be a number.", "Department Rules");
+                return;
+            }
+
             //apply to department and its child department.
             if (tvUsers.SelectedNode.Text != "All")
             {
