@@ -348,6 +348,25 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void RequiredHoursThatAreNoNumberAreRefusedAndTheRulesKept()
+        {
+            CLanvatiaDepartment dep = Department("Setup Hours");
+            DepartmentsEmployees screen = Show(new DepartmentsEmployees());
+            TreeView tree = C<TreeView>(screen, "tvUsers");
+            tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == "Setup Hours");
+            C<TextBox>(screen, "txtRequiredHours").Text = "40";
+            Click(screen, "btnApply");
+            foreach (string node in new[] { "Setup Hours", "All" })
+            {
+                tree.SelectedNode = Nodes(tree.Nodes).Single(x => x.Text == node);
+                C<TextBox>(screen, "txtRequiredHours").Text = "forty";
+                Assert.Equal(1, MessageBoxes(screen, "btnApply"));
+            }
+
+            Assert.Equal(40m, new CGroupAllocationList().Single(x => x.LanvatiaDepartmentID == dep.LanvatiaDepartmentID).HoursRequired);
+        }
+
+        [Fact]
         public void LeaveTypeIsAddedAndDisabled()
         {
             CSetting.SetValue("Entry_Alpha", "20");
