@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using LANVATIA.Class.CustomEntities;
 using LANVATIA.Class.Global;
 using LANVATIA.Properties;
+using Lanvatia.Licence;
 
 
 namespace LANVATIA.General
@@ -28,6 +29,9 @@ namespace LANVATIA.General
 
         // local
         private SqlConnectionStringBuilder m_sqlConMngr = new SqlConnectionStringBuilder();
+
+        // The DB_Password setting is kept encrypted, as frmProxySettings keeps Proxy_Password.
+        private CEncrypt m_encPassword = new CEncrypt("DB_KEY_PLACEHOLDER");
 
         // m_busy window for testing
         private frmBusy busy = new frmBusy();
@@ -216,7 +220,7 @@ namespace LANVATIA.General
                     }
                     if (CSetting.GetValue("DB_Password", g_Login.CurrentUser.LanvatiaUserID) != "")
                     {
-                        txtDevPassword.Text = CSetting.GetValue("DB_Password", g_Login.CurrentUser.LanvatiaUserID);
+                        txtDevPassword.Text = m_encPassword.DecreyptText(CSetting.GetValue("DB_Password", g_Login.CurrentUser.LanvatiaUserID));
                     }
                 }
                 else
@@ -244,7 +248,7 @@ namespace LANVATIA.General
                         }
                         if (CSetting.GetValue("DB_Password") != "")
                         {
-                            txtDevPassword.Text = CSetting.GetValue("DB_Password");
+                            txtDevPassword.Text = m_encPassword.DecreyptText(CSetting.GetValue("DB_Password"));
                         }
                     }
                 }
@@ -348,7 +352,7 @@ namespace LANVATIA.General
                     CSetting.SetValue("DB_Server", g_Login.CurrentUser.LanvatiaUserID, txtDevServer.Text);
                     CSetting.SetValue("DB_Database", g_Login.CurrentUser.LanvatiaUserID, txtDevDataBase.Text);
                     CSetting.SetValue("DB_Username", g_Login.CurrentUser.LanvatiaUserID, txtDevUsername.Text);
-                    CSetting.SetValue("DB_Password", g_Login.CurrentUser.LanvatiaUserID, txtDevPassword.Text);
+                    CSetting.SetValue("DB_Password", g_Login.CurrentUser.LanvatiaUserID, m_encPassword.EncrypText(txtDevPassword.Text));
                     CSetting.SetValue("DB_IsWindowsAuthentication", g_Login.CurrentUser.LanvatiaUserID, chkWinAuth.Checked.ToString());
                 }
                 catch { }
@@ -360,7 +364,7 @@ namespace LANVATIA.General
                     CSetting.SetValue("DB_Server", txtDevServer.Text);
                     CSetting.SetValue("DB_Database", txtDevDataBase.Text);
                     CSetting.SetValue("DB_Username", txtDevUsername.Text);
-                    CSetting.SetValue("DB_Password", txtDevPassword.Text);
+                    CSetting.SetValue("DB_Password", m_encPassword.EncrypText(txtDevPassword.Text));
                     CSetting.SetValue("DB_IsWindowsAuthentication", chkWinAuth.Checked.ToString());
                 }
                 catch { }
