@@ -220,6 +220,27 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void SetupDatabaseStoresThePasswordSettingEncryptedAndShowsItAgain()
+        {
+            string strDbTxt = Path.Combine(Application.StartupPath, "db.txt");
+            string strOldDbTxt = File.ReadAllText(strDbTxt);
+            try { listener::SqlServerListener.Program.Start(); }
+            catch (System.Net.Sockets.SocketException) { }
+            try
+            {
+                List<string> lstMessages;
+                Assert.True(SetupDatabase(Regex.Match(strOldDbTxt, "Initial Catalog=([^;]+)").Groups[1].Value, "OK_Button", out lstMessages));
+                Assert.NotEqual("sa", CSetting.GetValue("DB_Password", 1));
+                using (General.frmSetupDatabase frm = new General.frmSetupDatabase())
+                    Assert.Equal("sa", Get<TextBox>(frm, "txtDevPassword").Text);
+            }
+            finally
+            {
+                File.WriteAllText(strDbTxt, strOldDbTxt);
+            }
+        }
+
+        [Fact]
         public void LicenceCheckRefusesWithTheStandIn()
         {
             Type tValidate = typeof(g_Login).Assembly.GetType("LANVATIA.Class.Licence.CValidateLicence");
