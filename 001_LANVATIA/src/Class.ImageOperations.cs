@@ -112,10 +112,11 @@ public static class CImageOperations
         }
         else
         {
+            // Truncation in NewDimensions can leave both sides one pixel short of sMaxSize.
             intX = 0;
-            intWidth = sMaxSize.Width;
+            intWidth = Math.Min(sMaxSize.Width, sNewSize.Width);
             intY = 0;
-            intHeight = sMaxSize.Height;
+            intHeight = Math.Min(sMaxSize.Height, sNewSize.Height);
         }
 
         return new Rectangle(intX, intY, intWidth, intHeight);
