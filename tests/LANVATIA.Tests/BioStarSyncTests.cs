@@ -209,6 +209,31 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveImportMakesTheSickLeaveTypeAgainWhenItWasRenamed()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7451");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7451, '7451', 'Import Cy', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 18) + ", 7451, 1, 1, 8)");
+            // Renamed on the Leave Types screen: no type is called Sick Leave any more.
+            CLeaveType objSick = new CLeaveTypeList().Single(x => x.Name == "Sick Leave");
+            objSick.Name = "Sick";
+            objSick.Save();
+
+            Answering("", delegate
+            {
+                ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                Assert.Equal("Employee Standard Sick Leave", Get<DataGridView>(ctrl, "dgvLeaveSync").Rows[0].Cells[0].FormattedValue);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !Get<GroupBox>(ctrl, "gbLoading").Visible);
+                frm.Close();
+            });
+
+            CLeave objLeave = new CLeaveList().Single(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID);
+            Assert.Equal("Sick Leave", new CLeaveTypeList().Single(x => x.LeaveTypeID == objLeave.LeaveTypeID).Name);
+        }
+
+        [Fact]
         public void LeaveScreenOpensAfterItsLoadFails()
         {
             // Leave of a BioStar user that the sync has not brought in: the load fails.

@@ -404,8 +404,7 @@ namespace LANVATIA.Export
             // The cases cover nTAResult 6 to 10, the same range selected in GetLeaveToSync.
             switch(iTAResult)
             {
-                // Business Trip and Training are created when missing. Sick, Annual and Family
-                // Leave must already exist, because FirstOrDefault returns null otherwise.
+                // Each type is created when missing.
                 case 6:
                     if (objLtl.FirstOrDefault(x => x.Name == "Business Trip") != null)
                         iTypeID = objLtl.FirstOrDefault(x => x.Name == "Business Trip").LeaveTypeID;
@@ -417,13 +416,19 @@ namespace LANVATIA.Export
                     else { iTypeID = CreateNewLeaveType("Training", "Employee Standard Training"); }
                     break;
                 case 8:
-                    iTypeID = objLtl.FirstOrDefault(x => x.Name == "Sick Leave").LeaveTypeID;
+                    if (objLtl.FirstOrDefault(x => x.Name == "Sick Leave") != null)
+                        iTypeID = objLtl.FirstOrDefault(x => x.Name == "Sick Leave").LeaveTypeID;
+                    else { iTypeID = CreateNewLeaveType("Sick Leave", "Employee Standard Sick Leave"); }
                     break;
                 case 9:
-                    iTypeID = objLtl.FirstOrDefault(x => x.Name == "Annual Leave").LeaveTypeID;
+                    if (objLtl.FirstOrDefault(x => x.Name == "Annual Leave") != null)
+                        iTypeID = objLtl.FirstOrDefault(x => x.Name == "Annual Leave").LeaveTypeID;
+                    else { iTypeID = CreateNewLeaveType("Annual Leave", "Employee Standard Annual Leave"); }
                     break;
                 case 10:
-                    iTypeID = objLtl.FirstOrDefault(x => x.Name == "Family Leave").LeaveTypeID;
+                    if (objLtl.FirstOrDefault(x => x.Name == "Family Leave") != null)
+                        iTypeID = objLtl.FirstOrDefault(x => x.Name == "Family Leave").LeaveTypeID;
+                    else { iTypeID = CreateNewLeaveType("Family Leave", "Employee Standard Family Leave"); }
                     break;
                 default:
                     // Type ID 1 is also the value used by the fallback row in LoadLeaveTypes.
