@@ -185,6 +185,33 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveRowWithAMistypedDateGivesAFormatErrorWhenAutoCalculateDaysIsTicked()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7461");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7461, '7461', 'Import Di', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 20) + ", 7461, 1, 1, 9)");
+            ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+            Form frm = Show(ctrl);
+            DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+            int intNewRow = dgvLeaveSync.RowCount - 1;
+
+            // The user types a wrong date into the empty row, then ticks its AutoCalculateDays.
+            int intMessages = Answering("", delegate
+            {
+                EditCell(dgvLeaveSync, 3, intNewRow);
+                dgvLeaveSync.EditingControl.Text = "abc";
+                ClickCell(dgvLeaveSync, 2, 0);
+                ClickCell(dgvLeaveSync, 6, intNewRow);
+                ClickCell(dgvLeaveSync, 6, intNewRow);
+                ClickCell(dgvLeaveSync, 2, 0);
+            });
+            frm.Close();
+            Run("DELETE FROM TB_TA_RESULT WHERE nUserIdn = 7461");
+
+            Assert.Equal(2, intMessages);
+        }
+
+        [Fact]
         public void LeaveImportShowsAndImportsABusinessTripOnTheFirstOpen()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("7441");

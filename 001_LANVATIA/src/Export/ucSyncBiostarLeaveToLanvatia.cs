@@ -149,18 +149,26 @@ namespace LANVATIA.Export
                 case 6:
                     // DaysTaken is recalculated only when the box is ticked. An EmployeeID of 0 is
                     // rejected like an empty one.
-                    if (dgvCellSelected.Value.ToString() == "True")
+                    if (Convert.ToString(dgvCellSelected.Value) == "True")
                     {
-                        if (dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString() != "")
+                        try
                         {
-                            DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString());
-                            if (dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString() != "")
+                            if (Convert.ToString(dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value) != "")
                             {
-                                DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString());
-                                if (dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value.ToString() != "" && int.Parse(dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) != 0)
+                                DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString());
+                                if (Convert.ToString(dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value) != "")
                                 {
-                                    dgvRowSelected.Cells[ColumnName.DaysTaken.ToString()].Value = RunAutoCalcDays(DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()),
-                                    DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()), int.Parse(dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()));
+                                    DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString());
+                                    if (Convert.ToString(dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value) != "" && int.Parse(dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()) != 0)
+                                    {
+                                        dgvRowSelected.Cells[ColumnName.DaysTaken.ToString()].Value = RunAutoCalcDays(DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()),
+                                        DateTime.Parse(dgvRowSelected.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()), int.Parse(dgvRowSelected.Cells[ColumnName.EmployeeID.ToString()].Value.ToString()));
+                                    }
+                                    else
+                                    {
+                                        SetCellSelection(dgvCellSelected);
+                                        MessageBox.Show("Please check if you have entered values in EmployeeID,LeaveTakenFrom and LeaveTakenTo.", "Empty Cells");
+                                    }
                                 }
                                 else
                                 {
@@ -174,10 +182,10 @@ namespace LANVATIA.Export
                                 MessageBox.Show("Please check if you have entered values in EmployeeID,LeaveTakenFrom and LeaveTakenTo.", "Empty Cells");
                             }
                         }
-                        else
+                        catch
                         {
                             SetCellSelection(dgvCellSelected);
-                            MessageBox.Show("Please check if you have entered values in EmployeeID,LeaveTakenFrom and LeaveTakenTo.", "Empty Cells");
+                            MessageBox.Show("Must be a date value like 1900/12/21", "Format Error");
                         }
                     }
                     break;
