@@ -237,10 +237,12 @@ namespace LANVATIA
             bwBiostarTimeSync.WorkerReportsProgress = true;
             // RunWorkerCompleted is raised on the UI thread because the worker is started from it,
             // so it can hide the panel and start the timer directly. It also runs when SyncBiostar
-            // throws, so the ten-minute cycle resumes after a failed run; e.Error is not examined.
+            // throws, so the ten-minute cycle resumes after a failed run, whose error is shown.
             bwBiostarTimeSync.RunWorkerCompleted += new RunWorkerCompletedEventHandler((s, ee) =>
             {
                 ucSyncBiostarTimeProgress.Visible = false;
+                if (ee.Error != null)
+                    MessageBox.Show(ee.Error.Message, "BioStar Sync Error");
                 m_BiostarSyncRunning = false;
                 tmrRefreshFromBiostar.Start();
             });

@@ -100,6 +100,34 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void SyncRunThatFailsShowsItsError()
+        {
+            // A user of a department with no start date in BioStar: the sync stops at that user.
+            Run("INSERT INTO TB_USER_DEPT (nDepartmentIdn, nParentIdn, sName, sDepartment) VALUES (7471, 0, 'Stores', 'Stores')");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7471, '7471', 'Gus', 7471, NULL, NULL)");
+            new CLanvatiaCustomFieldBioStarField((int)CLanvatiaEmployee.LanvatiaEmployeeCustomFieldType.Firstname, 1).Save();
+            int intMessages;
+            try
+            {
+                using (frmMain objMain = new frmMain())
+                {
+                    BindingFlags bf = BindingFlags.NonPublic | BindingFlags.Instance;
+                    intMessages = Answering("", delegate
+                    {
+                        ((ToolStripMenuItem)typeof(frmMain).GetField("mnuSyncBiostarTimeEntries", bf).GetValue(objMain)).PerformClick();
+                        Pump(() => !(bool)typeof(frmMain).GetField("m_BiostarSyncRunning", bf).GetValue(objMain));
+                    });
+                }
+            }
+            finally
+            {
+                Run("DELETE FROM TB_USER WHERE nUserIdn = 7471");
+            }
+
+            Assert.Equal(1, intMessages);
+        }
+
+        [Fact]
         public void SyncSetupSavesTheChosenMappingAndCloses()
         {
             ucBioStarSyncSetup ctrl = new ucBioStarSyncSetup();

@@ -112,7 +112,7 @@ namespace LANVATIA.Sync_BioStarLogEntries
                     me.nReaderIdn = Int32.Parse(dtMain.Rows[i]["nReaderIdn"].ToString());
                     // The employee list is built after SyncUsers has run, so users added in this
                     // pass can be matched. A log whose nUserIdn has no employee throws here, and
-                    // the catch below ends the pass with false.
+                    // the catch below passes the error on to the worker.
                     var masterEmployee = refLanvatiaEmployees.FirstOrDefault(x => x.ClockSystemID == dtMain.Rows[i]["nUserIdn"].ToString());
                     me.LanvatiaEmployeeID = masterEmployee.LanvatiaEmployeeID;
                     me.ReaderName = dtMain.Rows[i]["ReaderName"].ToString();
@@ -194,7 +194,7 @@ namespace LANVATIA.Sync_BioStarLogEntries
             }
             catch (Exception)
             {
-                return false;
+                throw;
             }
         }
 
