@@ -336,8 +336,8 @@ namespace LANVATIA.Export
                         objLeave.LeaveLineNr = GenerateLineNr();
                         objLeave.LeaveTypeID = int.Parse(row.Cells[ColumnName.LeaveType.ToString()].Value.ToString());
                         objLeave.LanvatiaEmployeeID = int.Parse(row.Cells[ColumnName.EmployeeID.ToString()].Value.ToString());
-                        objLeave.LeaveTakenFrom = objAccess.GetValidDateTime((DateTime)row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value);
-                        objLeave.LeaveTakenTo = objAccess.GetValidDateTime((DateTime)row.Cells[ColumnName.LeaveTakenTo.ToString()].Value);
+                        objLeave.LeaveTakenFrom = objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenFrom.ToString()].Value.ToString()));
+                        objLeave.LeaveTakenTo = objAccess.GetValidDateTime(DateTime.Parse(row.Cells[ColumnName.LeaveTakenTo.ToString()].Value.ToString()));
                         objLeave.DaysTaken = int.Parse(row.Cells[ColumnName.DaysTaken.ToString()].Value.ToString());
                         objLeave.ReasonCodeID = int.Parse(row.Cells[ColumnName.ReasonCode.ToString()].Value.ToString());
                         // Empty text cells are stored as "None" rather than null.
