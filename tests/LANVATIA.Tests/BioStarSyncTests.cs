@@ -179,6 +179,34 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void LeaveImportThatFailsOnALaterRowDoesNotImportTheEarlierRowsTwice()
+        {
+            CLanvatiaEmployee objEmployee = NewEmployee("7481");
+            Run("INSERT INTO TB_USER (nUserIdn, sUserID, sUserName, nDepartmentIdn, nStartDate, nEndDate) VALUES (7481, '7481', 'Import Ed', 0, 0, 0)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 23) + ", 7481, 1, 1, 8)");
+            Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2026, 11, 25) + ", 7481, 1, 1, 9)");
+
+            Answering("", delegate
+            {
+                ucSyncBiostarLeaveToLanvatia ctrl = new ucSyncBiostarLeaveToLanvatia();
+                Form frm = Show(ctrl);
+                DataGridView dgvLeaveSync = Get<DataGridView>(ctrl, "dgvLeaveSync");
+                BackgroundWorker bwSync = (BackgroundWorker)typeof(ucSyncBiostarLeaveToLanvatia).GetField("bwSync", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ctrl);
+                // A half day on the second row stops the import after the first; the user imports again.
+                EditCell(dgvLeaveSync, 5, 1);
+                dgvLeaveSync.EditingControl.Text = "0.5";
+                ClickCell(dgvLeaveSync, 2, 0);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !bwSync.IsBusy);
+                Click(Get<Button>(ctrl, "btnImport"));
+                Pump(() => !bwSync.IsBusy);
+                frm.Close();
+            });
+
+            Assert.Equal(new[] { "2026-11-23", "2026-11-25" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd")).OrderBy(x => x));
+        }
+
+        [Fact]
         public void LeaveImportTakesTheTypePickedInTheDropDownAndKeepsTheOthers()
         {
             CLanvatiaEmployee objEmployee = NewEmployee("6801");

@@ -295,6 +295,14 @@ namespace LANVATIA.Export
             {
                 busy.Close();
                 MessageBox.Show("Error Occured while processing the request", "Error");
+                if (!isStartUpLoad)
+                {
+                    gbLoading.Visible = false;
+                    gbLoading.Enabled = false;
+                    // The rows imported before the error are marked as synced, so the reload drops
+                    // them and the next Import does not add them again.
+                    BuildDataTable();
+                }
             }
             else
             {
