@@ -1509,11 +1509,12 @@ Order By ClockSystemCode
 
         public static Image ConvertByteToImage(byte[] array)
         {
-            using (MemoryStream ms = new MemoryStream(array, 0, array.Length))
-            {
-                ms.Write(array, 0, array.Length);
-                return Image.FromStream(ms, true);
-            }
+            // The stream stays open for the image's life, as Image.FromStream requires, and is read
+            // from its start.
+            MemoryStream ms = new MemoryStream(array, 0, array.Length);
+            ms.Write(array, 0, array.Length);
+            ms.Position = 0;
+            return Image.FromStream(ms, true);
         }
 
         /// <summary>
