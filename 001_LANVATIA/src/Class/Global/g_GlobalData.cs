@@ -1207,6 +1207,11 @@ Order by " + sOrderBy + @"
             if (LanvatiaDepartmentID > 0)
             {
                 sDeptWhere = " and (" + BuildDepartmentWhere(LanvatiaDepartmentList.FirstOrDefault(x => x.LanvatiaDepartmentID == LanvatiaDepartmentID), "", IncludeDepartmentAccess) + ") ";
+
+                // A department the user has no access to gives an empty builder result, and so no
+                // employees.
+                if (sDeptWhere == " and () ")
+                    sDeptWhere = " and (1 = 0) ";
             }
 
             CLanvatiaEmployeeList lstEmp = new CLanvatiaEmployeeList(@"
