@@ -1111,7 +1111,7 @@ order by ClockSystemCode
                 {
                     lstEmployee = new CLanvatiaEmployeeList(@"
 select * from tblLanvatiaEmployee
-where exists (select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee where tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = " + department.LanvatiaDepartmentID + @" )
+where exists (select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee where LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID and tblLanvatiaDepartmentLanvatiaEmployee.LanvatiaDepartmentID = " + department.LanvatiaDepartmentID + @" )
 and FirstnameAndSurname like '%" + EscapeSqlText(sFilterEmployeeName) + @"%'
 and EmployeeCode like '%" + EscapeSqlText(sFilterEmployeeCode) + @"%'
 Order by " + sOrderBy + @"
@@ -1123,7 +1123,7 @@ Order by " + sOrderBy + @"
 select * from tblLanvatiaEmployee
 where FirstnameAndSurname like '%" + EscapeSqlText(sFilterEmployeeName) + @"%'
 and EmployeeCode like '%" + EscapeSqlText(sFilterEmployeeCode) + @"%'
-and exists (select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee where " + GetLanvatiaUserDepartmentWhere() + @" )
+and exists (select LanvatiaEmployeeID from tblLanvatiaDepartmentLanvatiaEmployee where LanvatiaEmployeeID = tblLanvatiaEmployee.LanvatiaEmployeeID and (" + GetLanvatiaUserDepartmentWhere() + @") )
 Order by " + sOrderBy + @"
 ");
                 }
