@@ -998,9 +998,8 @@ order by ClockSystemCode
                 if ((IncludeAccess && HasAccessToDepartment(access.LanvatiaDepartmentID, LanvatiaUserDepartmentList)) || !IncludeAccess)
                     AddDepartment(access.LanvatiaDepartment, cb, ParentsOnly);
             }
-            // Stops once the item count reaches the number of access rows. That count includes
-            // "All", "None" and child entries.
-            while (cb.Items.Count < LanvatiaUserDepartmentList.Count)
+            // Runs until every access row's department is listed.
+            while (FindDepartmentNotInList(LanvatiaUserDepartmentList, cb) != null)
             {
                 CLanvatiaDepartment addDept = FindDepartmentNotInList(LanvatiaUserDepartmentList, cb);
                 AddDepartment(addDept, cb, ParentsOnly);
