@@ -874,16 +874,17 @@ order by ClockSystemCode
         /// </summary>
         public static void PerformSync()
         {
-            // The sync form is shown modally from the worker's thread, not from the caller's.
+            // The worker has no work of its own. Started on Yes once the prompt has closed, its
+            // completion comes back on the caller's thread and shows the sync form modally there.
+            // Once the sync form closes, the schedule resumes.
             BackgroundWorker bwShowSync = new BackgroundWorker();
-            bwShowSync.DoWork += (ss, ee) =>
+            bwShowSync.RunWorkerCompleted += (ss, ee) =>
             {
                 frmVIPSync objVIPSync = new frmVIPSync();
                 objVIPSync.ShowDialog();
+                ShowUpdater();
             };
-            // Back on the caller's thread once the sync form's run ends, the schedule resumes.
-            bwShowSync.RunWorkerCompleted += (ss, ee) => ShowUpdater();
-
+            bool blnSync = false;
 
             // Handlers are attached before ShowDialog because ShowDialog blocks until the form
             // closes. Yes stops the timer and turns auto sync off before the sync form opens. No
@@ -893,8 +894,8 @@ order by ClockSystemCode
                 {
                     Timer_NextUpdate.Stop();
                     AutoSync = false;
+                    blnSync = true;
                     frmConfirm.CloseMe();
-                    bwShowSync.RunWorkerAsync();
                 };
 
             frmConfirm.No += () =>
@@ -903,6 +904,8 @@ order by ClockSystemCode
                 frmConfirm.CloseMe();
             };
             frmConfirm.ShowDialog();
+            if (blnSync)
+                bwShowSync.RunWorkerAsync();
         }
 
         private static void RestartTimes(int iMiliSeconds)
