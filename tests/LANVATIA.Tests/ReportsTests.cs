@@ -25,6 +25,8 @@ namespace LANVATIA.Tests
         private static readonly DateTime Monday = new DateTime(2024, 3, 4);
         private static CLanvatiaDepartment s_objDepartment;
         private static CLanvatiaDepartment s_objRules;
+        private static CLanvatiaDepartment s_objClerkTopKid;
+        private static CLanvatiaUser s_objClerk;
 
         public ReportsTests(DatabaseFixture fixture)
         {
@@ -481,6 +483,27 @@ namespace LANVATIA.Tests
         }
 
         [Fact]
+        public void PrintTabOffersTheUsersDepartmentsAndOnlyTheirEmployees()
+        {
+            AsDepartmentClerk(delegate
+            {
+                ucPrinting objPrinting = Get<ucPrinting>(new ucAttendanceRegister(), "printReport");
+                Assert.Equal(new[] { "Clerk Top", "Clerk Top Kid", "Clerk Child" }, Get<ComboBox>(objPrinting, "cbDepartment").Items.Cast<object>().Select(x => x.ToString()));
+                Assert.Equal(new[] { "Clerk Child Worker" }, Get<ComboBox>(objPrinting, "cbEmployee").Items.Cast<object>().Select(x => x.ToString()));
+            });
+        }
+
+        [Fact]
+        public void AttendanceRegisterOfAListedDepartmentWithoutAccessIsEmpty()
+        {
+            AsDepartmentClerk(delegate
+            {
+                DataTable dt = Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday, objDepartment: s_objClerkTopKid);
+                Assert.Empty(dt.Rows);
+            });
+        }
+
+        [Fact]
         public void BuildOnTheSetupTabBuildsOnlyTheScreenShown()
         {
             Preview(new ucAttendanceRegister(), "ReportDatatable", Monday, Monday);
@@ -772,6 +795,52 @@ namespace LANVATIA.Tests
             g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
             g_GlobalData.LoadAllLists();
             return s_objRules;
+        }
+
+        /// <summary>
+        /// Runs act logged in as a user with access to Clerk Child (under Clerk Parent) and Clerk Top
+        /// alone; Clerk Top's child Clerk Top Kid, listed under it, has no access row of its own.
+        /// Clerk Child Worker and Clerk Kid Worker work in Clerk Child and Clerk Top Kid.
+        /// </summary>
+        private static void AsDepartmentClerk(Action act)
+        {
+            if (s_objClerkTopKid == null)
+            {
+                CLanvatiaDepartment objParent = new CLanvatiaDepartment { Name = "Clerk Parent", DisplayName = "Clerk Parent" };
+                objParent.Save();
+                CLanvatiaDepartment objChild = new CLanvatiaDepartment { Name = "Clerk Child", DisplayName = "Clerk Child", ParentLanvatiaDepartmentID = objParent.LanvatiaDepartmentID };
+                objChild.Save();
+                CLanvatiaDepartment objTop = new CLanvatiaDepartment { Name = "Clerk Top", DisplayName = "Clerk Top" };
+                objTop.Save();
+                s_objClerkTopKid = new CLanvatiaDepartment { Name = "Clerk Top Kid", DisplayName = "Clerk Top Kid", ParentLanvatiaDepartmentID = objTop.LanvatiaDepartmentID };
+                s_objClerkTopKid.Save();
+                foreach (var worker in new[] { Tuple.Create("Clerk Child Worker", objChild, "7351"), Tuple.Create("Clerk Kid Worker", s_objClerkTopKid, "7352") })
+                {
+                    CLanvatiaEmployee objEmployee = new CLanvatiaEmployee { ClockSystemCode = worker.Item1, ClockSystemID = worker.Item3, FirstnameAndSurname = worker.Item1 };
+                    objEmployee.Save();
+                    new CLanvatiaEmployeeEmployementHistory { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, Date_FromEmployed = new DateTime(2024, 1, 1), Date_ToEmployed = new DateTime(1900, 1, 1) }.Save();
+                    new CLanvatiaDepartmentLanvatiaEmployee { LanvatiaEmployeeID = objEmployee.LanvatiaEmployeeID, LanvatiaDepartmentID = worker.Item2.LanvatiaDepartmentID, Date_From = new DateTime(2024, 1, 1), Date_To = new DateTime(1900, 1, 1) }.Save();
+                }
+                s_objClerk = new CLanvatiaUser { Username = "Department Clerk" };
+                s_objClerk.Save();
+                foreach (CLanvatiaDepartment objDepartment in new[] { objChild, objTop })
+                    new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = s_objClerk.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+                // The admin keeps access to every department
+                foreach (CLanvatiaDepartment objDepartment in new[] { objParent, objChild, objTop, s_objClerkTopKid })
+                    new CLanvatiaUserLanvatiaDepartment { LanvatiaUserID = g_Login.CurrentUser.LanvatiaUserID, LanvatiaDepartmentID = objDepartment.LanvatiaDepartmentID }.Save();
+                g_GlobalData.LanvatiaDepartmentList = new CLanvatiaDepartmentList();
+                g_GlobalData.LoadAllLists();
+            }
+            int intAdminID = g_Login.CurrentUser.LanvatiaUserID;
+            g_Login.Login(new CLanvatiaUser(s_objClerk.LanvatiaUserID));
+            try
+            {
+                act();
+            }
+            finally
+            {
+                g_Login.Login(new CLanvatiaUser(intAdminID));
+            }
         }
 
         /// <summary>Sync setup: code from sUserID, name from sUserName; then Sync > Run BioStar Sync</summary>
