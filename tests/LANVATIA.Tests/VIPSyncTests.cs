@@ -156,8 +156,7 @@ namespace LANVATIA.Tests
             }
             try
             {
-                // Answers the prompt with Yes, then closes the sync form (shown on its own thread)
-                // once its run has ended.
+                // Answers the prompt with Yes, then closes the sync form once its run has ended.
                 int intAnswered = 0;
                 System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
                 tmr.Tick += (s, e) =>
@@ -199,6 +198,46 @@ namespace LANVATIA.Tests
                 CSetting.SetValue("VIPSync_AutoSync", LANVATIA.Class.CustomEntities.g_Login.CurrentUser.LanvatiaUserID, "FALSE");
                 g_GlobalData.Timer_NextUpdate.Stop();
             }
+        }
+
+        [Fact]
+        public void SyncNowShowsTheSyncFormOnTheProgramsThread()
+        {
+            bool blnAnswered = false;
+            bool? blnOtherThread = null;
+            System.Windows.Forms.Timer tmr = new System.Windows.Forms.Timer { Interval = 50 };
+            tmr.Tick += (s, e) =>
+            {
+                foreach (Form frm in Application.OpenForms.Cast<Form>().ToArray())
+                {
+                    if (frm is frmPendingSync && frm.Visible && !blnAnswered)
+                    {
+                        blnAnswered = true;
+                        ((Button)Field(frm, "btnYes")).PerformClick();
+                    }
+                    Button btnClose = frm is frmVIPSync ? (Button)Field(frm, "btnClose") : null;
+                    if (btnClose != null && btnClose.Enabled && blnOtherThread == null)
+                    {
+                        blnOtherThread = frm.InvokeRequired;
+                        frm.BeginInvoke(new Action(btnClose.PerformClick));
+                    }
+                }
+            };
+            ucVIPSync uc = new ucVIPSync();
+            using (Form host = Show(uc))
+            {
+                ((TabControl)Field(uc, "tcMain")).SelectedTab = (TabPage)Field(uc, "tpSyncSettings");
+                tmr.Start();
+                ((Button)Field(uc, "btnVIPSyncNow")).PerformClick();
+                DateTime dtEnd = DateTime.Now.AddSeconds(10);
+                while ((blnOtherThread == null || Application.OpenForms.OfType<frmVIPSync>().Any()) && DateTime.Now < dtEnd)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+                tmr.Dispose();
+            }
+            Assert.False(blnOtherThread);
         }
 
         [Fact]
