@@ -160,6 +160,15 @@ namespace LANVATIA.Tests
             foreach (int intDay in new[] { 6, 7, 8 })
                 Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, intDay) + ", 6101, 1, 1, 8)");
             Run("INSERT INTO TB_TA_RESULT (nDateTime, nUserIdn, nShiftIdn, nStartTime, nTAResult) VALUES (" + Epoch(2024, 5, 9) + ", 6101, 1, 1, 9)");
+            // A long-used database: the last leave record took line 32767.
+            CReasonCode objReason = new CReasonCode();
+            objReason.Code = "OLD";
+            objReason.Save();
+            CLeave objOld = new CLeave();
+            objOld.LeaveLineNr = "32767";
+            objOld.LeaveTypeID = new CLeaveTypeList()[0].LeaveTypeID;
+            objOld.ReasonCodeID = objReason.ReasonCodeID;
+            objOld.Save();
 
             ucSyncBiostarLeaveToLanvatia ctrl = null;
             Answering("", delegate
@@ -174,7 +183,7 @@ namespace LANVATIA.Tests
                 frm.Close();
             });
 
-            Assert.Equal(new[] { "2024-05-06 2024-05-08", "2024-05-09 2024-05-09" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd")).OrderBy(x => x));
+            Assert.Equal(new[] { "2024-05-06 2024-05-08 32768", "2024-05-09 2024-05-09 32769" }, new CLeaveList().Where(x => x.LanvatiaEmployeeID == objEmployee.LanvatiaEmployeeID).Select(x => x.LeaveTakenFrom.ToString("yyyy-MM-dd") + " " + x.LeaveTakenTo.ToString("yyyy-MM-dd") + " " + x.LeaveLineNr).OrderBy(x => x));
             Assert.Equal(0, Count("SELECT * FROM TB_TA_RESULT WHERE nUserIdn = 6101 AND isSyncToLANVATIA IS NULL"));
         }
 

@@ -404,8 +404,8 @@ namespace LANVATIA.Export
                 if (objLeaveList[0].LeaveLineNr != "")
                 {
                     // For example, "0042" becomes "0043". PadLeft only adds zeros, so 10000 stays
-                    // five digits. Convert.ToInt16 throws OverflowException above 32767.
-                    int lineNr = Convert.ToInt16(objLeaveList[0].LeaveLineNr);
+                    // five digits.
+                    int lineNr = Convert.ToInt32(objLeaveList[0].LeaveLineNr);
                     return (lineNr + 1).ToString().PadLeft(4, '0');
                 }
                 else { return "0001"; }
